@@ -1,0 +1,7 @@
+namespace com.GarriLio.DravoRia.Controllers
+{
+    public interface IHostDelegate
+    {
+        IDidViewUpdateDelegate HostDelegate { get; set; }
+    }
+}

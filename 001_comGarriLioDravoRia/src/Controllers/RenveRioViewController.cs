@@ -1,0 +1,118 @@
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Webkit;
+using Android.Widget;
+using com.GarriLio.DravoRia.Localizations;
+using Newtonsoft.Json;
+using System.Collections.Specialized;
+using com.GarriLio.DravoRia.Types;
+using Com.GarriLio.Backstage.UserService;
+using Lanmevan.GarriLio.Foundation;
+using Lanmevan.GarriLio.Foundation.Mongo;
+using com.GarriLio.DravoRia.Views;
+using JArray = Newtonsoft.Json.Linq.JArray;
+using Lanmevan.GarriLio.Backstage.ServiceFactory;
+using Java.Interop;
+using Xamarin.Essentials;
+
+namespace com.GarriLio.DravoRia.Controllers
+{
+	[Activity(Label = "RenveRioViewController", Theme = "@style/MainTheme")]
+	public class RenveRioViewController : BaseActivity, IDidViewUpdateDelegate
+	{
+		private ILoggingBackstageService m_Log = BackstageServiceFactory.GetBackstageService<ILoggingBackstageService>();
+		internal WebView mWebView;
+		public NameValueCollection Parameters { get; set; } = new NameValueCollection();
+		private ImageButton mLeftBarButtonItem;
+		private TextView mTitle;
+		private ImageButton mRightBarButtonItem;
+
+		protected override void OnCreate(Bundle savedInstanceState)
+		{
+			base.OnCreate(savedInstanceState);
+			Window.RequestFeature(WindowFeatures.NoTitle);
+			if ((int)Build.VERSION.SdkInt >= 21)
+			{
+				Window.DecorView.SystemUiVisibility = (StatusBarVisibility)SystemUiFlags.LayoutFullscreen;
+				Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
+				Window.SetStatusBarColor(Color.Transparent);
+			}
+			SetContentView(Resource.Layout.BrowserViewController);
+			if (ActionBar != null)
+				ActionBar.Hide();
+			var FIntent = Intent.Extras;
+			var FIntentNS = new System.Collections.Specialized.NameValueCollection();
+			if (FIntent?.KeySet() != null)
+			{
+				var FIntentBundle = FIntent.GetBundle("BUNDLE_PARAMETERS_KEY");
+				if (FIntentBundle?.KeySet() != null)
+				{
+					foreach (var FKey in FIntentBundle.KeySet())
+						FIntentNS.Add(FKey, FIntentBundle.GetString(FKey));
+				}
+			}
+			Parameters = FIntentNS;
+			mLeftBarButtonItem = FindViewById<ImageButton>(Resource.Id.LeftBarButtonItem);
+			mLeftBarButtonItem.Click += delegate { Finish(); };
+			mTitle = FindViewById<TextView>(Resource.Id.TitleTextView);
+			mTitle.TextAlignment = TextAlignment.Gravity;
+			mTitle.Text = LocalizingLanguage.TITLE_CRI_ZONE;
+			mWebView = FindViewById<WebView>(Resource.Id.WebView);
+			mWebView.Settings.JavaScriptEnabled = true;
+			mWebView.Settings.BuiltInZoomControls = false;
+			mWebView.Settings.UseWideViewPort = true;
+			mWebView.Settings.SetSupportMultipleWindows(true);
+			mWebView.Settings.JavaScriptCanOpenWindowsAutomatically = true;
+			mWebView.Settings.LightTouchEnabled = true;
+			mWebView.Settings.LoadWithOverviewMode = true;
+			mWebView.Settings.AllowContentAccess = true;
+			mWebView.Settings.AllowFileAccess = true;
+			mWebView.Settings.AllowFileAccessFromFileURLs = false;
+			mWebView.Settings.AllowUniversalAccessFromFileURLs = false;
+			mWebView.Settings.DatabaseEnabled = true;
+			mWebView.Settings.DomStorageEnabled = true;
+			mWebView.Settings.LoadsImagesAutomatically = true;
+			mWebView.Settings.DomStorageEnabled = true;
+			mWebView.Settings.BlockNetworkImage = false;
+			mWebView.Settings.BlockNetworkLoads = false;
+			mWebView.Settings.MixedContentMode = MixedContentHandling.AlwaysAllow;
+			mWebView.Settings.DatabaseEnabled = true;
+			mWebView.Settings.SetAppCacheEnabled(true);
+			mWebView.Settings.SetAppCacheMaxSize(8388608L);
+		}
+
+		protected override void OnResume()
+		{
+			base.OnResume();
+			DidViewUpdate();
+		}
+
+		protected override void OnPause()
+		{
+			base.OnPause();
+		}
+
+		protected override void OnStop()
+		{
+			base.OnStop();
+		}
+
+		public void DidViewUpdate()
+		{
+
+			var FPageURI = "http://portal.example:8080/portal/indexch.html";
+			if (string.IsNullOrEmpty(FPageURI))
+			{
+				BusinessHybridWebViewClient.DidLoadBusyView(this, mWebView, Parameters);
+			}
+			else
+			{
+				mWebView.LoadUrl(FPageURI);
+			}
+		}
+	}
+}
