@@ -204,12 +204,15 @@ namespace Com.GarriLio.Backstage.UserService
 
         public enum AppSource
         {
-            MONGO = 10
+            MONGO = 10,
+            Android = MONGO,
+            GarriLio_Spanish = MONGO
         }
 
         public enum OpenIdSource
         {
-            NONE, WECHAT, TALNENEX, FACEBOOK, TWITTER, QQ, GOOGLE, INSTGRAM, VK
+            NONE, WECHAT, TALNENEX, FACEBOOK, TWITTER, QQ, GOOGLE, INSTGRAM, VK, OUT,
+            Facebook = FACEBOOK
         }
 
         #endregion Internal object

@@ -1,5 +1,3 @@
-using Windows.Storage;
-
 namespace Lanmevan.GarriLio.Foundation
 {
     public class RuntimeParameterShelf

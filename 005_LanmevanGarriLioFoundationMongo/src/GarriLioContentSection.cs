@@ -10,6 +10,11 @@ namespace Lanmevan.GarriLio.Foundation.Mongo
         VIDEO, //视频
         AUDIO, //音频
         PHOTO,
-        LEARN
+        LEARN,
+        News = NEWS,
+        Video = VIDEO,
+        Audio = AUDIO,
+        Photo = PHOTO,
+        Learn = LEARN
     }
 }

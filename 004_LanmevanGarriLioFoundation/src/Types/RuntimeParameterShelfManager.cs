@@ -35,7 +35,7 @@ namespace Lanmevan.GarriLio.Foundation.Types
 
         private static object m_Locker = new object();
 
-        private RuntimeParameterShelfManager()
+        protected RuntimeParameterShelfManager()
         {
             Reload();
         }
