@@ -164,7 +164,7 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth
         /// Overriding this getter redirects Java callers to the override through n_GetAppKey. The
         /// base version always calls the Java implementation.
         /// </summary>
-        public virtual string AppKey
+        public virtual unsafe string AppKey
         {
             [Register("getAppKey", "()Ljava/lang/String;", "GetGetAppKeyHandler")]
             get
@@ -191,7 +191,7 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth
             return JNIEnv.ToLocalJniHandle(self.AuthBundle);
         }
 
-        public virtual Bundle AuthBundle
+        public virtual unsafe Bundle AuthBundle
         {
             [Register("getAuthBundle", "()Landroid/os/Bundle;", "GetGetAuthBundleHandler")]
             get
@@ -214,7 +214,7 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth
             return JNIEnv.NewString(self.KeyHash);
         }
 
-        public virtual string KeyHash
+        public virtual unsafe string KeyHash
         {
             [Register("getKeyHash", "()Ljava/lang/String;", "GetGetKeyHashHandler")]
             get
@@ -237,7 +237,7 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth
             return JNIEnv.NewString(self.PackageName);
         }
 
-        public virtual string PackageName
+        public virtual unsafe string PackageName
         {
             [Register("getPackageName", "()Ljava/lang/String;", "GetGetPackageNameHandler")]
             get
@@ -260,7 +260,7 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth
             return JNIEnv.NewString(self.RedirectUrl);
         }
 
-        public virtual string RedirectUrl
+        public virtual unsafe string RedirectUrl
         {
             [Register("getRedirectUrl", "()Ljava/lang/String;", "GetGetRedirectUrlHandler")]
             get
@@ -283,7 +283,7 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth
             return JNIEnv.NewString(self.Scope);
         }
 
-        public virtual string Scope
+        public virtual unsafe string Scope
         {
             [Register("getScope", "()Ljava/lang/String;", "GetGetScopeHandler")]
             get
@@ -307,7 +307,7 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth
         }
 
         [Register("describeContents", "()I", "GetDescribeContentsHandler")]
-        public virtual int DescribeContents()
+        public virtual unsafe int DescribeContents()
         {
             return _members.InstanceMethods.InvokeVirtualInt32Method("describeContents.()I", this, null);
         }

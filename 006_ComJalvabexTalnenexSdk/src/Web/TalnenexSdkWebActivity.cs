@@ -5,7 +5,6 @@ using Android.Net.Http;
 using Android.Runtime;
 using Com.Jalvabex.Talnenex.Sdk.Auth;
 using Java.Interop;
-using Java.Security;
 
 
 namespace Com.Jalvabex.Talnenex.Sdk.Web

@@ -126,7 +126,7 @@ namespace Com.Jalvabex.Talnenex.Sdk.Network.Base {
 		JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 		// The existing handle is passed directly, so there is no local reference to free. A null
 		// argument becomes Java null.
-		__args [0] = new JniArgumentValue ((e == null) ? IntPtr.Zero : ((global::Java.Lang.Object) e).Handle);
+		__args [0] = new JniArgumentValue ((e == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) e).Handle);
 		_members.InstanceMethods.InvokeVirtualVoidMethod ("setE.(Ljava/lang/Exception;)V", this, __args);
 	}
 
