@@ -29,5 +29,13 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth {
 		}
 
 		protected WbConnectErrorMessage (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public virtual unsafe string ErrorMessage {
+			[Register ("getErrorMessage", "()Ljava/lang/String;", "")]
+			get {
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("getErrorMessage.()Ljava/lang/String;", this, null);
+				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }

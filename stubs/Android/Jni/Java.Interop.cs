@@ -1,6 +1,7 @@
 // Stand-in for Java.Interop (JniPeerMembers and its method and field tables, JniObjectReference,
 // JniArgumentValue): the calls a Xamarin binding makes into Java. There is no Java side, so a call
-// returns null, 0 or false, and a created instance gets a handle of its own.
+// returns null, 0 or false (unless a stand-in defines the method in JavaSide), and a created
+// instance gets a handle of its own.
 using System;
 using Android.Runtime;
 
@@ -35,7 +36,7 @@ namespace Java.Interop
 
     public struct JniArgumentValue
     {
-        readonly long value;
+        internal readonly long value;
 
         public JniArgumentValue(IntPtr value) { this.value = (long)value; }
         public JniArgumentValue(bool value) { this.value = value ? 1 : 0; }
@@ -64,8 +65,8 @@ namespace Java.Interop
         {
             JniPeerTypeName = jniPeerTypeName;
             ManagedPeerType = managedPeerType;
-            InstanceMethods = new JniInstanceMethods();
-            StaticMethods = new JniStaticMethods();
+            InstanceMethods = new JniInstanceMethods(jniPeerTypeName);
+            StaticMethods = new JniStaticMethods(jniPeerTypeName);
             InstanceFields = new JniInstanceFields();
             StaticFields = new JniStaticFields();
         }
@@ -79,27 +80,35 @@ namespace Java.Interop
         public JniStaticFields StaticFields { get; }
     }
 
-    /// <summary>Instance calls. Creation hands out a fresh handle; a call has no Java method to run.</summary>
+    /// <summary>Instance calls. Creation hands out a fresh handle; a call runs what JavaSide defines for it.</summary>
     public sealed unsafe class JniInstanceMethods
     {
+        readonly string type;
+
+        internal JniInstanceMethods(string type) { this.type = type; }
+
         public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters)
         {
             return new JniObjectReference(JNIEnv.NewHandle(null), JniObjectReferenceType.Local);
         }
 
         public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
-        public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-        public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-        public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return false; }
-        public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
-        public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return default; }
-        public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return default; }
+        public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { JavaSide.Invoke(type, encodedMember, self, parameters); }
+        public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { JavaSide.Invoke(type, encodedMember, self, parameters); }
+        public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return JavaSide.Invoke(type, encodedMember, self, parameters) is true; }
+        public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return JavaSide.Invoke(type, encodedMember, self, parameters) is int value ? value : 0; }
+        public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return JavaSide.Reference(JavaSide.Invoke(type, encodedMember, self, parameters)); }
+        public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return JavaSide.Reference(JavaSide.Invoke(type, encodedMember, self, parameters)); }
     }
 
     public sealed unsafe class JniStaticMethods
     {
-        public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) { }
-        public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) { return default; }
+        readonly string type;
+
+        internal JniStaticMethods(string type) { this.type = type; }
+
+        public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) { JavaSide.Invoke(type, encodedMember, null, parameters); }
+        public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) { return JavaSide.Reference(JavaSide.Invoke(type, encodedMember, null, parameters)); }
     }
 
     public sealed class JniInstanceFields

@@ -1,5 +1,5 @@
-// Stand-in for Java.Lang.Object of Mono.Android: the managed peer of a Java object. There is no Java
-// side here, so a peer only keeps a handle of its own, and the handle finds the peer again.
+// Stand-in for Java.Lang.Object of Mono.Android: the managed peer of a Java object. A peer keeps a
+// handle of its own, and the handle finds the peer again (or wraps an object that JavaSide made).
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -44,7 +44,7 @@ namespace Java.Lang
 
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class
         {
-            return JNIEnv.GetPeer(handle) as T;
+            return JavaSide.GetObject(handle, transfer, typeof(T)) as T;
         }
 
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class
