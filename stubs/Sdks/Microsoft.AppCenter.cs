@@ -1,15 +1,68 @@
-// Stand-in for Microsoft App Center (Crashes): reports are kept in memory instead of being sent.
+// Stand-in for Microsoft App Center (AppCenter.Start, Analytics, Crashes): reports are kept in memory instead of
+// being sent, where a test can read them.
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Microsoft.AppCenter
+{
+    public static class AppCenter
+    {
+        /// <summary>
+        /// The app secret and the services given to the last Start; null before Start.
+        /// </summary>
+        public static string AppSecret { get; private set; }
+        public static Type[] Services { get; private set; } = new Type[0];
+
+        public static void Start(string appSecret, params Type[] services)
+        {
+            AppSecret = appSecret;
+            Services = services ?? new Type[0];
+        }
+    }
+}
+
+namespace Microsoft.AppCenter.Analytics
+{
+    public static class Analytics
+    {
+        public static bool Enabled { get; private set; } = true;
+
+        /// <summary>
+        /// Every event tracked so far, with its properties, in the order it came.
+        /// </summary>
+        public static readonly List<(string Name, IDictionary<string, string> Properties)> TrackedEvents = new List<(string, IDictionary<string, string>)>();
+
+        public static Task SetEnabledAsync(bool enabled)
+        {
+            Enabled = enabled;
+            return Task.CompletedTask;
+        }
+
+        public static void TrackEvent(string name, IDictionary<string, string> properties = null)
+        {
+            lock (TrackedEvents)
+                TrackedEvents.Add((name, properties));
+        }
+    }
+}
 
 namespace Microsoft.AppCenter.Crashes
 {
     public static class Crashes
     {
+        public static bool Enabled { get; private set; } = true;
+
         /// <summary>
         /// Every error tracked so far, with its properties, in the order it came.
         /// </summary>
         public static readonly List<(Exception Error, IDictionary<string, string> Properties)> TrackedErrors = new List<(Exception, IDictionary<string, string>)>();
+
+        public static Task SetEnabledAsync(bool enabled)
+        {
+            Enabled = enabled;
+            return Task.CompletedTask;
+        }
 
         public static void TrackError(Exception exception, IDictionary<string, string> properties = null)
         {
