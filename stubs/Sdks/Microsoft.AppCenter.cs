@@ -29,7 +29,7 @@ namespace Microsoft.AppCenter.Analytics
         public static bool Enabled { get; private set; } = true;
 
         /// <summary>
-        /// Every event tracked so far, with its properties, in the order it came.
+        /// Every event tracked so far (while enabled), with its properties, in the order it came.
         /// </summary>
         public static readonly List<(string Name, IDictionary<string, string> Properties)> TrackedEvents = new List<(string, IDictionary<string, string>)>();
 
@@ -41,6 +41,8 @@ namespace Microsoft.AppCenter.Analytics
 
         public static void TrackEvent(string name, IDictionary<string, string> properties = null)
         {
+            if (!Enabled)
+                return;
             lock (TrackedEvents)
                 TrackedEvents.Add((name, properties));
         }
@@ -54,7 +56,7 @@ namespace Microsoft.AppCenter.Crashes
         public static bool Enabled { get; private set; } = true;
 
         /// <summary>
-        /// Every error tracked so far, with its properties, in the order it came.
+        /// Every error tracked so far (while enabled), with its properties, in the order it came.
         /// </summary>
         public static readonly List<(Exception Error, IDictionary<string, string> Properties)> TrackedErrors = new List<(Exception, IDictionary<string, string>)>();
 
@@ -66,6 +68,8 @@ namespace Microsoft.AppCenter.Crashes
 
         public static void TrackError(Exception exception, IDictionary<string, string> properties = null)
         {
+            if (!Enabled)
+                return;
             lock (TrackedErrors)
                 TrackedErrors.Add((exception, properties));
         }
