@@ -1,5 +1,5 @@
 // Stand-in for the WeChat open SDK binding (Com.Tencent.MM.Opensdk: IWXAPI, WXAPIFactory, SendAuth,
-// SendMessageToWX, BaseReq/BaseResp). WeChat is taken to be installed. SendReq keeps each request in
+// SendMessageToWX, BaseReq/BaseResp, ConstantsAPI). WeChat is taken to be installed. SendReq keeps each request in
 // WXAPIFactory.Sent and, as WeChat does, answers by starting the app's wxapi.WXEntryActivity with the response,
 // which HandleIntent hands to the activity's OnResp. A SendAuth request signs in as WXAPIFactory.TestIdentity;
 // while that is null the user is taken to have cancelled (errCode -2). The authorization code it gives is the
@@ -11,11 +11,12 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Android.Content;
+using Com.Tencent.MM.Opensdk.Constants;
 using Com.Tencent.MM.Opensdk.Modelbase;
 using Com.Tencent.MM.Opensdk.Modelmsg;
 using Newtonsoft.Json.Linq;
 
-namespace Com.Tencent.MM.Opensdk.Modelbase
+namespace Com.Tencent.MM.Opensdk.Constants
 {
     public static class ConstantsAPI
     {
@@ -25,11 +26,13 @@ namespace Com.Tencent.MM.Opensdk.Modelbase
         public const int CommandGetMessageFromWx = 3;
         public const int CommandShowmessageFromwx = 4;
     }
+}
 
+namespace Com.Tencent.MM.Opensdk.Modelbase
+{
     public abstract class BaseReq : Java.Lang.Object
     {
         public string Transaction { get; set; }
-        public string OpenId { get; set; }
         public abstract int Type { get; }
     }
 
@@ -39,9 +42,7 @@ namespace Com.Tencent.MM.Opensdk.Modelbase
         public const int ErrUserCancel = -2;
 
         public int errCode;
-        public string ErrStr { get; set; }
         public string Transaction { get; set; }
-        public string OpenId { get; set; }
         public abstract int Type { get; }
     }
 }
