@@ -14,7 +14,6 @@ namespace Java.Lang
         public static explicit operator int(Object value) => ((Integer)value).Value;
         public static explicit operator bool(Object value) => ((Boolean)value).Value;
         public static explicit operator string(Object value) => value?.ToString();
-        public T JavaCast<T>() where T : class => this as T;
     }
 
     public partial interface ICharSequence : Android.Runtime.IJavaObject
@@ -313,3 +312,4 @@ namespace Java.Util.Concurrent.Atomic
         public void Set(bool value) => m_Value = value;
     }
 }
+

@@ -1,0 +1,57 @@
+// Stand-in for more of Android.Views of Mono.Android: text alignment, view configuration, View.Inflate.
+using System;
+using Android.Content;
+
+namespace Android.Views
+{
+    public enum TextAlignment { Inherit = 0, Gravity = 1, TextStart = 2, TextEnd = 3, Center = 4, ViewStart = 5, ViewEnd = 6 }
+
+    public partial class View
+    {
+        public TextAlignment TextAlignment { get; set; }
+        public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
+    }
+
+    public partial class ViewConfiguration : Java.Lang.Object
+    {
+        public static ViewConfiguration Get(Context context) => new ViewConfiguration();
+        public int ScaledTouchSlop => 24;
+        public int ScaledMinimumFlingVelocity => 150;
+        public int ScaledMaximumFlingVelocity => 24000;
+        public static int DoubleTapTimeout => 300;
+        public static int LongPressTimeout => 500;
+    }
+}
+
+namespace Android.App
+{
+    public partial class Activity
+    {
+        public bool RequestWindowFeature(Android.Views.WindowFeatures featureId) => Window.RequestFeature(featureId);
+    }
+}
+
+namespace Java.Lang
+{
+    public sealed partial class Class
+    {
+        public static Class FromType(Type type) => new Class(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
+    }
+}
+
+namespace Java.Lang
+{
+    public partial class Throwable
+    {
+        public virtual string LocalizedMessage => Message;
+    }
+}
+
+namespace Java.Interop
+{
+    public static partial class JavaObjectExtensions
+    {
+        /// <summary>With no Java side a peer is cast as a managed object.</summary>
+        public static TResult JavaCast<TResult>(this Android.Runtime.IJavaObject instance) where TResult : class, Android.Runtime.IJavaObject => instance as TResult;
+    }
+}
