@@ -18,6 +18,7 @@ namespace Android.OS
         Looper()
         {
             m_Thread = new Thread(Loop) { IsBackground = true, Name = "main" };
+            Android.App.Application.SynchronizationContext = new LooperSynchronizationContext(this);
             m_Thread.Start();
         }
 
@@ -65,7 +66,7 @@ namespace Android.OS
 
         void Loop()
         {
-            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(this));
+            SynchronizationContext.SetSynchronizationContext(Android.App.Application.SynchronizationContext);
             while (true)
             {
                 Action work;
