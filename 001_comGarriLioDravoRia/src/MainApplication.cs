@@ -7,7 +7,6 @@ using Android.Net;
 using Android.OS;
 
 using com.GarriLio.DravoRia.Types;
-using com.GarriLio.DravoRia.Consts;
 using Lanmevan.GarriLio.Backstage.ServiceFactory;
 using System.Reflection;
 using Xamarin.Essentials;
@@ -16,7 +15,6 @@ using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
 using GarriLio.Backstage.ServiceFactory;
 using GarriLio.Localization;
-using GarriLio.Foundation.FontIcon;
 using Com.Tencent.MM.Opensdk.Openapi;
 using Storage = Xamarin.Essentials.Preferences;
 using Java.Lang;

@@ -20,6 +20,7 @@ namespace com.GarriLio.DravoRia.Controllers
     [Activity(Label = "BaseActivity")]
     public class BaseActivity : Activity
     {
+        public const string BUNDLE_PARAMETERS_KEY = BaseCSharpObjectBridgeExporter.BUNDLE_PARAMETERS_KEY;
         protected Types.BoardcastManager m_BoardcastManager;
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)
         {

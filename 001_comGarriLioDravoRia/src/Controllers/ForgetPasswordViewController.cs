@@ -16,6 +16,7 @@ using com.GarriLio.DravoRia.Localizations;
 using com.GarriLio.DravoRia.Types;
 using Lanmevan.GarriLio.Backstage.ServiceFactory;
 using Lanmevan.GarriLio.Foundation;
+using Xamarin.Essentials;
 
 namespace com.GarriLio.DravoRia.Controllers
 {
@@ -116,6 +117,7 @@ namespace com.GarriLio.DravoRia.Controllers
             // Page script calls the bridge under the name "CSharpObjectBridge", so renaming it
             // breaks those calls.
             mWebView.AddJavascriptInterface(new AboutCSharpObjectBridgeExporter(this, this), "CSharpObjectBridge");
+            mWebView.SetWebViewClient(new BusinessHybridWebViewClient(this, mWebView));
         }
 
         protected override void OnResume()

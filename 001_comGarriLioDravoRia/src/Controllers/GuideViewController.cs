@@ -16,7 +16,7 @@ using Java.Interop;
 using Lanmevan.GarriLio.Foundation;
 using Lanmevan.GarriLio.Backstage.ServiceFactory;
 using Newtonsoft.Json.Linq;
-using Lanmevan.GarriLio.Backstage.UserService;
+using Xamarin.Essentials;
 using Com.GarriLio.Backstage.UserService;
 
 namespace com.GarriLio.DravoRia.Controllers
@@ -67,6 +67,14 @@ namespace com.GarriLio.DravoRia.Controllers
         internal WebView mWebView;
         private ILoggingBackstageService m_Log = BackstageServiceFactory.GetBackstageService<ILoggingBackstageService>();
         public NameValueCollection Parameters { get; set; } = new NameValueCollection();
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.BrowserViewController);
+            mWebView = FindViewById<WebView>(Resource.Id.WebView);
+            RuntimeEnvironmentExtension.InitializeWebView(mWebView);
+            mWebView.AddJavascriptInterface(new GuideCSharpObjectBridgeExporter(this, this), "CSharpObjectBridge");
+        }
         protected override void OnResume()
         {
             base.OnResume();

@@ -18,6 +18,7 @@ using Plugin.Permissions.Abstractions;
 using System;
 using System.Reflection;
 using System.Threading.Tasks;
+using Xamarin.Essentials;
 
 namespace com.GarriLio.DravoRia.Controllers
 {

@@ -16,6 +16,7 @@ using com.GarriLio.DravoRia.Localizations;
 using com.GarriLio.DravoRia.Types;
 using Lanmevan.GarriLio.Backstage.ServiceFactory;
 using Lanmevan.GarriLio.Foundation;
+using Xamarin.Essentials;
 
 namespace com.GarriLio.DravoRia.Controllers
 {

@@ -126,6 +126,10 @@ namespace com.GarriLio.DravoRia.Controllers
             this.mTalnenexImageButton.Click += DidAppearLoginWithTalnenexView;
             this.mTalnenexTitleButton = FindViewById<Button>(Resource.Id.LoginViewController__TalnenexTitleButton);
             this.mTalnenexTitleButton.Click += DidAppearLoginWithTalnenexView;
+            FindViewById<ImageButton>(Resource.Id.LoginViewController__QQImageButton).Click += DidAppearLoginWithQQView;
+            FindViewById<Button>(Resource.Id.LoginViewController__QQTitleButton).Click += DidAppearLoginWithQQView;
+            FindViewById<ImageButton>(Resource.Id.LoginViewController__TwitterImageButton).Click += DidAppearLoginWithTwitterView;
+            FindViewById<Button>(Resource.Id.LoginViewController__TwitterTitleButton).Click += DidAppearLoginWithTwitterView;
 
             this.DidViewUpdate();
         }

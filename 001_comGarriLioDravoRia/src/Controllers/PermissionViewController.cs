@@ -11,7 +11,6 @@ using Android.Widget;
 using com.GarriLio.DravoRia.Localizations;
 using com.GarriLio.DravoRia.Types;
 using Plugin.Connectivity;
-using SQLite;
 using System.Linq.Expressions;
 
 namespace com.GarriLio.DravoRia.Controllers
@@ -58,7 +57,7 @@ namespace com.GarriLio.DravoRia.Controllers
             mPermissionTitleLabel.Text = LocalizingLanguage.mPermissionTitleLabel;
 
             mDescriptionLabel = FindViewById<TextView>(Resource.Id.mDescriptionLabel);
-            mDescriptionLabel.Text = LocalizingLanguage.mPermissionTitleLabel;
+            mDescriptionLabel.Text = LocalizingLanguage.mPermissionDescriptionLabel;
 
             mPermissionStorageLabel = FindViewById<TextView>(Resource.Id.mPermissionStorageLabel);
             mPermissionStorageLabel.Text = LocalizingLanguage.mPermissionStorageLabel;

@@ -10,6 +10,7 @@ using Android.Webkit;
 using Android.Widget;
 using Android.Graphics;
 using Android.Graphics.Drawables;
+using Java.Interop;
 
 using Com.GarriLio.Backstage.UserService;
 using Lanmevan.GarriLio.Foundation;
@@ -447,6 +448,7 @@ namespace com.GarriLio.DravoRia.Controllers
 			}
 		}
 		#region -----Did Events-----
+		[Export, JavascriptInterface]
 		public void DidChangeFontSize()
 		{
 			RuntimeEnvironmentExtension.RunOnUIThread(() =>
@@ -458,6 +460,7 @@ namespace com.GarriLio.DravoRia.Controllers
 					this.StartActivity(FIntent);
 				});
 		}
+		[Export, JavascriptInterface]
 		public void DidAppearCommentView()
 		{
 			RuntimeEnvironmentExtension.RunOnUIThread(() =>
@@ -474,6 +477,7 @@ namespace com.GarriLio.DravoRia.Controllers
 					this.StartActivity(FIntent);
 				});
 		}
+		[Export, JavascriptInterface]
 		public void DidAppearCollectView()
 		{
 			RuntimeEnvironmentExtension.RunOnUIThread(() =>
@@ -488,6 +492,7 @@ namespace com.GarriLio.DravoRia.Controllers
 					this.StartActivity(FIntent);
 				});
 		}
+		[Export, JavascriptInterface]
 		public void DidAppearRenveRioView()
 		{
 			RuntimeEnvironmentExtension.RunOnUIThread(() =>
@@ -497,6 +502,7 @@ namespace com.GarriLio.DravoRia.Controllers
 					this.StartActivity(FIntent);
 				});
 		}
+		[Export, JavascriptInterface]
 		public void DidAppearAboutView()
 		{
 			RuntimeEnvironmentExtension.RunOnUIThread(() =>
@@ -506,6 +512,7 @@ namespace com.GarriLio.DravoRia.Controllers
 					this.StartActivity(FIntent);
 				});
 		}
+		[Export, JavascriptInterface]
 		public void DidLogout()
 		{
 			RuntimeEnvironmentExtension.RunOnUIThread(() =>
@@ -519,6 +526,7 @@ namespace com.GarriLio.DravoRia.Controllers
                     m_OldLoginStatus = ProfileShelfManager.Instance.My.IsLogin;
 				});
 		}
+		[Export, JavascriptInterface]
 		public void DidChangeNickName()
 		{
 			if (!ProfileShelfManager.Instance.My.IsLogin)
@@ -618,6 +626,7 @@ namespace com.GarriLio.DravoRia.Controllers
 			int w = (int)(FDisplayParameter.DisplayWidthPixels * 0.8 + FDecorViewPaddingLeft + FDecorViewPaddingRight);
 			FDialog.Window.SetLayout(w, -2);
 		}
+		[Export, JavascriptInterface]
 		public void DidChangeHeadPortrait()
 		{
 			if (!ProfileShelfManager.Instance.My.IsLogin)
@@ -926,6 +935,7 @@ namespace com.GarriLio.DravoRia.Controllers
 		/// Clears all three cache directories. The success toast shows even when some files could
 		/// not be deleted, because each failure is only logged.
 		/// </summary>
+		[Export, JavascriptInterface]
 		public void DidClearCache()
 		{
 			long l = ClearCache(this);
@@ -958,6 +968,7 @@ namespace com.GarriLio.DravoRia.Controllers
             }
             return length;
         }
+		[Export, JavascriptInterface]
 		public void DidWIFI(bool onlyWIFI)
 		{
 			RuntimeEnvironmentExtension.RunOnUIThread(() =>

@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using com.GarriLio.DravoRia.Extensibility;
 using com.GarriLio.DravoRia.Localizations;
 using com.GarriLio.DravoRia.Types;
 using com.GarriLio.DravoRia.Views;

@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using com.GarriLio.DravoRia.Extensibility;
 using com.GarriLio.DravoRia.Types;
 using com.GarriLio.DravoRia.Views;
 using Lanmevan.GarriLio.Backstage.ServiceFactory;

@@ -7,9 +7,9 @@ using com.GarriLio.DravoRia.Localizations;
 
 namespace com.GarriLio.DravoRia.Types
 {
-    public class ToastExtension
+    public static class ToastExtension
     {
-        public static void ShowToast(string status)
+        public static void ShowToast(this string status)
         {
             Toast.MakeText(Android.App.Application.Context, status, ToastLength.Long).Show();
         }

@@ -246,7 +246,7 @@ namespace com.GarriLio.DravoRia.Types
 
                 // This path passes the localized language and channel ids instead of the current
                 // culture and "app_mo", and it does not send the status-change broadcast.
-                var content = GarriLioUserService.Login(GarriLioService.GetDeviceUniqueId(), CrossDeviceInfo.Current.Platform.ToString() + " " + CrossDeviceInfo.Current.Version, CrossDeviceInfo.Current.Version, LocalizingLanguage.LANGUAGE_ID, LocalizingLanguage.CHANNEL_ID, m_TencentClass.OpenId, GarriLioUserService.OpenIdSource.Talnenex, e.Result["figureurl"].ToString(), e.Result["nickname"].ToString());
+                var content = GarriLioUserService.Login(GarriLioService.GetDeviceUniqueId(), CrossDeviceInfo.Current.Platform.ToString() + " " + CrossDeviceInfo.Current.Version, CrossDeviceInfo.Current.Version, LocalizingLanguage.LANGUAGE_ID, LocalizingLanguage.CHANNEL_ID, m_TencentClass.OpenId, GarriLioUserService.OpenIdSource.QQ, e.Result["figureurl"].ToString(), e.Result["nickname"].ToString());
                 var _temp_alis = content?["UserInfo_011"]?["status"]?["ret"];
                 if ((_temp_alis == null) || (System.Convert.ToString(_temp_alis) != "1") || (!(content?["UserInfo_011"]?["content"]?["voList"] is JArray)) || (((JArray)content?["UserInfo_011"]?["content"]?["voList"]).Count <= 0))
                 {

@@ -1,12 +1,10 @@
 namespace com.GarriLio.DravoRia.Views{
     #line 1 "X:\Publics\com.GarriLio.DravoRia\com.GarriLio.DravoRia\Views\ForgetPasswordView.cshtml"
-    using com.GarriLio.DravoRia.FrontBackUtils;
 
 #line default
 #line hidden
     
     #line 2 "X:\Publics\com.GarriLio.DravoRia\com.GarriLio.DravoRia\Views\ForgetPasswordView.cshtml"
-    using com.GarriLio.DravoRia.WebConfiguration;
 
 #line default
 #line hidden
@@ -85,7 +83,7 @@ namespace com.GarriLio.DravoRia.Views{
                         " type=\"text\" name=\"phoneNumber\" id=\"phoneNumber\" value=\"\" placeholder=\"");
         
         #line 57 "X:\Publics\com.GarriLio.DravoRia\com.GarriLio.DravoRia\Views\ForgetPasswordView.cshtml"
-                                                                                 WriteLiteral("LocalizingLanguage.INPUT_EMAIL");
+                                                                                 Write(Localizations.LocalizingLanguage.INPUT_EMAIL);
 
         
         #line default
@@ -94,7 +92,7 @@ namespace com.GarriLio.DravoRia.Views{
                         " type=\"submit\" name=\"next\" id=\"next\" value=\"");
         
         #line 60 "X:\Publics\com.GarriLio.DravoRia\com.GarriLio.DravoRia\Views\ForgetPasswordView.cshtml"
-                                                                        WriteLiteral("LocalizingLanguage.NEXT");
+                                                                        Write(Localizations.LocalizingLanguage.NEXT);
 
         
         #line default

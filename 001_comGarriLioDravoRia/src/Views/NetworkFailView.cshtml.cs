@@ -1,5 +1,3 @@
-using GarriLio.Foundation;
-using GarriLio.Foundation.Mvc;
 
 using Lanmevan.GarriLio.Foundation;
 using Lanmevan.GarriLio.Backstage.ServiceFactory;

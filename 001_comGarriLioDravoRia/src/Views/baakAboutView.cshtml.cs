@@ -16,19 +16,16 @@ namespace com.GarriLio.DravoRia.Views
     #line hidden
     
     #line 4 "..\..\Views\baak\baakAboutView.cshtml"
-    using BAAKA.Model.Service;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\baak\baakAboutView.cshtml"
-    using BAAKA.Model.Data;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Views\baak\baakAboutView.cshtml"
-    using BAAKA.Common.Singleton;
     
     #line default
     #line hidden
@@ -45,19 +42,17 @@ namespace com.GarriLio.DravoRia.Views
     #line hidden
     
     #line 9 "..\..\Views\baak\baakAboutView.cshtml"
-    using xBrowser;
     
     #line default
     #line hidden
     
     #line 10 "..\..\Views\baak\baakAboutView.cshtml"
-    using BAAKA.Model.Views;
     
     #line default
     #line hidden
     
     #line 11 "..\..\Views\baak\baakAboutView.cshtml"
-    using GarriLio.Localization;
+    using global::GarriLio.Localization;
     
     #line default
     #line hidden

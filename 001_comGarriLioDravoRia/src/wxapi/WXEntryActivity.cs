@@ -7,6 +7,7 @@ using Android.Views;
 using Com.Tencent.MM.Opensdk.Modelbase;
 using Com.Tencent.MM.Opensdk.Modelmsg;
 using Com.Tencent.MM.Opensdk.Openapi;
+using Com.Tencent.MM.Opensdk.Constants;
 
 using Android.Content;
 using com.GarriLio.DravoRia.Types;

@@ -1,0 +1,95 @@
+using System;
+using System.Net.Http;
+using System.Reflection;
+using Android.App;
+using Android.Content;
+using Com.Jalvabex.Talnenex.Sdk.Auth;
+using Lanmevan.GarriLio.Backstage.ServiceFactory;
+using Newtonsoft.Json.Linq;
+using Xamarin.Social;
+
+namespace com.GarriLio.DravoRia.Types
+{
+    /// <summary>
+    /// Talnenex sign-in over the SDK's SSO handler, and sharing of a link through Talnenex's share
+    /// page. The handler is kept so the activity that started a sign-in can hand it its result.
+    /// </summary>
+    public class TalnenexSocialService
+    {
+        public const string APP_KEY = "YOUR_TALNENEX_APP_KEY";
+        public const string REDIRECT_URL = "https://api.talnenex.cn/oauth2/default.html";
+        public const string SCOPE = "email";
+        public const string USER_URL = "https://api.talnenex.cn/2/users/show.json";
+        public const string SHARE_URL = "https://service.talnenex.cn/share/share.php";
+
+        private static AuthInfo m_AuthInfo;
+        public static BaseSsoHandler mSsoHandler;
+
+        public static void Initialize(Context context)
+        {
+            m_AuthInfo = new AuthInfo(context, APP_KEY, REDIRECT_URL, SCOPE);
+        }
+
+        /// <summary>
+        /// Asks the user to authorize the app; the callback gets the status and, once authorized,
+        /// the user's id, screen name and avatar (for a failure, the reason in place of the name).
+        /// </summary>
+        public static void Login(Activity activity, Action<AuthorizedStatus, string, string, string> callback)
+        {
+            mSsoHandler = new BaseSsoHandler(activity);
+            mSsoHandler.Authorize(new AuthListener(callback));
+        }
+
+        /// <summary>
+        /// Opens Talnenex's share page with the text and the link; the page takes no pictures, so the
+        /// images stay with the caller.
+        /// </summary>
+        public static void Share(Activity activity, string title, string text, string url, ImageData[] images)
+        {
+            string query = "?appkey=" + APP_KEY + "&title=" + Uri.EscapeDataString(text ?? title ?? string.Empty) + "&url=" + Uri.EscapeDataString(url ?? string.Empty);
+            activity.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(SHARE_URL + query)));
+        }
+
+        private class AuthListener : Java.Lang.Object, IWbAuthListener
+        {
+            private readonly Action<AuthorizedStatus, string, string, string> m_Callback;
+
+            public AuthListener(Action<AuthorizedStatus, string, string, string> callback)
+            {
+                m_Callback = callback;
+            }
+
+            public void Cancel()
+            {
+                m_Callback(AuthorizedStatus.IsCancel, null, null, null);
+            }
+
+            public void OnFailure(WbConnectErrorMessage error)
+            {
+                m_Callback(AuthorizedStatus.IsFailure, null, error?.ErrorMessage, null);
+            }
+
+            /// <summary>
+            /// Reads the user's screen name and avatar with the granted token.
+            /// </summary>
+            public void OnSuccess(Oauth2AccessToken token)
+            {
+                try
+                {
+                    string json;
+                    using (HttpClient httpClient = new HttpClient())
+                    {
+                        json = httpClient.GetStringAsync(USER_URL + "?access_token=" + Uri.EscapeDataString(token.Token) + "&uid=" + Uri.EscapeDataString(token.Uid)).GetAwaiter().GetResult();
+                    }
+                    JObject user = JObject.Parse(json);
+                    m_Callback(AuthorizedStatus.IsAuthorized, token.Uid, user["screen_name"]?.ToString(), user["avatar_large"]?.ToString());
+                }
+                catch (Exception ex)
+                {
+                    BackstageServiceFactory.GetBackstageService<ILoggingBackstageService>()?.Error(MethodBase.GetCurrentMethod().Name, ex);
+                    m_Callback(AuthorizedStatus.IsFailure, null, ex.Message, null);
+                }
+            }
+        }
+    }
+}
