@@ -10,7 +10,8 @@ namespace DravoRia.Tests
 {
     /// <summary>
     /// Gives the test run a fresh data folder before anything reads it: the Android stand-in's
-    /// ANDROID_DATA_DIR, and HOME (the Personal folder that the shelf managers use) inside it.
+    /// ANDROID_DATA_DIR, and HOME inside it
+    /// (the shelf managers' Personal folder is $HOME/Documents on Linux, used only when it exists).
     /// </summary>
     static class TestSetup
     {
@@ -18,7 +19,7 @@ namespace DravoRia.Tests
         internal static void Initialize()
         {
             string data = Path.Combine(Path.GetTempPath(), "dravoria-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(data, "files"));
+            Directory.CreateDirectory(Path.Combine(data, "files", "Documents"));
             Environment.SetEnvironmentVariable("ANDROID_DATA_DIR", data);
             Environment.SetEnvironmentVariable("HOME", Path.Combine(data, "files"));
         }

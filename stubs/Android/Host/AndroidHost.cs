@@ -24,11 +24,12 @@ namespace Android.Host
         const string BundleKey = "BUNDLE_PARAMETERS_KEY";
         static int s_ToastsSeen, s_ErrorsSeen;
 
-        /// <summary>Prepares the data folder (ANDROID_DATA_DIR) and points HOME at its files folder.</summary>
+        /// <summary>Prepares the data folder (ANDROID_DATA_DIR) and points HOME at its files folder; the app's Personal folder is files/Documents.</summary>
         public static string PrepareDataFolder()
         {
             string data = Context.DataDir;
-            foreach (var d in new[] { "files", "cache", "code_cache", "shared_prefs", Path.Combine("external", "cache") })
+            // .NET on Linux resolves the Personal (MyDocuments) folder to $HOME/Documents, and only when it exists.
+            foreach (var d in new[] { Path.Combine("files", "Documents"), "cache", "code_cache", "shared_prefs", Path.Combine("external", "cache") })
                 Directory.CreateDirectory(Path.Combine(data, d));
             Environment.SetEnvironmentVariable("HOME", Path.Combine(data, "files"));
             return data;
