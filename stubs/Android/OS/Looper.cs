@@ -101,10 +101,13 @@ namespace Android.OS
             {
                 ThreadPool.GetAvailableThreads(out int avail, out _);
                 ThreadPool.GetMaxThreads(out int max, out _);
-                bool idle = QueueIdle(1000) && ThreadPool.PendingWorkItemCount == 0 && max - avail <= self;
+                bool idle = QueueIdle(1000) && ThreadPool.PendingWorkItemCount == 0;
+                // Busy pool threads may be background work that will post to the UI thread, or threads that
+                // are not the app's (a test runner's, an in-process server's): then a longer quiet is asked.
+                bool poolIdle = max - avail <= self;
                 long last; lock (m_Lock) last = m_LastActivity;
                 if (!idle || last > quietSince) quietSince = idle ? Math.Max(Now, last) : -1;
-                else if (Now - quietSince >= quietMs) return true;
+                else if (Now - quietSince >= (poolIdle ? quietMs : 4 * quietMs)) return true;
                 System.Threading.Thread.Sleep(10);
             }
             return false;

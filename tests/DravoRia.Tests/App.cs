@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Http;
+using Android.Host;
+
+namespace DravoRia.Tests
+{
+    /// <summary>
+    /// The app as the host program starts it (MainApplication, then the MainLauncher activity), once per test
+    /// run, pointed at the in-process portal through the standard proxy setting.
+    /// </summary>
+    static class App
+    {
+        static readonly object s_Lock = new object();
+        static bool s_Started;
+
+        public static void Start()
+        {
+            lock (s_Lock)
+            {
+                if (s_Started)
+                    return;
+                var proxy = new WebProxy("http://127.0.0.1:" + Portal.PortalServer.Start());
+                HttpClient.DefaultProxy = proxy;
+                WebRequest.DefaultWebProxy = proxy;
+                AndroidHost.StartApp(typeof(com.GarriLio.DravoRia.MainApplication));
+                s_Started = true;
+            }
+        }
+
+        /// <summary>
+        /// Starts the app if needed, then opens a screen from outside, as a launcher or a link would.
+        /// </summary>
+        public static void Open(string activity, IDictionary<string, string> extras = null)
+        {
+            Start();
+            AndroidHost.Start(activity, extras);
+        }
+    }
+}
