@@ -51,6 +51,9 @@ namespace DravoRia.Host
                 case "type":
                     AndroidHost.Type(words[1], Rest(line, 2));
                     break;
+                case "swipe":
+                    AndroidHost.Swipe(words[1], words.Count < 3 || !words[2].StartsWith("prev", StringComparison.OrdinalIgnoreCase));
+                    break;
                 case "js":
                     object result = AndroidHost.Js(words[1], words.GetRange(2, words.Count - 2).ToArray());
                     if (result != null)
@@ -76,7 +79,7 @@ namespace DravoRia.Host
                     AndroidHost.SaveHtml(words[1]);
                     break;
                 default:
-                    Console.WriteLine("commands: screen, tap ID, type ID TEXT, js METHOD ARGS..., link URL, back, start ACTIVITY [key=value ...], html FILE, quit");
+                    Console.WriteLine("commands: screen, tap ID, type ID TEXT, swipe ID [next|prev], js METHOD ARGS..., link URL, back, start ACTIVITY [key=value ...], html FILE, quit");
                     break;
             }
         }

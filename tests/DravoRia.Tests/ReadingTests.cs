@@ -76,9 +76,7 @@ namespace DravoRia.Tests
             var home = Home();
             string Page(string menu) => "loadTN('" + LocalizingLanguage.LANGUAGE_ID + "', '" + menu + "'";
             Assert.Contains(Page(LocalizingLanguage.MENU_ID_NEWS), Html);
-            var pager = (Android.Support.V4.View.ViewPager)AndroidHost.FindView("mViewPager");
-            Android.OS.Looper.MainLooper.Invoke(() => pager.SetCurrentItem(1, true));
-            AndroidHost.RunUntilIdle();
+            AndroidHost.Swipe("mViewPager");
             Assert.Contains(Page(LocalizingLanguage.MENU_ID_VIDEO), Html);
             foreach (var (tab, menu) in new[] { ("Audio", LocalizingLanguage.MENU_ID_AUDIO), ("Photo", LocalizingLanguage.MENU_ID_PHOTO), ("Learn", LocalizingLanguage.MENU_ID_LEARN), (LocalizingLanguage.CHANNEL_TITLE_NEWS, LocalizingLanguage.MENU_ID_NEWS) })
             {

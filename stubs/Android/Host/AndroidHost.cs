@@ -132,6 +132,16 @@ namespace Android.Host
             return Roots().SelectMany(Shown).FirstOrDefault(v => v.IdName == idName || (id != 0 && v.Id == id));
         }
 
+        /// <summary>Swipes a pager by its id name to its next page (or, with next false, the previous one), as a finger does.</summary>
+        public static void Swipe(string idName, bool next = true)
+        {
+            Do(() =>
+            {
+                var pager = FindViewNow(idName) as Android.Support.V4.View.ViewPager ?? throw new ArgumentException("No pager \"" + idName + "\"");
+                pager.SetCurrentItem(pager.CurrentItem + (next ? 1 : -1), true);
+            });
+        }
+
         /// <summary>Types into a text field (or a search bar) by id name; "dialog" names the text field of an open dialog.
         /// A text ending in "\n" then presses the keyboard's action key (search, send).</summary>
         public static void Type(string idName, string text)
