@@ -35,9 +35,9 @@ namespace DravoRia.Tests
         static string LastScript => AndroidHost.CurrentWebView.EvaluatedScripts[^1];
 
         // On Home, the page's tap on an article of the list (J7).
-        static MessageViewController OpenArticle(string id, string title, string image = "")
+        static MessageViewController OpenArticle(string id, string title)
         {
-            AndroidHost.Js(Detail, LocalizingLanguage.MENU_ID_NEWS, "0", LocalizingLanguage.LANGUAGE_ID, id, title, Base + "news/" + id + ".shtml", "0", image, "Desk", "2026-12-10 07:15");
+            AndroidHost.Js(Detail, LocalizingLanguage.MENU_ID_NEWS, "0", LocalizingLanguage.LANGUAGE_ID, id, title, Base + "news/" + id + ".shtml", "0", "", "Desk", "2026-12-10 07:15");
             var message = Assert.IsType<MessageViewController>(AndroidHost.Current);
             Assert.True(AndroidHost.WaitFor(() => AndroidHost.CurrentWebView.Html?.Contains(title) == true));
             return message;
@@ -101,7 +101,7 @@ namespace DravoRia.Tests
             {
                 CrossConnectivity.Network = null;
                 AndroidHost.Js("DidReload");
-                Assert.True(AndroidHost.WaitFor(() => AndroidHost.CurrentWebView.Html.Contains("CSharpObjectBridge.DidReload") && !AndroidHost.CurrentWebView.Html.Contains("loadTN(")));
+                Assert.True(AndroidHost.WaitFor(() => AndroidHost.CurrentWebView.Html == new com.GarriLio.DravoRia.Views.NetworkFailView().GenerateString()));
             }
             finally
             {
