@@ -1,7 +1,8 @@
 // Stand-in for the portal backend's services and data: answers each interfaceId that 003 sends in the
 // {"<interfaceId>": {"status": {"ret", "msg"}, "content": {"pages", "voList"}}} form. Users, captcha codes,
 // comments, likes, favourites and uploaded pictures are kept in memory; articles and hot words come from
-// portal-data.json beside the program. Captcha codes are printed on the console (no mail or SMS is sent).
+// portal-data.json beside the program. Captcha codes are printed on the console (no mail or SMS is sent). The
+// last request of each interfaceId is kept (LastRequest).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -30,6 +31,7 @@ namespace Portal
         // Comments and favourites are the requests that made them, with "id" and "time" added.
         static readonly List<JsonObject> s_Comments = new List<JsonObject>(), s_Favourites = new List<JsonObject>();
         static readonly HashSet<string> s_Likes = new HashSet<string>();
+        static readonly Dictionary<string, JsonObject> s_LastRequests = new Dictionary<string, JsonObject>(StringComparer.OrdinalIgnoreCase);
         static readonly Dictionary<string, (string Type, byte[] Data)> s_Files = new Dictionary<string, (string, byte[])>();
         static readonly Lazy<JsonObject> s_Data = new Lazy<JsonObject>(() => (JsonObject)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "portal-data.json"))));
         static int s_NextId = 10000;
@@ -43,11 +45,19 @@ namespace Portal
                 return s_Captchas.TryGetValue(name, out string code) ? code : null;
         }
 
+        // The last request that came with an interface id, as the app sent it (null when none came).
+        public static JsonObject LastRequest(string interfaceId)
+        {
+            lock (s_Lock)
+                return s_LastRequests.TryGetValue(interfaceId, out var q) ? q : null;
+        }
+
         public static JsonObject Answer(JsonObject q)
         {
             string id = S(q, "interfaceId");
             lock (s_Lock)
             {
+                s_LastRequests[id] = q;
                 var (ret, list, pages) = Handle(id, q);
                 return Wrap(id, ret, list, pages);
             }

@@ -205,6 +205,10 @@ namespace com.GarriLio.DravoRia.Controllers
 			{
 				DidLogout();
 			};
+			// The PersonCenterView page shows the same centre; its script calls this screen's exported methods.
+			mWebView = FindViewById<WebView>(Resource.Id.WebView);
+			mWebView.Settings.JavaScriptEnabled = true;
+			mWebView.AddJavascriptInterface(this, "CSharpObjectBridge");
 			
 			DidViewUpdate();
         }
@@ -299,6 +303,8 @@ namespace com.GarriLio.DravoRia.Controllers
 					CacheUsage = (this.DidCalaulateCache() / 1024.0 / 1024.0).ToString("0.00") + " MB",
 					IsDisableShowImage = RuntimeEnvironment.IsDisableShowImage()
 				};
+				string FPage = new com.GarriLio.DravoRia.Views.PersonCenterView() { Model = FDataModel }.GenerateString();
+				BusinessHybridWebViewClient.LoadDataWithBaseURL(this, mWebView, "file:///android_asset/baseurls/", FPage, "text/html", "UTF-8", null);
 				// The circular avatar from the last download is cached here. It is shown at once
 				// so the header is not blank while the remote image loads.
 				string FCacheAvatarFilename = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "avatar_image.png");
