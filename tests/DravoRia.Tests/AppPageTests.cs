@@ -67,6 +67,28 @@ namespace DravoRia.Tests
         }
 
         [Fact]
+        public void TalnenexButtonLogsTheAccountInAtThePortal()
+        {
+            App.Start();
+            ProfileShelfManager.Instance.SetLogout();
+            string uid = "tn" + NewName();
+            Java.Interop.JavaSide.TalnenexIdentity = (uid, "token-" + uid);
+            try
+            {
+                App.Open("LoginViewController");
+                AndroidHost.Tap("LoginViewController__TalnenexTitleButton");
+                Assert.True(AndroidHost.WaitFor(() => !(AndroidHost.Current is LoginViewController)));
+            }
+            finally
+            {
+                Java.Interop.JavaSide.TalnenexIdentity = null;
+            }
+            Assert.True(ProfileShelfManager.Instance.My.IsLogin);
+            Assert.Equal(2, ProfileShelfManager.Instance.My.Kind);
+            Assert.NotEqual(uid, ProfileShelfManager.Instance.My.AccountName);
+        }
+
+        [Fact]
         public void QQButtonLogsTheAccountInAtThePortal()
         {
             App.Start();

@@ -70,25 +70,26 @@ namespace com.GarriLio.DravoRia.Types
             }
 
             /// <summary>
-            /// Reads the user's screen name and avatar with the granted token.
+            /// Reads the user's screen name and avatar with the granted token; when they cannot be read
+            /// the sign-in still stands, without them.
             /// </summary>
             public void OnSuccess(Oauth2AccessToken token)
             {
+                string nickName = null, avatarUrl = null;
                 try
                 {
-                    string json;
                     using (HttpClient httpClient = new HttpClient())
                     {
-                        json = httpClient.GetStringAsync(USER_URL + "?access_token=" + Uri.EscapeDataString(token.Token) + "&uid=" + Uri.EscapeDataString(token.Uid)).GetAwaiter().GetResult();
+                        JObject user = JObject.Parse(httpClient.GetStringAsync(USER_URL + "?access_token=" + Uri.EscapeDataString(token.Token ?? string.Empty) + "&uid=" + Uri.EscapeDataString(token.Uid ?? string.Empty)).GetAwaiter().GetResult());
+                        nickName = user["screen_name"]?.ToString();
+                        avatarUrl = user["avatar_large"]?.ToString();
                     }
-                    JObject user = JObject.Parse(json);
-                    m_Callback(AuthorizedStatus.IsAuthorized, token.Uid, user["screen_name"]?.ToString(), user["avatar_large"]?.ToString());
                 }
                 catch (Exception ex)
                 {
                     BackstageServiceFactory.GetBackstageService<ILoggingBackstageService>()?.Error(MethodBase.GetCurrentMethod().Name, ex);
-                    m_Callback(AuthorizedStatus.IsFailure, null, ex.Message, null);
                 }
+                m_Callback(AuthorizedStatus.IsAuthorized, token.Uid, nickName, avatarUrl);
             }
         }
     }
