@@ -8,6 +8,7 @@ using com.GarriLio.DravoRia.Localizations;
 using Com.Tencent.MM.Opensdk.Modelmsg;
 using Com.Tencent.MM.Opensdk.Openapi;
 using Lanmevan.GarriLio.Foundation;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using US = Com.GarriLio.Backstage.UserService.GarriLioUserService;
 
@@ -72,8 +73,18 @@ namespace DravoRia.Tests
             Share("TalneNexSharebutton");
         }
 
+        // The portal's comments on an article, newest first, each with its replies in "list".
+        static JArray PortalComments(string article) => (JArray)JToken.Parse(global::Portal.PortalStore.Answer(new System.Text.Json.Nodes.JsonObject
+            { ["interfaceId"] = "comment_01", ["c_article_id"] = article }).ToJsonString())["comment_01"]["content"]["voList"];
+
+        static void Publish(string text)
+        {
+            AndroidHost.Type("aca_InputField", text);
+            AndroidHost.Tap("aca_Btn_publish");
+        }
+
         [Fact]
-        public void CommentsAreListedPostedAndRepliedTo()
+        public void CommentsAreListedPostedAndRepliedToAndAnEmptyOneIsRefused()
         {
             LogIn();
             App.Open("MessageViewController", Article("t2", "Winter festival draws record crowds"));
@@ -81,11 +92,90 @@ namespace DravoRia.Tests
             Assert.IsType<CommentViewController>(AndroidHost.Current);
 
             AndroidHost.Tap("InputCommentButton");
+            Publish("");
             Assert.IsType<AppendCommentViewController>(AndroidHost.Current);
-            AndroidHost.Type("aca_InputField", "Worth the cold");
-            AndroidHost.Tap("aca_Btn_publish");
+            Publish("Worth the cold");
             Assert.IsType<CommentViewController>(AndroidHost.Current);
             Assert.Contains("Worth the cold", Html);
+            var parent = (JObject)PortalComments("t2").First(c => (string)c["cComments"] == "Worth the cold");
+
+            AndroidHost.Js("DidCommentAppearWithTitleCommentCommentIdTypePictureUrlContentUrlFromMenuCode", "t2", "Winter festival draws record crowds",
+                "Worth the cold", (string)parent["id"], "News", "", Base + "news/t2.shtml", "Culture Desk", LocalizingLanguage.MENU_ID_NEWS);
+            Assert.IsType<AppendCommentViewController>(AndroidHost.Current);
+            Publish("Agreed");
+            Assert.IsType<CommentViewController>(AndroidHost.Current);
+            Assert.Contains("Agreed", Html);
+            Assert.Equal("Agreed", (string)PortalComments("t2").First(c => (string)c["id"] == (string)parent["id"])["list"][0]["cComments"]);
+        }
+
+        static SearchViewController Search()
+        {
+            Home();
+            AndroidHost.Tap("mSearchButton");
+            return Assert.IsType<SearchViewController>(AndroidHost.Current);
+        }
+
+        [Fact]
+        public void SearchShowsHotWordsResultsOrNotFoundAndOpensAResult()
+        {
+            Search();
+            Assert.Contains("railway", Html);
+            AndroidHost.Type("searchbar", "festival\n");
+            Assert.Contains("Winter <font color='#0066CC'>festival</font> draws record crowds", AndroidHost.PageText(Html));
+            AndroidHost.Type("searchbar", "volcano\n");
+            Assert.Equal(new com.GarriLio.DravoRia.Views.NotFoundView().GenerateString(), Html);
+
+            AndroidHost.Js("DidContentDetailAppearWithLanguageIdTitleContentUrlIsLikeImageUrlFromTime", LocalizingLanguage.MENU_ID_NEWS, "News",
+                LocalizingLanguage.LANGUAGE_ID, "t2", "Winter <font color='#0066CC'>festival</font> draws record crowds", Base + "news/t2.shtml", "0", "", "Culture Desk", "2026-12-09 19:00");
+            Assert.IsType<MessageViewController>(AndroidHost.Current);
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.CurrentWebView.Html?.Contains("More visitors than ever") == true));
+        }
+
+        [Fact]
+        public void SearchHistoryKeepsFiveAndRemovesOne()
+        {
+            PreferenceShelfManager.Instance.Add("search_history", "");
+            Search();
+            foreach (var word in new[] { "harbour", "festival", "railway", "language", "market", "bridge" })
+                AndroidHost.Type("searchbar", word + "\n");
+            Assert.Equal("bridge;market;language;railway;festival", PreferenceShelfManager.Instance.Get("search_history"));
+            AndroidHost.Js("DidRemoveHistory", "language");
+            Assert.Equal("bridge;market;railway;festival", PreferenceShelfManager.Instance.Get("search_history"));
+        }
+
+        // The QR scanner reads the picture that DRAVORIA_SCAN_FILE names; here a QR code of the text.
+        static void ScanOnHome(string text)
+        {
+            var pixels = new ZXing.BarcodeWriterPixelData { Format = ZXing.BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = 240, Height = 240 } }.Write(text);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            using (var bitmap = new SkiaSharp.SKBitmap(new SkiaSharp.SKImageInfo(pixels.Width, pixels.Height, SkiaSharp.SKColorType.Bgra8888)))
+            {
+                System.Runtime.InteropServices.Marshal.Copy(pixels.Pixels, 0, bitmap.GetPixels(), pixels.Pixels.Length);
+                File.WriteAllBytes(file, bitmap.Encode(SkiaSharp.SKEncodedImageFormat.Png, 100).ToArray());
+            }
+            string saved = Environment.GetEnvironmentVariable("DRAVORIA_SCAN_FILE");
+            Environment.SetEnvironmentVariable("DRAVORIA_SCAN_FILE", file);
+            try
+            {
+                Home();
+                AndroidHost.Tap("mQRCodeButton");
+                AndroidHost.WaitFor(() => AndroidHost.Current is URLViewController, 3000);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DRAVORIA_SCAN_FILE", saved);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ScanningAnHttpCodeOpensItsPageAndOtherCodesNothing()
+        {
+            ScanOnHome("mailto:desk@portal.example");
+            Assert.IsType<HomeViewController>(AndroidHost.Current);
+            ScanOnHome(Url);
+            Assert.IsType<URLViewController>(AndroidHost.Current);
+            Assert.Contains("The bridge over the old harbour opened", Html);
         }
     }
 }

@@ -99,6 +99,9 @@ namespace Android.Content.Res
             string kind = slash > 0 ? name.Substring(name.IndexOf(':') + 1, slash - name.IndexOf(':') - 1) : defType ?? "id";
             string n = slash > 0 ? name.Substring(slash + 1) : name;
             kind = char.ToUpperInvariant(kind[0]) + kind.Substring(1);
+            // "android:" names are the framework's (Android.Resource: search_src_text is Id.SearchSrcText).
+            if (name.StartsWith("android:") || defPackage == "android")
+                return typeof(Android.Resource).GetNestedType(kind)?.GetField(string.Concat(Array.ConvertAll(n.Split('_'), p => char.ToUpperInvariant(p[0]) + p.Substring(1))))?.GetValue(null) as int? ?? 0;
             return Ids(kind).TryGetValue(n, out int id) ? id : 0;
         }
 
