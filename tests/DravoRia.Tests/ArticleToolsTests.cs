@@ -71,6 +71,9 @@ namespace DravoRia.Tests
             Assert.Equal(Url, link.ContentUrl.ToString());
 
             Share("TalneNexSharebutton");
+            var page = Android.Net.Uri.Parse(Android.App.ActivityManager.Browsed.Last());
+            Assert.StartsWith(com.GarriLio.DravoRia.Types.TalnenexSocialService.SHARE_URL, page.ToString());
+            Assert.Equal((Title, Url), (page.GetQueryParameter("title"), page.GetQueryParameter("url")));
         }
 
         // The portal's comments on an article, newest first, each with its replies in "list".

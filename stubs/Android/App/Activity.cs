@@ -1,5 +1,6 @@
 // Stand-in for Android.App of Mono.Android: Activity and Application with their lifecycle, run by the
-// activity manager (ActivityManager below), and the manifest attributes the app declares.
+// activity manager (ActivityManager below), and the manifest attributes the app declares. A web link that
+// no activity of the app takes opens in "the browser": ActivityManager.Browsed keeps its URL.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -132,6 +133,8 @@ namespace Android.App
     public static partial class ActivityManager
     {
         static readonly List<Activity> s_Stack = new List<Activity>();
+        /// <summary>The web pages opened in the browser (a view intent that no activity of the app takes), newest last.</summary>
+        public static readonly List<string> Browsed = new List<string>();
 
         public static Activity Current { get { lock (s_Stack) return s_Stack.Count > 0 ? s_Stack[s_Stack.Count - 1] : null; } }
         public static Activity[] Stack { get { lock (s_Stack) return s_Stack.ToArray(); } }
@@ -160,6 +163,11 @@ namespace Android.App
         internal static void Start(Intent intent, Activity caller, int requestCode)
         {
             Type type = intent.ComponentType ?? Resolve(intent);
+            if (type == null && intent.Action == Intent.ActionView && intent.Data?.Scheme is "http" or "https")
+            {
+                lock (Browsed) Browsed.Add(intent.Data.ToString());
+                return;
+            }
             if (type == null) throw new ActivityNotFoundException("No Activity found to handle " + intent);
             Looper.MainLooper.Enqueue(() => Launch(type, intent, caller, requestCode));
         }

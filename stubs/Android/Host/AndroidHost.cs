@@ -22,7 +22,7 @@ namespace Android.Host
     public static class AndroidHost
     {
         const string BundleKey = "BUNDLE_PARAMETERS_KEY";
-        static int s_ToastsSeen, s_ErrorsSeen;
+        static int s_ToastsSeen, s_ErrorsSeen, s_BrowsedSeen;
 
         /// <summary>Prepares the data folder (ANDROID_DATA_DIR) and points HOME at its files folder; the app's Personal folder is files/Documents.</summary>
         public static string PrepareDataFolder()
@@ -283,6 +283,10 @@ namespace Android.Host
                 {
                     sb.AppendLine("== Popup");
                     if (p.ContentView != null) Print(sb, p.ContentView, 1);
+                }
+                lock (ActivityManager.Browsed)
+                {
+                    for (; s_BrowsedSeen < ActivityManager.Browsed.Count; s_BrowsedSeen++) sb.AppendLine("== Browser: " + ActivityManager.Browsed[s_BrowsedSeen]);
                 }
                 lock (Toast.Shown)
                 {
