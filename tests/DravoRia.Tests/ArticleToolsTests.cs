@@ -89,11 +89,16 @@ namespace DravoRia.Tests
         [Fact]
         public void CommentsAreListedPostedAndRepliedToAndAnEmptyOneIsRefused()
         {
+            App.Open("RegisterViewController");
+            AndroidHost.Link("hybrid:DoLogoutAction?");
+            App.Open("CommentViewController", Article("t2", "Winter festival draws record crowds"));
+            AndroidHost.Tap("InputCommentButton");
+            Assert.IsType<LoginViewController>(AndroidHost.Current);
+
             LogIn();
             App.Open("MessageViewController", Article("t2", "Winter festival draws record crowds"));
             AndroidHost.Tap("commentButton");
             Assert.IsType<CommentViewController>(AndroidHost.Current);
-
             AndroidHost.Tap("InputCommentButton");
             Publish("");
             Assert.IsType<AppendCommentViewController>(AndroidHost.Current);
