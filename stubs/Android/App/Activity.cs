@@ -30,7 +30,6 @@ namespace Android.App
         public bool IsFinishing { get; internal set; }
         public bool IsDestroyed { get; internal set; }
         public virtual string Title { get; set; }
-        public View CurrentFocus => null;
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public IWindowManager WindowManager => Android.Views.WindowManager.Instance;
         /// <summary>The view tree set with SetContentView.</summary>
@@ -85,8 +84,6 @@ namespace Android.App
         public void SetResult(Result resultCode) { m_ResultCode = resultCode; m_ResultData = null; }
         public void SetResult(Result resultCode, Intent data) { m_ResultCode = resultCode; m_ResultData = data; }
         public virtual void Finish() => ActivityManager.Finish(this);
-        public void FinishAffinity() => ActivityManager.FinishAll();
-        public void RequestPermissions(string[] permissions, int requestCode) { }
         public void OverridePendingTransition(int enterAnim, int exitAnim) { }
     }
 
@@ -104,7 +101,6 @@ namespace Android.App
 
         public virtual void OnCreate() { }
         public virtual void OnTerminate() { }
-        public virtual void OnLowMemory() { }
 
         internal static readonly List<IActivityLifecycleCallbacks> s_Callbacks = new List<IActivityLifecycleCallbacks>();
         public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) { lock (s_Callbacks) s_Callbacks.Add(callback); }
@@ -275,7 +271,6 @@ namespace Android.App
         public bool Exported { get; set; }
         public bool HardwareAccelerated { get; set; }
         public string Icon { get; set; }
-        public string TaskAffinity { get; set; }
         public bool ExcludeFromRecents { get; set; }
         public string ParentActivity { get; set; }
         public Android.Content.PM.LaunchMode LaunchMode { get; set; }

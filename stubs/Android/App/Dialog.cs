@@ -23,7 +23,6 @@ namespace Android.App
         public View View { get; protected set; }
         public virtual string Title { get; protected set; }
         public event EventHandler DismissEvent;
-        public event EventHandler CancelEvent;
 
         public void SetTitle(string title) => Title = title;
         public void SetCancelable(bool flag) => Cancelable = flag;
@@ -49,7 +48,6 @@ namespace Android.App
 
         public void Cancel()
         {
-            CancelEvent?.Invoke(this, EventArgs.Empty);
             Dismiss();
         }
 

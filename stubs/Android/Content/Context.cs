@@ -11,14 +11,8 @@ namespace Android.Content
     {
         public const string LayoutInflaterService = "layout_inflater";
         public const string InputMethodService = "input_method";
-        public const string WindowService = "window";
-        public const string ConnectivityService = "connectivity";
         public const string TelephonyService = "phone";
         public const string WifiService = "wifi";
-        public const string LocationService = "location";
-        public const string AudioService = "audio";
-        public const string ClipboardService = "clipboard";
-        public const string ActivityService = "activity";
 
         protected Context() { }
         protected Context(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
@@ -44,9 +38,6 @@ namespace Android.Content
         public virtual Java.IO.File CacheDir => Folder("cache");
         public virtual Java.IO.File CodeCacheDir => Folder("code_cache");
         public virtual Java.IO.File ExternalCacheDir => Folder("external", "cache");
-        public virtual Java.IO.File GetExternalFilesDir(string type) => type == null ? Folder("external", "files") : Folder("external", "files", type);
-        public virtual Java.IO.File GetDir(string name, FileCreationMode mode) => Folder("app_" + name);
-        public virtual Java.IO.File DataDirectory => Folder();
 
         public virtual string PackageName => Android.App.Application.Current?.GetType().Assembly.GetName().Name;
         public virtual Context ApplicationContext => Android.App.Application.Context;
@@ -62,8 +53,6 @@ namespace Android.Content
             {
                 case LayoutInflaterService: return Android.Views.LayoutInflater.From(this);
                 case InputMethodService: return Android.Views.InputMethods.InputMethodManager.Instance;
-                case WindowService: return Android.Views.WindowManager.Instance;
-                case ConnectivityService: return Android.Net.ConnectivityManager.Instance;
                 case TelephonyService: return Android.Telephony.TelephonyManager.Instance;
                 case WifiService: return Android.Net.Wifi.WifiManager.Instance;
                 default: return null;
@@ -119,10 +108,7 @@ namespace Android.Content
     public partial class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";
-        public const string ActionSend = "android.intent.action.SEND";
         public const string ActionMain = "android.intent.action.MAIN";
-        public const string ExtraText = "android.intent.extra.TEXT";
-        public const string ExtraSubject = "android.intent.extra.SUBJECT";
 
         Bundle m_Extras;
 
@@ -144,31 +130,18 @@ namespace Android.Content
 
         public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
-        public Intent SetType(string type) { Type = type; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
-        public Intent SetClass(Context packageContext, Type type) { ComponentType = type; return this; }
 
         public Intent PutExtra(string name, string value) { X.PutString(name, value); return this; }
         public Intent PutExtra(string name, int value) { X.PutInt(name, value); return this; }
-        public Intent PutExtra(string name, long value) { X.PutLong(name, value); return this; }
-        public Intent PutExtra(string name, bool value) { X.PutBoolean(name, value); return this; }
-        public Intent PutExtra(string name, double value) { X.PutDouble(name, value); return this; }
-        public Intent PutExtra(string name, string[] value) { X.PutStringArray(name, value); return this; }
         public Intent PutExtra(string name, Bundle value) { X.PutBundle(name, value); return this; }
         public Intent PutExtra(string name, IParcelable value) { X.PutRaw(name, value); return this; }
-        public Intent PutExtras(Bundle extras) { X.PutAll(extras); return this; }
-        public bool HasExtra(string name) => m_Extras?.ContainsKey(name) == true;
 
         public string GetStringExtra(string name) => m_Extras?.GetString(name);
-        public int GetIntExtra(string name, int defaultValue) => m_Extras?.ContainsKey(name) == true ? m_Extras.GetInt(name) : defaultValue;
-        public long GetLongExtra(string name, long defaultValue) => m_Extras?.ContainsKey(name) == true ? m_Extras.GetLong(name) : defaultValue;
-        public bool GetBooleanExtra(string name, bool defaultValue) => m_Extras?.ContainsKey(name) == true ? m_Extras.GetBoolean(name) : defaultValue;
-        public string[] GetStringArrayExtra(string name) => m_Extras?.GetStringArray(name);
         public Bundle GetBundleExtra(string name) => m_Extras?.GetBundle(name);
         public Java.Lang.Object GetParcelableExtra(string name) => m_Extras?.GetParcelable(name);
 
-        public static Intent CreateChooser(Intent target, string title) => target;
         public override string ToString() => "Intent { act=" + Action + " cmp=" + ComponentType?.FullName + " dat=" + Data + " }";
     }
 
@@ -215,8 +188,6 @@ namespace Android.Content
     {
         ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor PutLong(string key, long value);
-        ISharedPreferencesEditor PutBoolean(string key, bool value);
         ISharedPreferencesEditor PutFloat(string key, float value);
         ISharedPreferencesEditor Remove(string key);
         ISharedPreferencesEditor Clear();
@@ -272,8 +243,6 @@ namespace Android.Content
             ISharedPreferencesEditor Put(string key, object value) { m_Changes[key] = value; return this; }
             public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
             public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
-            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
             public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
             public ISharedPreferencesEditor Remove(string key) => Put(key, null);
             public ISharedPreferencesEditor Clear() { m_Clear = true; return this; }

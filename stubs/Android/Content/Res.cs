@@ -32,7 +32,6 @@ namespace Android.Content.PM
         public string PackageName;
         public string VersionName;
         public int VersionCode;
-        public long LongVersionCode => VersionCode;
     }
 }
 
@@ -43,7 +42,6 @@ namespace Android.Content.Res
     public partial class Configuration : Java.Lang.Object
     {
         public Orientation Orientation = Orientation.Portrait;
-        public Java.Util.Locale Locale = Java.Util.Locale.Default;
         public int ScreenWidthDp = 360, ScreenHeightDp = 640, DensityDpi = 480;
         public float FontScale = 1f;
     }
@@ -102,14 +100,11 @@ namespace Android.Content.Res
             return Ids(kind).TryGetValue(n, out int id) ? id : 0;
         }
 
-        public string GetResourceEntryName(int id) => NameOf("Id", id) ?? NameOf("Drawable", id) ?? NameOf("Layout", id);
         public string GetString(int id) => NameOf("String", id) ?? "";
         public Color GetColor(int id) => id == Android.Resource.Color.White ? Color.White : id == Android.Resource.Color.Transparent ? Color.Transparent : Color.Black;
         public Color GetColor(int id, Theme theme) => GetColor(id);
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => new Android.Graphics.Drawables.BitmapDrawable(BitmapFactory.DecodeResource(this, id)) { ResourceId = id };
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);
-        public float GetDimension(int id) => 0f;
-        public int GetDimensionPixelSize(int id) => 0;
         public TypedArray ObtainAttributes(Android.Util.IAttributeSet set, int[] attrs) => new TypedArray(set, attrs);
 
         public partial class Theme : Java.Lang.Object { }
@@ -121,12 +116,7 @@ namespace Android.Content.Res
         internal TypedArray(Android.Util.IAttributeSet set, int[] attrs) { Length = attrs?.Length ?? 0; }
         public int Length { get; }
         public Color GetColor(int index, int defValue) => new Color(defValue);
-        public int GetInt(int index, int defValue) => defValue;
-        public float GetFloat(int index, float defValue) => defValue;
-        public bool GetBoolean(int index, bool defValue) => defValue;
         public string GetString(int index) => null;
-        public float GetDimension(int index, float defValue) => defValue;
-        public int GetDimensionPixelSize(int index, int defValue) => defValue;
         public int GetResourceId(int index, int defValue) => defValue;
         public Android.Graphics.Drawables.Drawable GetDrawable(int index) => null;
         public void Recycle() { }

@@ -31,23 +31,14 @@ namespace Android.Graphics
         public void DrawRect(float left, float top, float right, float bottom, Paint paint) => Do(c => c.DrawRect(new SKRect(left, top, right, bottom), paint.Skia));
         public void DrawRect(Rect r, Paint paint) => Do(c => c.DrawRect(r.ToSkia(), paint.Skia));
         public void DrawRect(RectF r, Paint paint) => Do(c => c.DrawRect(r.ToSkia(), paint.Skia));
-        public void DrawRoundRect(RectF r, float rx, float ry, Paint paint) => Do(c => c.DrawRoundRect(r.ToSkia(), rx, ry, paint.Skia));
         public void DrawCircle(float cx, float cy, float radius, Paint paint) => Do(c => c.DrawCircle(cx, cy, radius, paint.Skia));
-        public void DrawOval(RectF oval, Paint paint) => Do(c => c.DrawOval(oval.ToSkia(), paint.Skia));
-        public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint) => Do(c => c.DrawLine(startX, startY, stopX, stopY, paint.Skia));
-        public void DrawText(string text, float x, float y, Paint paint) => Do(c => c.DrawText(text, x, y, paint.Font, paint.Skia));
         public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) => Do(c => c.DrawBitmap(bitmap.Skia, left, top, paint?.Skia));
         public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) => Do(c => c.DrawBitmap(bitmap.Skia, src?.ToSkia() ?? SKRect.Create(bitmap.Width, bitmap.Height), dst.ToSkia(), paint?.Skia));
         public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) => Do(c => c.DrawBitmap(bitmap.Skia, src?.ToSkia() ?? SKRect.Create(bitmap.Width, bitmap.Height), dst.ToSkia(), paint?.Skia));
         public void DrawBitmap(Bitmap bitmap, Matrix matrix, Paint paint) => Do(c => { c.Save(); c.Concat(matrix.ToSkia()); c.DrawBitmap(bitmap.Skia, 0, 0, paint?.Skia); c.Restore(); });
         public int Save() => m_Skia?.Save() ?? 0;
         public void Restore() => m_Skia?.Restore();
-        public void Translate(float dx, float dy) => m_Skia?.Translate(dx, dy);
         public void Scale(float sx, float sy) => m_Skia?.Scale(sx, sy);
-        public void Rotate(float degrees) => m_Skia?.RotateDegrees(degrees);
-        public bool ClipRect(Rect r) { m_Skia?.ClipRect(r.ToSkia()); return true; }
-        public bool ClipRect(RectF r) { m_Skia?.ClipRect(r.ToSkia()); return true; }
-        public bool ClipRect(float left, float top, float right, float bottom) { m_Skia?.ClipRect(new SKRect(left, top, right, bottom)); return true; }
     }
 
     public partial class Paint : Java.Lang.Object
@@ -69,7 +60,6 @@ namespace Android.Graphics
         public float StrokeWidth { get => Skia.StrokeWidth; set => Skia.StrokeWidth = value; }
         public float TextSize { get => Font.Size; set => Font.Size = value; }
         public Typeface Typeface { get; set; }
-        public Paint.Align TextAlign { get; set; } = Paint.Align.Left;
         Style m_Style = Style.Fill;
         public void SetStyle(Style style)
         {
@@ -77,14 +67,8 @@ namespace Android.Graphics
             Skia.Style = style == Style.Stroke ? SKPaintStyle.Stroke : style == Style.FillAndStroke ? SKPaintStyle.StrokeAndFill : SKPaintStyle.Fill;
         }
         public void SetARGB(int a, int r, int g, int b) => Color = Color.Argb(a, r, g, b);
-        public void SetTypeface(Typeface typeface) => Typeface = typeface;
         public Xfermode SetXfermode(Xfermode mode) { Skia.BlendMode = (mode as PorterDuffXfermode)?.Mode.ToSkia() ?? SKBlendMode.SrcOver; return mode; }
         public float MeasureText(string text) => text == null ? 0 : Font.MeasureText(text);
-        public void GetTextBounds(string text, int start, int end, Rect bounds)
-        {
-            Font.MeasureText(text.Substring(start, end - start), out SKRect r);
-            bounds.Set((int)r.Left, (int)r.Top, (int)Math.Ceiling(r.Right), (int)Math.Ceiling(r.Bottom));
-        }
 
         public sealed partial class Style : Java.Lang.Object
         {
@@ -135,7 +119,6 @@ namespace Android.Graphics.Drawables
         public int Alpha { get; set; } = 255;
         public void SetBounds(int left, int top, int right, int bottom) => Bounds.Set(left, top, right, bottom);
         public virtual void Draw(Canvas canvas) { }
-        public void SetColorFilter(Color color, PorterDuff.Mode mode) { }
     }
 
     public partial class ColorDrawable : Drawable
@@ -165,13 +148,6 @@ namespace Android.Graphics.Drawables
         public Paint Paint { get; } = new Paint();
     }
 
-    public partial class GradientDrawable : Drawable
-    {
-        public float CornerRadius { get; set; }
-        public void SetColor(Color color) { }
-        public void SetCornerRadius(float radius) => CornerRadius = radius;
-        public void SetStroke(int width, Color color) { }
-    }
 }
 
 namespace Android.Graphics.Drawables.Shapes
@@ -179,8 +155,4 @@ namespace Android.Graphics.Drawables.Shapes
     public abstract partial class Shape : Java.Lang.Object { }
     public partial class RectShape : Shape { }
     public partial class OvalShape : RectShape { }
-    public partial class RoundRectShape : RectShape
-    {
-        public RoundRectShape(float[] outerRadii, RectF inset, float[] innerRadii) { }
-    }
 }

@@ -106,11 +106,8 @@ namespace Java.IO
         protected File(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
         public string Path { get; private set; }
         public string AbsolutePath => System.IO.Path.GetFullPath(Path);
-        public string CanonicalPath => AbsolutePath;
         public string Name => System.IO.Path.GetFileName(Path);
         public string Parent => System.IO.Path.GetDirectoryName(AbsolutePath);
-        public File ParentFile => new File(Parent);
-        public File AbsoluteFile => new File(AbsolutePath);
         public bool Exists() => System.IO.File.Exists(Path) || Directory.Exists(Path);
         public bool IsDirectory => Directory.Exists(Path);
         public bool IsFile => System.IO.File.Exists(Path);
@@ -152,7 +149,6 @@ namespace Java.Net
             if (!Uri.TryCreate(spec, UriKind.Absolute, out m_Uri)) throw new MalformedURLException("no protocol: " + spec);
         }
         public string Host => m_Uri.Host;
-        public string Protocol => m_Uri.Scheme;
         public string Path => m_Uri.AbsolutePath;
         public string Query => m_Uri.Query.TrimStart('?');
         public int Port => m_Uri.IsDefaultPort ? -1 : m_Uri.Port;
@@ -199,9 +195,7 @@ namespace Java.Net
             }
         }
 
-        public int ResponseCode { get { Connect(); return (int)(m_Response?.StatusCode ?? System.Net.HttpStatusCode.OK); } }
         public string ContentType { get { Connect(); return m_Response?.Content.Headers.ContentType?.ToString(); } }
-        public int ContentLength { get { Connect(); return (int)(m_Response?.Content.Headers.ContentLength ?? -1); } }
         public void Disconnect() { m_Response?.Dispose(); m_Response = null; }
     }
 
@@ -265,28 +259,6 @@ namespace Java.Nio
 namespace Java.Nio.Channels
 {
     public abstract partial class FileChannel : Java.Lang.Object { }
-}
-
-namespace Java.Util
-{
-    public partial class Locale : Java.Lang.Object
-    {
-        public Locale(string language) : this(language, "") { }
-        public Locale(string language, string country) { Language = language.ToLowerInvariant(); Country = country.ToUpperInvariant(); }
-        public string Language { get; }
-        public string Country { get; }
-        public static Locale Default { get; set; } = new Locale("en", "US");
-        public static readonly Locale English = new Locale("en"), Chinese = new Locale("zh"), SimplifiedChinese = new Locale("zh", "CN"), Us = new Locale("en", "US");
-        public override string ToString() => Country.Length == 0 ? Language : Language + "_" + Country;
-    }
-
-    public partial class UUID : Java.Lang.Object
-    {
-        readonly Guid m_Guid;
-        UUID(Guid g) { m_Guid = g; }
-        public static UUID RandomUUID() => new UUID(Guid.NewGuid());
-        public override string ToString() => m_Guid.ToString();
-    }
 }
 
 namespace Java.Util.Concurrent

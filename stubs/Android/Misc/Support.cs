@@ -88,11 +88,6 @@ namespace Android.Support.V4.View
 
 namespace Android.Support.V4.App
 {
-    public static partial class ActivityCompat
-    {
-        public static void RequestPermissions(Android.App.Activity activity, string[] permissions, int requestCode) { }
-    }
-
     public static partial class NotificationManagerCompat { }
 }
 

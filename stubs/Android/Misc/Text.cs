@@ -64,26 +64,11 @@ namespace Android.Text.Style
         public StyleSpan(TypefaceStyle style) { Style = style; }
         public TypefaceStyle Style { get; }
     }
-    public partial class ForegroundColorSpan : CharacterStyle
-    {
-        public ForegroundColorSpan(Color color) { ForegroundColor = color; }
-        public Color ForegroundColor { get; }
-    }
 }
 
 namespace Android.Text.Method
 {
     public partial interface IMovementMethod : Android.Runtime.IJavaObject { }
-    public partial interface ITransformationMethod : Android.Runtime.IJavaObject { }
-    public partial class ScrollingMovementMethod : Java.Lang.Object, IMovementMethod { }
-    public partial class LinkMovementMethod : Java.Lang.Object, IMovementMethod
-    {
-        public static IMovementMethod Instance { get; } = new LinkMovementMethod();
-    }
-    public partial class PasswordTransformationMethod : Java.Lang.Object, ITransformationMethod
-    {
-        public static PasswordTransformationMethod Instance { get; } = new PasswordTransformationMethod();
-    }
 }
 
 namespace Android.Net
@@ -100,25 +85,9 @@ namespace Android.Net
         public string Host => Sys?.Host;
         public string Path => Sys != null ? (Sys.IsFile ? Sys.LocalPath : Sys.AbsolutePath) : m_Text;
         public string Query => Sys?.Query.TrimStart('?');
-        public string LastPathSegment => Sys?.Segments[Sys.Segments.Length - 1].Trim('/');
-        public string GetQueryParameter(string key) => System.Web.HttpUtility.ParseQueryString(Query ?? "")[key];
         public override string ToString() => m_Text;
     }
 
-    public enum ConnectivityType { Mobile = 0, Wifi = 1, Ethernet = 9 }
-
-    public partial class ConnectivityManager : Java.Lang.Object
-    {
-        internal static readonly ConnectivityManager Instance = new ConnectivityManager();
-        public NetworkInfo ActiveNetworkInfo => new NetworkInfo();
-    }
-
-    public partial class NetworkInfo : Java.Lang.Object
-    {
-        public bool IsConnected => true;
-        public bool IsAvailable => true;
-        public ConnectivityType Type => ConnectivityType.Wifi;
-    }
 }
 
 namespace Android.Net.Wifi
@@ -126,7 +95,6 @@ namespace Android.Net.Wifi
     public partial class WifiManager : Java.Lang.Object
     {
         internal static readonly WifiManager Instance = new WifiManager();
-        public bool IsWifiEnabled => true;
     }
 }
 
@@ -136,9 +104,6 @@ namespace Android.Telephony
     {
         internal static readonly TelephonyManager Instance = new TelephonyManager();
         public string DeviceId => "000000000000000";
-        public string Line1Number => "";
-        public string NetworkOperatorName => "";
-        public string SimCountryIso => "mn";
     }
 }
 
@@ -206,20 +171,11 @@ namespace Org.Json
         public bool IsNull(string name) => m_Json[name] == null || m_Json[name].Type == JTokenType.Null;
         public string OptString(string name) => OptString(name, "");
         public string OptString(string name, string fallback) => IsNull(name) ? fallback : m_Json[name].Type == JTokenType.Object || m_Json[name].Type == JTokenType.Array ? m_Json[name].ToString(Newtonsoft.Json.Formatting.None) : (string)m_Json[name];
-        public int OptInt(string name) => OptInt(name, 0);
-        public int OptInt(string name, int fallback) => IsNull(name) ? fallback : int.TryParse(m_Json[name].ToString(), out int v) ? v : fallback;
-        public bool OptBoolean(string name) => !IsNull(name) && bool.TryParse(m_Json[name].ToString(), out bool b) && b;
         public JSONObject OptJSONObject(string name) => m_Json[name] is JObject o ? new JSONObject(o) : null;
         public JSONArray OptJSONArray(string name) => m_Json[name] is JArray a ? new JSONArray(a) : null;
         public string GetString(string name) => IsNull(name) ? throw new JSONException("No value for " + name) : OptString(name);
-        public int GetInt(string name) => IsNull(name) ? throw new JSONException("No value for " + name) : (int)m_Json[name];
         public JSONObject GetJSONObject(string name) => OptJSONObject(name) ?? throw new JSONException("No value for " + name);
         public JSONArray GetJSONArray(string name) => OptJSONArray(name) ?? throw new JSONException("No value for " + name);
-        public JSONObject Put(string name, string value) { m_Json[name] = value; return this; }
-        public JSONObject Put(string name, int value) { m_Json[name] = value; return this; }
-        public JSONObject Put(string name, bool value) { m_Json[name] = value; return this; }
-        public JSONObject Put(string name, JSONObject value) { m_Json[name] = value?.m_Json; return this; }
-        public IEnumerable<string> Keys() { foreach (var p in m_Json.Properties()) yield return p.Name; }
         public int Length() => m_Json.Count;
         public override string ToString() => m_Json.ToString(Newtonsoft.Json.Formatting.None);
     }

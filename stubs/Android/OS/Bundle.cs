@@ -14,10 +14,6 @@ namespace Android.OS
 
         public ICollection<string> KeySet() => m_Values.Keys;
         public bool ContainsKey(string key) => m_Values.ContainsKey(key);
-        public bool IsEmpty => m_Values.Count == 0;
-        public int Size() => m_Values.Count;
-        public void Remove(string key) => m_Values.Remove(key);
-        public void Clear() => m_Values.Clear();
         public void PutAll(Bundle b) { foreach (var kv in b.m_Values) m_Values[kv.Key] = kv.Value; }
         public Java.Lang.Object Get(string key) => m_Values.TryGetValue(key, out var v) ? v as Java.Lang.Object ?? new Java.Lang.String(v?.ToString()) : null;
         internal object GetRaw(string key) => m_Values.TryGetValue(key, out var v) ? v : null;
@@ -25,22 +21,12 @@ namespace Android.OS
 
         public void PutString(string key, string value) => m_Values[key] = value;
         public void PutInt(string key, int value) => m_Values[key] = value;
-        public void PutLong(string key, long value) => m_Values[key] = value;
-        public void PutBoolean(string key, bool value) => m_Values[key] = value;
-        public void PutDouble(string key, double value) => m_Values[key] = value;
         public void PutBundle(string key, Bundle value) => m_Values[key] = value;
-        public void PutParcelable(string key, IParcelable value) => m_Values[key] = value;
-        public void PutStringArray(string key, string[] value) => m_Values[key] = value;
 
         public string GetString(string key) => GetRaw(key)?.ToString();
         public string GetString(string key, string defaultValue) => GetRaw(key)?.ToString() ?? defaultValue;
-        public int GetInt(string key, int defaultValue = 0) => GetRaw(key) is object v && !(v is Bundle) ? Convert.ToInt32(v.ToString()) : defaultValue;
-        public long GetLong(string key, long defaultValue = 0) => GetRaw(key) is object v && !(v is Bundle) ? Convert.ToInt64(v.ToString()) : defaultValue;
-        public bool GetBoolean(string key, bool defaultValue = false) => GetRaw(key) is object v && !(v is Bundle) ? Convert.ToBoolean(v.ToString()) : defaultValue;
-        public double GetDouble(string key, double defaultValue = 0) => GetRaw(key) is object v && !(v is Bundle) ? Convert.ToDouble(v.ToString(), System.Globalization.CultureInfo.InvariantCulture) : defaultValue;
         public Bundle GetBundle(string key) => GetRaw(key) as Bundle;
         public Java.Lang.Object GetParcelable(string key) => GetRaw(key) as Java.Lang.Object;
-        public string[] GetStringArray(string key) => GetRaw(key) as string[];
 
         public override string ToString() => "Bundle[" + string.Join(", ", System.Linq.Enumerable.Select(m_Values, kv => kv.Key + "=" + kv.Value)) + "]";
     }
@@ -66,9 +52,7 @@ namespace Android.OS
     {
         public static string Manufacturer => "DravoRia";
         public static string Model => "Host";
-        public static string Brand => "DravoRia";
         public static string Device => "host";
-        public static string Serial => "HOST0001";
 
         public static partial class VERSION
         {
@@ -102,6 +86,5 @@ namespace Android.Views
     public partial class View
     {
         public Android.OS.IBinder WindowToken => m_Activity == null ? null : Android.OS.Binder.Window;
-        public Android.OS.IBinder ApplicationWindowToken => WindowToken;
     }
 }

@@ -196,17 +196,6 @@ namespace Android.Util
     {
         static int Write(string level, string tag, string msg) { Console.Error.WriteLine(level + "/" + tag + ": " + msg); return 0; }
         public static int Debug(string tag, string msg) => Write("D", tag, msg);
-        public static int Info(string tag, string msg) => Write("I", tag, msg);
-        public static int Warn(string tag, string msg) => Write("W", tag, msg);
-        public static int Error(string tag, string msg) => Write("E", tag, msg);
-        public static int Verbose(string tag, string msg) => Write("V", tag, msg);
     }
 
-    public static partial class Base64
-    {
-        public static byte[] Decode(string str, Base64Flags flags) => Convert.FromBase64String(str);
-        public static string EncodeToString(byte[] input, Base64Flags flags) => Convert.ToBase64String(input);
-    }
-
-    [Flags] public enum Base64Flags { Default = 0, NoPadding = 1, NoWrap = 2, Crlf = 4, UrlSafe = 8 }
 }

@@ -51,7 +51,6 @@ namespace Android.Views
         public bool Selected { get; set; }
         public bool Activated { get; set; }
         public bool HasFocus { get; private set; }
-        public bool IsFocused => HasFocus;
         public bool IsShown => m_Visibility == ViewStates.Visible && (Parent == null || Parent.IsShown);
         public float Alpha { get; set; } = 1f;
         public float ScaleX { get; set; } = 1f;
@@ -82,8 +81,6 @@ namespace Android.Views
         public int Width => Size(m_LayoutParameters?.Width ?? -1, Android.Util.DisplayMetrics.ScreenWidth);
         public int Height => Size(m_LayoutParameters?.Height ?? -1, Android.Util.DisplayMetrics.ScreenHeight);
         static int Size(int p, int full) => p >= 0 ? p : p == ViewGroup.LayoutParams.WrapContent ? full / 8 : full;
-        public int MeasuredWidth => Width;
-        public int MeasuredHeight => Height;
         public int Left => 0;
         public int Top => 0;
         public int Right => Width;
@@ -91,10 +88,8 @@ namespace Android.Views
 
         // Events.
         public event EventHandler Click;
-        public event EventHandler<LongClickEventArgs> LongClick;
         public event EventHandler<TouchEventArgs> Touch;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
-        public event EventHandler<KeyEventArgs> KeyPress;
         IOnClickListener m_ClickListener;
         IOnTouchListener m_TouchListener;
         public void SetOnClickListener(IOnClickListener l) => m_ClickListener = l;
@@ -109,13 +104,6 @@ namespace Android.Views
             Click?.Invoke(this, EventArgs.Empty);
             m_ClickListener?.OnClick(this);
             return handled;
-        }
-
-        public bool PerformLongClick()
-        {
-            var e = new LongClickEventArgs(true);
-            LongClick?.Invoke(this, e);
-            return e.Handled;
         }
 
         public virtual bool DispatchTouchEvent(MotionEvent e)
@@ -145,25 +133,16 @@ namespace Android.Views
             FocusChange?.Invoke(this, new FocusChangeEventArgs(true, false));
         }
 
-        internal bool DispatchKey(Keycode code) { var e = new KeyEventArgs(false, code); KeyPress?.Invoke(this, e); return e.Handled; }
-
         public virtual View FindViewById(int id) => id == Id ? this : null;
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
-        public View FindViewWithTag(Java.Lang.Object tag) => Equals(Tag, tag) ? this : null;
 
         public void SetBackgroundColor(Color color) { BackgroundColor = color; Background = new Android.Graphics.Drawables.ColorDrawable(color); }
         public void SetBackgroundResource(int resid) => BackgroundResource = resid;
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) => Background = d;
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public virtual void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
-        public void ScrollBy(int x, int y) => ScrollTo(ScrollX + x, ScrollY + y);
         public void Invalidate() { }
-        public void PostInvalidate() { }
         public void RequestLayout() { }
-        public void BringToFront() { }
-        public void StartAnimation(Android.Views.Animations.Animation a) => Animation = a;
-        public void ClearAnimation() => Animation = null;
-        public void SetLayerType(LayerType type, Paint paint) { }
         public void GetLocationOnScreen(int[] location) { location[0] = 0; location[1] = 0; }
         public void GetLocationInWindow(int[] location) { location[0] = 0; location[1] = 0; }
         public void GetWindowVisibleDisplayFrame(Rect r) => r.Set(0, 0, Android.Util.DisplayMetrics.ScreenWidth, Android.Util.DisplayMetrics.ScreenHeight);
@@ -171,7 +150,6 @@ namespace Android.Views
         public bool Post(Java.Lang.IRunnable action) => Post(action.Run);
         public bool PostDelayed(Action action, long delayMillis) { Android.OS.Looper.MainLooper.Enqueue(action, delayMillis); return true; }
         public bool PostDelayed(Java.Lang.IRunnable action, long delayMillis) => PostDelayed(action.Run, delayMillis);
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { }
         protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) { }
         protected virtual void OnDraw(Canvas canvas) { }
@@ -207,24 +185,11 @@ namespace Android.Views
             public MotionEvent Event { get; }
         }
 
-        public partial class LongClickEventArgs : EventArgs
-        {
-            public LongClickEventArgs(bool handled) { Handled = handled; }
-            public bool Handled { get; set; }
-        }
-
         public partial class FocusChangeEventArgs : EventArgs
         {
             public FocusChangeEventArgs(bool handled, bool hasFocus) { Handled = handled; HasFocus = hasFocus; }
             public bool Handled { get; set; }
             public bool HasFocus { get; }
-        }
-
-        public partial class KeyEventArgs : EventArgs
-        {
-            public KeyEventArgs(bool handled, Keycode keyCode) { Handled = handled; KeyCode = keyCode; }
-            public bool Handled { get; set; }
-            public Keycode KeyCode { get; }
         }
 
         public static partial class MeasureSpec
@@ -234,8 +199,6 @@ namespace Android.Views
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int)mode;
         }
     }
-
-    public enum LayerType { None = 0, Software = 1, Hardware = 2 }
 
     public partial class ViewGroup : View
     {
@@ -249,7 +212,6 @@ namespace Android.Views
         public int ChildCount => m_Children.Count;
         public View GetChildAt(int index) => index >= 0 && index < m_Children.Count ? m_Children[index] : null;
         public IReadOnlyList<View> Children => m_Children;
-        public int IndexOfChild(View child) => m_Children.IndexOf(child);
 
         public virtual void AddView(View child) => AddView(child, -1);
         public virtual void AddView(View child, int index)
@@ -268,10 +230,8 @@ namespace Android.Views
             view.Parent = null;
             view.Detach();
         }
-        public virtual void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
         public virtual void RemoveAllViews() { foreach (var v in m_Children.ToArray()) RemoveView(v); }
         public void RequestDisallowInterceptTouchEvent(bool disallowIntercept) { }
-        public virtual bool OnInterceptTouchEvent(MotionEvent ev) => false;
 
         public override View FindViewById(int id)
         {
@@ -313,7 +273,6 @@ namespace Android.Views
     public partial class ViewTreeObserver : Java.Lang.Object
     {
         readonly List<IOnGlobalLayoutListener> m_Layout = new List<IOnGlobalLayoutListener>();
-        public bool IsAlive => true;
         public event EventHandler GlobalLayout;
         public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener l) => m_Layout.Add(l);
         public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener l) => m_Layout.Remove(l);
@@ -330,10 +289,7 @@ namespace Android.Views
     public sealed partial class MotionEvent : Java.Lang.Object
     {
         float m_X, m_Y;
-        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) => new MotionEvent { Action = action, m_X = x, m_Y = y };
         public MotionEventActions Action { get; private set; }
-        public MotionEventActions ActionMasked => Action & MotionEventActions.Mask;
-        public float RawX => m_X;
         public float RawY => m_Y;
         public float GetX() => m_X;
         public float GetY() => m_Y;
@@ -395,7 +351,6 @@ namespace Android.Views
         public float ScaleFactor => 1f;
         public float FocusX => 0f;
         public float FocusY => 0f;
-        public bool IsInProgress => false;
 
         public partial interface IOnScaleGestureListener : Android.Runtime.IJavaObject
         {
@@ -417,8 +372,6 @@ namespace Android.Views
         public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
         public void SetStatusBarColor(Color color) { }
-        public void SetNavigationBarColor(Color color) { }
-        public void SetSoftInputMode(SoftInput mode) { }
         public void SetLayout(int width, int height) { }
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) { }
         public void SetGravity(GravityFlags gravity) { }
@@ -447,9 +400,7 @@ namespace Android.Views
     {
         public int Width => DisplayMetrics.ScreenWidth;
         public int Height => DisplayMetrics.ScreenHeight;
-        public void GetMetrics(DisplayMetrics outMetrics) { }
         public void GetSize(Point outSize) { outSize.X = Width; outSize.Y = Height; }
-        public void GetRealSize(Point outSize) => GetSize(outSize);
     }
 }
 
@@ -480,6 +431,5 @@ namespace Android.Views.InputMethods
         public bool IsActive { get; private set; }
         public bool ShowSoftInput(View view, ShowFlags flags) { IsActive = true; return true; }
         public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { IsActive = false; return true; }
-        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) => IsActive = !IsActive;
     }
 }

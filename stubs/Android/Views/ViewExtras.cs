@@ -16,10 +16,6 @@ namespace Android.Views
     {
         public static ViewConfiguration Get(Context context) => new ViewConfiguration();
         public int ScaledTouchSlop => 24;
-        public int ScaledMinimumFlingVelocity => 150;
-        public int ScaledMaximumFlingVelocity => 24000;
-        public static int DoubleTapTimeout => 300;
-        public static int LongPressTimeout => 500;
     }
 }
 

@@ -28,7 +28,6 @@ namespace Android.Webkit
         public WebChromeClient WebChromeClient { get; private set; }
         /// <summary>The URL loaded (LoadUrl), or the history URL or base URL of loaded HTML.</summary>
         public string Url { get; private set; }
-        public string OriginalUrl => Url;
         public string BaseUrl { get; private set; }
         /// <summary>The HTML loaded with LoadData or LoadDataWithBaseURL (null after LoadUrl).</summary>
         public string Html { get; private set; }
@@ -36,9 +35,6 @@ namespace Android.Webkit
         public int Progress { get; private set; } = 100;
         public IReadOnlyDictionary<string, Java.Lang.Object> JavascriptInterfaces => m_Interfaces;
         public IReadOnlyList<string> EvaluatedScripts { get { lock (m_Scripts) return m_Scripts.ToArray(); } }
-        public bool VerticalScrollBarEnabled { get; set; }
-        public bool HorizontalScrollBarEnabled { get; set; }
-        public static void SetWebContentsDebuggingEnabled(bool enabled) { }
 
         public void SetWebViewClient(WebViewClient client) => WebViewClient = client;
         public void SetWebChromeClient(WebChromeClient client) => WebChromeClient = client;
@@ -88,22 +84,16 @@ namespace Android.Webkit
             LoadUrl(url);
         }
 
-        public bool CanGoBack() => m_History.Count > 0;
-        public void GoBack() { if (m_History.Count > 0) { Url = m_History.Pop(); Html = null; } }
         public void Reload() { if (Url != null) { var h = Html; var b = BaseUrl; var u = Url; m_History.Clear(); Loaded(u, b, h); m_History.Clear(); } }
-        public void StopLoading() { }
         public void ClearCache(bool includeDiskFiles) { }
-        public void ClearHistory() => m_History.Clear();
         public void OnPause() { }
         public void OnResume() { }
-        public void Destroy() { }
     }
 
     public partial class WebSettings : Java.Lang.Object
     {
         public bool JavaScriptEnabled { get; set; }
         public bool BuiltInZoomControls { get; set; }
-        public bool DisplayZoomControls { get; set; }
         public bool UseWideViewPort { get; set; }
         public bool JavaScriptCanOpenWindowsAutomatically { get; set; }
         public bool LightTouchEnabled { get; set; }
@@ -117,25 +107,14 @@ namespace Android.Webkit
         public bool LoadsImagesAutomatically { get; set; }
         public bool BlockNetworkImage { get; set; }
         public bool BlockNetworkLoads { get; set; }
-        public bool MediaPlaybackRequiresUserGesture { get; set; }
         public MixedContentHandling MixedContentMode { get; set; }
         public CacheModes CacheMode { get; set; }
-        public string UserAgentString { get; set; } = "Mozilla/5.0 (Linux; Android 9) AppleWebKit/537.36 (KHTML, like Gecko) Mobile";
-        public string DefaultTextEncodingName { get; set; }
-        public int TextZoom { get; set; } = 100;
         public PluginState PluginStateValue { get; private set; }
         public void SetSupportMultipleWindows(bool support) { }
         public void SetSupportZoom(bool support) { }
         public void SetPluginState(PluginState state) => PluginStateValue = state;
         public void SetAppCacheEnabled(bool flag) { }
         public void SetAppCacheMaxSize(long size) { }
-        public void SetAppCachePath(string path) { }
-        public void SetGeolocationEnabled(bool flag) { }
-        public void SetRenderPriority(RenderPriority priority) { }
-        public void SetLayoutAlgorithm(LayoutAlgorithm l) { }
-
-        public enum RenderPriority { Normal = 0, High = 1, Low = 2 }
-        public enum LayoutAlgorithm { Normal = 0, SingleColumn = 1, NarrowColumns = 2, TextAutosizing = 3 }
 
         public sealed partial class PluginState : Java.Lang.Object
         {
@@ -164,16 +143,8 @@ namespace Android.Webkit
         public virtual void OnShowCustomView(View view, ICustomViewCallback callback) { }
         public virtual void OnHideCustomView() { }
         public virtual void OnProgressChanged(WebView view, int newProgress) { }
-        public virtual void OnReceivedTitle(WebView view, string title) { }
-        public virtual bool OnJsAlert(WebView view, string url, string message, JsResult result) => false;
 
         public partial interface ICustomViewCallback : Android.Runtime.IJavaObject { void OnCustomViewHidden(); }
-    }
-
-    public partial class JsResult : Java.Lang.Object
-    {
-        public void Confirm() { }
-        public void Cancel() { }
     }
 
     public partial interface IWebResourceRequest : Android.Runtime.IJavaObject
@@ -205,18 +176,6 @@ namespace Android.Webkit
         protected SslErrorHandler(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
         public virtual void Proceed() { }
         public virtual void Cancel() { }
-    }
-
-    public partial class CookieManager : Java.Lang.Object
-    {
-        static readonly CookieManager s_Instance = new CookieManager();
-        readonly Dictionary<string, string> m_Cookies = new Dictionary<string, string>();
-        public static CookieManager Instance => s_Instance;
-        public void SetAcceptCookie(bool accept) { }
-        public void SetCookie(string url, string value) { lock (m_Cookies) m_Cookies[url] = value; }
-        public string GetCookie(string url) { lock (m_Cookies) return m_Cookies.TryGetValue(url, out var v) ? v : null; }
-        public void RemoveAllCookies(IValueCallback callback) { lock (m_Cookies) m_Cookies.Clear(); }
-        public void Flush() { }
     }
 
     /// <summary>Marks a method the page's script may call on a bridge object.</summary>

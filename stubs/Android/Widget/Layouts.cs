@@ -79,28 +79,10 @@ namespace Android.Widget
         public TableLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
-    public partial class TableRow : LinearLayout
-    {
-        public TableRow(Context context) : base(context) { }
-        public TableRow(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public partial class ScrollView : FrameLayout
-    {
-        public ScrollView(Context context) : base(context) { }
-        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void SmoothScrollTo(int x, int y) => ScrollTo(x, y);
-        public bool FullScroll(FocusSearchDirection direction) => true;
-    }
-
-    public enum FocusSearchDirection { Up = 33, Down = 130, Left = 17, Right = 66 }
-
     public partial class HorizontalScrollView : FrameLayout
     {
         public HorizontalScrollView(Context context) : base(context) { }
         public HorizontalScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void SmoothScrollTo(int x, int y) => ScrollTo(x, y);
-        public bool HorizontalScrollBarEnabled { get; set; }
     }
 
     public partial class Space : View
@@ -116,14 +98,6 @@ namespace Android.Widget
         public int Progress { get; set; }
         public int Max { get; set; } = 100;
         public bool Indeterminate { get; set; }
-    }
-
-    public partial class Spinner : View
-    {
-        public Spinner(Context context) : base(context) { }
-        public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public int SelectedItemPosition { get; private set; }
-        public void SetSelection(int position) => SelectedItemPosition = position;
     }
 
     public partial class TextView : View
@@ -154,29 +128,14 @@ namespace Android.Widget
         public float TextSize { get; set; } = 14 * DisplayMetrics.ScreenDensity;
         public Color CurrentTextColor { get; private set; } = Color.Black;
         public InputTypes InputType { get; set; }
-        public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
         public Typeface Typeface { get; set; }
-        public TextUtils.TruncateAt Ellipsize { get; set; }
-        public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
-        public Android.Text.Method.ITransformationMethod TransformationMethod { get; set; }
-        public PaintFlags PaintFlags { get; set; }
         public TextPaint Paint => new TextPaint { TextSize = TextSize };
-        public int LineCount => 1;
         public void SetTextColor(Color color) => CurrentTextColor = color;
         public void SetTextSize(ComplexUnitType unit, float size) => TextSize = TypedValue.ApplyDimension(unit, size, Resources.DisplayMetrics);
-        public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = tf;
         public void SetGravity(GravityFlags gravity) => Gravity = gravity;
-        public void SetSingleLine(bool singleLine) { }
-        public void SetSingleLine() { }
-        public void SetMaxLines(int maxLines) { }
-        public void SetLines(int lines) { }
-        public void SetLineSpacing(float add, float mult) { }
         public void SetCursorVisible(bool visible) { }
-        public void SetCompoundDrawables(Android.Graphics.Drawables.Drawable l, Android.Graphics.Drawables.Drawable t, Android.Graphics.Drawables.Drawable r, Android.Graphics.Drawables.Drawable b) { }
-        public void SetCompoundDrawablesWithIntrinsicBounds(int l, int t, int r, int b) { }
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
-        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
@@ -204,7 +163,6 @@ namespace Android.Widget
         public EditText(Context context) : base(context) { Focusable = true; }
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { Focusable = true; }
         public int SelectionStart { get; private set; }
-        public int SelectionEnd => SelectionStart;
         public void SetSelection(int index) => SelectionStart = index;
         public void SelectAll() => SelectionStart = 0;
     }
@@ -213,7 +171,6 @@ namespace Android.Widget
     {
         public AutoCompleteTextView(Context context) : base(context) { }
         public AutoCompleteTextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public int Threshold { get; set; }
     }
 
     public partial class Button : TextView
@@ -236,15 +193,12 @@ namespace Android.Widget
         public ScaleType GetScaleType() => m_ScaleType;
         ScaleType m_ScaleType = ScaleType.FitCenter;
         public Matrix ImageMatrix { get; set; } = new Matrix();
-        public bool AdjustViewBounds { get; set; }
 
         public virtual void SetImageResource(int resId) { ImageResourceId = resId; ImageBitmap = null; Drawable = new Android.Graphics.Drawables.ColorDrawable(Color.Transparent) { ResourceId = resId }; }
         public virtual void SetImageBitmap(Bitmap bm) { ImageBitmap = bm; ImageResourceId = 0; Drawable = bm == null ? null : new Android.Graphics.Drawables.BitmapDrawable(bm); }
         public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResourceId = drawable?.ResourceId ?? 0; ImageBitmap = (drawable as Android.Graphics.Drawables.BitmapDrawable)?.Bitmap; }
-        public void SetImageURI(Android.Net.Uri uri) => SetImageBitmap(BitmapFactory.DecodeFile(uri.Path));
         public void SetScaleType(ScaleType scaleType) => m_ScaleType = scaleType;
         public void SetImageMatrix(Matrix matrix) => ImageMatrix = matrix;
-        public void SetColorFilter(Color color) { }
 
         public sealed partial class ScaleType : Java.Lang.Object
         {
@@ -348,7 +302,6 @@ namespace Android.Widget
         public int Width { get; set; }
         public int Height { get; set; }
         public bool Focusable { get; set; }
-        public bool Touchable { get; set; } = true;
         public bool OutsideTouchable { get; set; }
         public int AnimationStyle { get; set; }
         public bool IsShowing { get; private set; }
@@ -356,8 +309,6 @@ namespace Android.Widget
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable background) { }
         public void Update() { }
         public void ShowAtLocation(View parent, GravityFlags gravity, int x, int y) => Show(parent);
-        public void ShowAsDropDown(View anchor) => Show(anchor);
-        public void ShowAsDropDown(View anchor, int xoff, int yoff) => Show(anchor);
 
         void Show(View anchor)
         {
