@@ -190,12 +190,23 @@ namespace Android.App
             a.m_Caller = caller;
             a.m_RequestCode = requestCode;
             lock (s_Stack) s_Stack.Add(a);
-            a.PerformCreate(null);
-            a.m_Created = true;
-            if (a.IsFinishing) { Remove(a, false); return; }
-            a.PerformStart();
-            a.PerformResume();
-            a.m_Resumed = true;
+            try
+            {
+                a.PerformCreate(null);
+                a.m_Created = true;
+                if (a.IsFinishing) { Remove(a, false); return; }
+                a.PerformStart();
+                a.PerformResume();
+                a.m_Resumed = true;
+            }
+            catch
+            {
+                // The device would end the app; here the failed screen is dropped and the one below comes back.
+                lock (s_Stack) s_Stack.Remove(a);
+                a.IsDestroyed = a.IsFinishing = true;
+                if (top != null && !top.IsFinishing) { top.PerformResume(); top.m_Resumed = true; }
+                throw;
+            }
             if (top != null)
             {
                 top.PerformStop();

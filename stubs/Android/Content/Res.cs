@@ -97,6 +97,12 @@ namespace Android.Content.Res
             string kind = slash > 0 ? name.Substring(name.IndexOf(':') + 1, slash - name.IndexOf(':') - 1) : defType ?? "id";
             string n = slash > 0 ? name.Substring(slash + 1) : name;
             kind = char.ToUpperInvariant(kind[0]) + kind.Substring(1);
+            if (name.StartsWith("android:") || defPackage == "android")
+            {
+                // A framework id: Android.Resource.<Kind>.<PascalCaseName>.
+                string field = string.Concat(Array.ConvertAll(n.Split('_'), w => w.Length == 0 ? w : char.ToUpperInvariant(w[0]) + w.Substring(1)));
+                return typeof(Android.Resource).GetNestedType(kind)?.GetField(field)?.GetValue(null) is int fid ? fid : 0;
+            }
             return Ids(kind).TryGetValue(n, out int id) ? id : 0;
         }
 

@@ -40,6 +40,16 @@ namespace Android.Host
         {
             PrepareDataFolder();
             var looper = Looper.MainLooper;
+            if (Application.Current != null)
+            {
+                // A second start in one process (tests): the running app's screens end first.
+                ActivityManager.FinishAll();
+                RunUntilIdle();
+                lock (Dialog.Showing) Dialog.Showing.Clear();
+                lock (PopupWindow.Showing) PopupWindow.Showing.Clear();
+                lock (Application.s_Callbacks) Application.s_Callbacks.Clear();
+                Process.Killed = false;
+            }
             looper.Invoke(() =>
             {
                 var ctor = applicationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IntPtr), typeof(Android.Runtime.JniHandleOwnership) }, null);

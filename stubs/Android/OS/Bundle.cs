@@ -65,7 +65,7 @@ namespace Android.OS
     public static partial class Process
     {
         /// <summary>Set once the app has asked to end its process; the host ends the run then.</summary>
-        public static bool Killed { get; private set; }
+        public static bool Killed { get; internal set; }
         public static int MyPid() => Environment.ProcessId;
         public static void KillProcess(int pid)
         {
