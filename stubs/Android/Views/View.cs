@@ -142,7 +142,11 @@ namespace Android.Views
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public virtual void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
         public void Invalidate() { }
-        public void RequestLayout() { }
+        /// <summary>A layout pass follows: the view's global layout listeners run on the UI thread.</summary>
+        public void RequestLayout()
+        {
+            if (m_Observer != null && m_Activity != null) Post(m_Observer.DispatchOnGlobalLayout);
+        }
         public void GetLocationOnScreen(int[] location) { location[0] = 0; location[1] = 0; }
         public void GetLocationInWindow(int[] location) { location[0] = 0; location[1] = 0; }
         public void GetWindowVisibleDisplayFrame(Rect r) => r.Set(0, 0, Android.Util.DisplayMetrics.ScreenWidth, Android.Util.DisplayMetrics.ScreenHeight);
@@ -162,7 +166,7 @@ namespace Android.Views
         {
             bool first = m_Activity == null;
             m_Activity = activity;
-            if (first) OnAttachedToWindow();
+            if (first) { OnAttachedToWindow(); RequestLayout(); }
         }
 
         internal virtual void Detach()

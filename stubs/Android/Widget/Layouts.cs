@@ -194,9 +194,9 @@ namespace Android.Widget
         ScaleType m_ScaleType = ScaleType.FitCenter;
         public Matrix ImageMatrix { get; set; } = new Matrix();
 
-        public virtual void SetImageResource(int resId) { ImageResourceId = resId; ImageBitmap = null; Drawable = new Android.Graphics.Drawables.ColorDrawable(Color.Transparent) { ResourceId = resId }; }
-        public virtual void SetImageBitmap(Bitmap bm) { ImageBitmap = bm; ImageResourceId = 0; Drawable = bm == null ? null : new Android.Graphics.Drawables.BitmapDrawable(bm); }
-        public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResourceId = drawable?.ResourceId ?? 0; ImageBitmap = (drawable as Android.Graphics.Drawables.BitmapDrawable)?.Bitmap; }
+        public virtual void SetImageResource(int resId) { ImageResourceId = resId; ImageBitmap = null; Drawable = new Android.Graphics.Drawables.ColorDrawable(Color.Transparent) { ResourceId = resId }; RequestLayout(); }
+        public virtual void SetImageBitmap(Bitmap bm) { ImageBitmap = bm; ImageResourceId = 0; Drawable = bm == null ? null : new Android.Graphics.Drawables.BitmapDrawable(bm); RequestLayout(); }
+        public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResourceId = drawable?.ResourceId ?? 0; ImageBitmap = (drawable as Android.Graphics.Drawables.BitmapDrawable)?.Bitmap; RequestLayout(); }
         public void SetScaleType(ScaleType scaleType) => m_ScaleType = scaleType;
         public void SetImageMatrix(Matrix matrix) => ImageMatrix = matrix;
 
