@@ -152,16 +152,6 @@ namespace Android.Host
             });
         }
 
-        /// <summary>Swipes a pager (by id name) to its next page, or back to the previous one.</summary>
-        public static void Swipe(string idName, bool forward = true)
-        {
-            Do(() =>
-            {
-                var pager = FindViewNow(idName) as Android.Support.V4.View.ViewPager ?? throw new ArgumentException("No pager \"" + idName + "\"");
-                pager.SetCurrentItem(pager.CurrentItem + (forward ? 1 : -1), true);
-            });
-        }
-
         /// <summary>Types into a text field (or a search bar) by id name; "dialog" names the text field of an open dialog.
         /// A text ending in "\n" then presses the keyboard's action key (search, send).</summary>
         public static void Type(string idName, string text)
