@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Specialized;
 using System.Net.Http;
 using System.Reflection;
 using Android.App;
 using Android.Content;
+using com.GarriLio.DravoRia.Controllers;
 using Com.Jalvabex.Talnenex.Sdk.Auth;
 using Lanmevan.GarriLio.Backstage.ServiceFactory;
 using Newtonsoft.Json.Linq;
@@ -41,13 +43,19 @@ namespace com.GarriLio.DravoRia.Types
         }
 
         /// <summary>
-        /// Opens Talnenex's share page with the text and the link; the page takes no pictures, so the
-        /// images stay with the caller.
+        /// Opens Talnenex's share page for the text and the link in the app's web screen; the page
+        /// takes no pictures, so the images stay with the caller.
         /// </summary>
         public static void Share(Activity activity, string title, string text, string url, ImageData[] images)
         {
-            string query = "?appkey=" + APP_KEY + "&title=" + Uri.EscapeDataString(text ?? title ?? string.Empty) + "&url=" + Uri.EscapeDataString(url ?? string.Empty);
-            activity.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(SHARE_URL + query)));
+            var parameters = new NameValueCollection
+            {
+                { URLViewController.PARAMETER_URL, SHARE_URL + "?appkey=" + APP_KEY + "&title=" + Uri.EscapeDataString(text ?? title ?? string.Empty) + "&url=" + Uri.EscapeDataString(url ?? string.Empty) },
+                { URLViewController.PARAMETER_TITLE, title },
+            };
+            var intent = new Intent(activity, typeof(URLViewController));
+            intent.PutExtra(BaseActivity.BUNDLE_PARAMETERS_KEY, parameters.ToBundle());
+            activity.StartActivity(intent);
         }
 
         private class AuthListener : Java.Lang.Object, IWbAuthListener
