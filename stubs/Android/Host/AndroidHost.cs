@@ -19,7 +19,7 @@ using Android.Widget;
 
 namespace Android.Host
 {
-    public static class AndroidHost
+    public static partial class AndroidHost
     {
         const string BundleKey = "BUNDLE_PARAMETERS_KEY";
         static int s_ToastsSeen, s_ErrorsSeen;
