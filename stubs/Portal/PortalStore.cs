@@ -43,6 +43,20 @@ namespace Portal
                 return s_Captchas.TryGetValue(name, out string code) ? code : null;
         }
 
+        // The account with this id or open id as the portal answers it, with its open-id source (null when none).
+        public static JsonObject Account(string key)
+        {
+            lock (s_Lock)
+            {
+                var u = FindUser(key);
+                if (u == null)
+                    return null;
+                var o = Vo(u);
+                o["source"] = u.Source;
+                return o;
+            }
+        }
+
         public static JsonObject Answer(JsonObject q)
         {
             string id = S(q, "interfaceId");

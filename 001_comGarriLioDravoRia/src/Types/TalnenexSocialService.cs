@@ -1,11 +1,7 @@
 using System;
-using System.Net.Http;
-using System.Reflection;
 using Android.App;
 using Android.Content;
 using Com.Jalvabex.Talnenex.Sdk.Auth;
-using Lanmevan.GarriLio.Backstage.ServiceFactory;
-using Newtonsoft.Json.Linq;
 using Xamarin.Social;
 
 namespace com.GarriLio.DravoRia.Types
@@ -19,7 +15,6 @@ namespace com.GarriLio.DravoRia.Types
         public const string APP_KEY = "YOUR_TALNENEX_APP_KEY";
         public const string REDIRECT_URL = "https://api.talnenex.cn/oauth2/default.html";
         public const string SCOPE = "email";
-        public const string USER_URL = "https://api.talnenex.cn/2/users/show.json";
         public const string SHARE_URL = "https://service.talnenex.cn/share/share.php";
 
         private static AuthInfo m_AuthInfo;
@@ -32,7 +27,7 @@ namespace com.GarriLio.DravoRia.Types
 
         /// <summary>
         /// Asks the user to authorize the app; the callback gets the status and, once authorized,
-        /// the user's id, screen name and avatar (for a failure, the reason in place of the name).
+        /// the user's id (for a failure, the reason in place of the name).
         /// </summary>
         public static void Login(Activity activity, Action<AuthorizedStatus, string, string, string> callback)
         {
@@ -70,25 +65,11 @@ namespace com.GarriLio.DravoRia.Types
             }
 
             /// <summary>
-            /// Reads the user's screen name and avatar with the granted token.
+            /// The SDK answers the user's id with the token; the portal keeps the name and avatar.
             /// </summary>
             public void OnSuccess(Oauth2AccessToken token)
             {
-                try
-                {
-                    string json;
-                    using (HttpClient httpClient = new HttpClient())
-                    {
-                        json = httpClient.GetStringAsync(USER_URL + "?access_token=" + Uri.EscapeDataString(token.Token) + "&uid=" + Uri.EscapeDataString(token.Uid)).GetAwaiter().GetResult();
-                    }
-                    JObject user = JObject.Parse(json);
-                    m_Callback(AuthorizedStatus.IsAuthorized, token.Uid, user["screen_name"]?.ToString(), user["avatar_large"]?.ToString());
-                }
-                catch (Exception ex)
-                {
-                    BackstageServiceFactory.GetBackstageService<ILoggingBackstageService>()?.Error(MethodBase.GetCurrentMethod().Name, ex);
-                    m_Callback(AuthorizedStatus.IsFailure, null, ex.Message, null);
-                }
+                m_Callback(AuthorizedStatus.IsAuthorized, token.Uid, null, null);
             }
         }
     }
