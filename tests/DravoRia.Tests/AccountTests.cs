@@ -14,7 +14,7 @@ namespace DravoRia.Tests
 {
     /// <summary>
     /// J18-J27: the social logins, registering, recovering the password, logging out, and changing the
-    /// nickname and the avatar.
+    /// nickname and the avatar. (The QQ and Twitter buttons are in AppPageTests.)
     /// </summary>
     public class AccountTests
     {
@@ -42,7 +42,6 @@ namespace DravoRia.Tests
         {
             Xamarin.Facebook.Login.LoginManager.TestIdentity = button == "Facebook" && id != null ? (id, "Name " + id, id + "@example.org", null) : null;
             Java.Interop.JavaSide.TalnenexIdentity = button == "Talnenex" && id != null ? (id, "token-" + id) : null;
-            Com.Tencent.Tauth.TencentClass.TestIdentity = button == "QQ" && id != null ? (id, "Name " + id, "") : null;
             Xamarin.Auth.Authenticator.TestIdentity = button == "Twitter" && id != null ? (id, "Name " + id) : null;
         }
 
@@ -62,8 +61,6 @@ namespace DravoRia.Tests
         [Theory]
         [InlineData("Facebook", "3", "CANCEL")]
         [InlineData("Talnenex", "2", "取消授权")]
-        [InlineData("QQ", "5", null)]
-        [InlineData("Twitter", "4", null)]
         public void SocialLoginLogsInAtThePortalFillsTheProfileAndClosesLogin(string button, string source, string cancelled)
         {
             OpenLogin();
@@ -71,8 +68,7 @@ namespace DravoRia.Tests
             AndroidHost.Tap("LoginViewController__" + button + "TitleButton");
             Assert.IsType<LoginViewController>(AndroidHost.Current);
             Assert.False(My.IsLogin);
-            if (cancelled != null)
-                Assert.Equal(cancelled, LastToast());
+            Assert.Equal(cancelled, LastToast());
 
             string id = button.ToLowerInvariant() + Guid.NewGuid().ToString("N");
             SetIdentity(button, id);
