@@ -216,8 +216,10 @@ namespace DravoRia.Tests
 
                 Android.Graphics.Bitmap shown = null;
                 Assert.True(AndroidHost.WaitFor(() => (shown = (AndroidHost.FindView("person_center_head_protrait_image_button").Background as Android.Graphics.Drawables.BitmapDrawable)?.Bitmap)?.Width == 200));
-                Assert.Equal(0u, (uint)shown.GetPixel(2, 2) >> 24);
-                Assert.Equal(255u, (uint)shown.GetPixel(100, 100) >> 24);
+                using var png = new MemoryStream();
+                shown.Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, png);
+                using var round = SkiaSharp.SKBitmap.Decode(png.ToArray());
+                Assert.Equal((0, 255), (round.GetPixel(2, 2).Alpha, round.GetPixel(100, 100).Alpha));
             }
             finally
             {
