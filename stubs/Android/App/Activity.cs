@@ -244,6 +244,16 @@ namespace Android.App
                 a.m_Caller.PerformActivityResult(a.m_RequestCode, a.m_ResultCode, a.m_ResultData);
             if (lifecycle) a.PerformDestroy();
             a.IsDestroyed = true;
+            DropWindows(a);
+        }
+
+        /// <summary>A destroyed activity's dialogs and popups go with it (Android reports them as leaked windows).</summary>
+        static void DropWindows(Activity a)
+        {
+            Dialog[] dialogs; lock (Dialog.Showing) dialogs = Dialog.Showing.FindAll(d => d.Context == a).ToArray();
+            Android.Widget.PopupWindow[] popups; lock (Android.Widget.PopupWindow.Showing) popups = Android.Widget.PopupWindow.Showing.FindAll(p => p.ContentView?.m_Activity == a).ToArray();
+            foreach (var d in dialogs) d.Dismiss();
+            foreach (var p in popups) p.Dismiss();
         }
 
         internal static void FinishAll()
@@ -258,6 +268,7 @@ namespace Android.App
                     lock (s_Stack) s_Stack.Remove(a);
                     a.PerformDestroy();
                     a.IsDestroyed = true;
+                    DropWindows(a);
                 }
             });
         }
