@@ -45,6 +45,20 @@ namespace Portal
                 return s_Captchas.TryGetValue(name, out string code) ? code : null;
         }
 
+        // The account with this id or open id as the portal answers it, with its open-id source (null when none).
+        public static JsonObject Account(string key)
+        {
+            lock (s_Lock)
+            {
+                var u = FindUser(key);
+                if (u == null)
+                    return null;
+                var o = Vo(u);
+                o["source"] = u.Source;
+                return o;
+            }
+        }
+
         // The last request that came with an interface id, as the app sent it (null when none came).
         public static JsonObject LastRequest(string interfaceId)
         {

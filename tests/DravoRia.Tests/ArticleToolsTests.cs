@@ -71,7 +71,7 @@ namespace DravoRia.Tests
             Assert.Equal(Url, link.ContentUrl.ToString());
 
             Share("TalneNexSharebutton");
-            var page = Android.Net.Uri.Parse(Android.App.ActivityManager.Browsed.Last());
+            var page = Android.Net.Uri.Parse(Assert.IsType<URLViewController>(AndroidHost.Current).Parameters["url"]);
             Assert.StartsWith(com.GarriLio.DravoRia.Types.TalnenexSocialService.SHARE_URL, page.ToString());
             Assert.Equal((Title, Url), (page.GetQueryParameter("title"), page.GetQueryParameter("url")));
         }

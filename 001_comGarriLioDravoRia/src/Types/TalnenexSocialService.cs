@@ -1,11 +1,9 @@
 using System;
-using System.Net.Http;
-using System.Reflection;
+using System.Collections.Specialized;
 using Android.App;
 using Android.Content;
+using com.GarriLio.DravoRia.Controllers;
 using Com.Jalvabex.Talnenex.Sdk.Auth;
-using Lanmevan.GarriLio.Backstage.ServiceFactory;
-using Newtonsoft.Json.Linq;
 using Xamarin.Social;
 
 namespace com.GarriLio.DravoRia.Types
@@ -19,7 +17,6 @@ namespace com.GarriLio.DravoRia.Types
         public const string APP_KEY = "YOUR_TALNENEX_APP_KEY";
         public const string REDIRECT_URL = "https://api.talnenex.cn/oauth2/default.html";
         public const string SCOPE = "email";
-        public const string USER_URL = "https://api.talnenex.cn/2/users/show.json";
         public const string SHARE_URL = "https://service.talnenex.cn/share/share.php";
 
         private static AuthInfo m_AuthInfo;
@@ -32,7 +29,7 @@ namespace com.GarriLio.DravoRia.Types
 
         /// <summary>
         /// Asks the user to authorize the app; the callback gets the status and, once authorized,
-        /// the user's id, screen name and avatar (for a failure, the reason in place of the name).
+        /// the user's id (for a failure, the reason in place of the name).
         /// </summary>
         public static void Login(Activity activity, Action<AuthorizedStatus, string, string, string> callback)
         {
@@ -41,13 +38,19 @@ namespace com.GarriLio.DravoRia.Types
         }
 
         /// <summary>
-        /// Opens Talnenex's share page with the text and the link; the page takes no pictures, so the
-        /// images stay with the caller.
+        /// Opens Talnenex's share page for the text and the link in the app's web screen; the page
+        /// takes no pictures, so the images stay with the caller.
         /// </summary>
         public static void Share(Activity activity, string title, string text, string url, ImageData[] images)
         {
-            string query = "?appkey=" + APP_KEY + "&title=" + Uri.EscapeDataString(text ?? title ?? string.Empty) + "&url=" + Uri.EscapeDataString(url ?? string.Empty);
-            activity.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(SHARE_URL + query)));
+            var parameters = new NameValueCollection
+            {
+                { URLViewController.PARAMETER_URL, SHARE_URL + "?appkey=" + APP_KEY + "&title=" + Uri.EscapeDataString(text ?? title ?? string.Empty) + "&url=" + Uri.EscapeDataString(url ?? string.Empty) },
+                { URLViewController.PARAMETER_TITLE, title },
+            };
+            var intent = new Intent(activity, typeof(URLViewController));
+            intent.PutExtra(BaseActivity.BUNDLE_PARAMETERS_KEY, parameters.ToBundle());
+            activity.StartActivity(intent);
         }
 
         private class AuthListener : Java.Lang.Object, IWbAuthListener
@@ -70,26 +73,11 @@ namespace com.GarriLio.DravoRia.Types
             }
 
             /// <summary>
-            /// Reads the user's screen name and avatar with the granted token; when they cannot be read
-            /// the sign-in still stands, without them.
+            /// The SDK answers the user's id with the token; the portal keeps the name and avatar.
             /// </summary>
             public void OnSuccess(Oauth2AccessToken token)
             {
-                string nickName = null, avatarUrl = null;
-                try
-                {
-                    using (HttpClient httpClient = new HttpClient())
-                    {
-                        JObject user = JObject.Parse(httpClient.GetStringAsync(USER_URL + "?access_token=" + Uri.EscapeDataString(token.Token ?? string.Empty) + "&uid=" + Uri.EscapeDataString(token.Uid ?? string.Empty)).GetAwaiter().GetResult());
-                        nickName = user["screen_name"]?.ToString();
-                        avatarUrl = user["avatar_large"]?.ToString();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    BackstageServiceFactory.GetBackstageService<ILoggingBackstageService>()?.Error(MethodBase.GetCurrentMethod().Name, ex);
-                }
-                m_Callback(AuthorizedStatus.IsAuthorized, token.Uid, nickName, avatarUrl);
+                m_Callback(AuthorizedStatus.IsAuthorized, token.Uid, null, null);
             }
         }
     }

@@ -1,6 +1,5 @@
 // Stand-in for Android.App of Mono.Android: Activity and Application with their lifecycle, run by the
-// activity manager (ActivityManager below), and the manifest attributes the app declares. A web link that
-// no activity of the app takes opens in "the browser": ActivityManager.Browsed keeps its URL.
+// activity manager (ActivityManager below), and the manifest attributes the app declares.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -31,7 +30,6 @@ namespace Android.App
         public bool IsFinishing { get; internal set; }
         public bool IsDestroyed { get; internal set; }
         public virtual string Title { get; set; }
-        public View CurrentFocus => null;
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public IWindowManager WindowManager => Android.Views.WindowManager.Instance;
         /// <summary>The view tree set with SetContentView.</summary>
@@ -86,8 +84,6 @@ namespace Android.App
         public void SetResult(Result resultCode) { m_ResultCode = resultCode; m_ResultData = null; }
         public void SetResult(Result resultCode, Intent data) { m_ResultCode = resultCode; m_ResultData = data; }
         public virtual void Finish() => ActivityManager.Finish(this);
-        public void FinishAffinity() => ActivityManager.FinishAll();
-        public void RequestPermissions(string[] permissions, int requestCode) { }
         public void OverridePendingTransition(int enterAnim, int exitAnim) { }
     }
 
@@ -105,7 +101,6 @@ namespace Android.App
 
         public virtual void OnCreate() { }
         public virtual void OnTerminate() { }
-        public virtual void OnLowMemory() { }
 
         internal static readonly List<IActivityLifecycleCallbacks> s_Callbacks = new List<IActivityLifecycleCallbacks>();
         public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) { lock (s_Callbacks) s_Callbacks.Add(callback); }
@@ -133,8 +128,6 @@ namespace Android.App
     public static partial class ActivityManager
     {
         static readonly List<Activity> s_Stack = new List<Activity>();
-        /// <summary>The web pages opened in the browser (a view intent that no activity of the app takes), newest last.</summary>
-        public static readonly List<string> Browsed = new List<string>();
 
         public static Activity Current { get { lock (s_Stack) return s_Stack.Count > 0 ? s_Stack[s_Stack.Count - 1] : null; } }
         public static Activity[] Stack { get { lock (s_Stack) return s_Stack.ToArray(); } }
@@ -163,11 +156,6 @@ namespace Android.App
         internal static void Start(Intent intent, Activity caller, int requestCode)
         {
             Type type = intent.ComponentType ?? Resolve(intent);
-            if (type == null && intent.Action == Intent.ActionView && intent.Data?.Scheme is "http" or "https")
-            {
-                lock (Browsed) Browsed.Add(intent.Data.ToString());
-                return;
-            }
             if (type == null) throw new ActivityNotFoundException("No Activity found to handle " + intent);
             Looper.MainLooper.Enqueue(() => Launch(type, intent, caller, requestCode));
         }
@@ -202,12 +190,23 @@ namespace Android.App
             a.m_Caller = caller;
             a.m_RequestCode = requestCode;
             lock (s_Stack) s_Stack.Add(a);
-            a.PerformCreate(null);
-            a.m_Created = true;
-            if (a.IsFinishing) { Remove(a, false); return; }
-            a.PerformStart();
-            a.PerformResume();
-            a.m_Resumed = true;
+            try
+            {
+                a.PerformCreate(null);
+                a.m_Created = true;
+                if (a.IsFinishing) { Remove(a, false); return; }
+                a.PerformStart();
+                a.PerformResume();
+                a.m_Resumed = true;
+            }
+            catch
+            {
+                // The device would end the app; here the failed screen is dropped and the one below comes back.
+                lock (s_Stack) s_Stack.Remove(a);
+                a.IsDestroyed = a.IsFinishing = true;
+                if (top != null && !top.IsFinishing) { top.PerformResume(); top.m_Resumed = true; }
+                throw;
+            }
             if (top != null)
             {
                 top.PerformStop();
@@ -245,6 +244,16 @@ namespace Android.App
                 a.m_Caller.PerformActivityResult(a.m_RequestCode, a.m_ResultCode, a.m_ResultData);
             if (lifecycle) a.PerformDestroy();
             a.IsDestroyed = true;
+            DropWindows(a);
+        }
+
+        /// <summary>A destroyed activity's dialogs and popups go with it (Android reports them as leaked windows).</summary>
+        static void DropWindows(Activity a)
+        {
+            Dialog[] dialogs; lock (Dialog.Showing) dialogs = Dialog.Showing.FindAll(d => d.Context == a).ToArray();
+            Android.Widget.PopupWindow[] popups; lock (Android.Widget.PopupWindow.Showing) popups = Android.Widget.PopupWindow.Showing.FindAll(p => p.ContentView?.m_Activity == a).ToArray();
+            foreach (var d in dialogs) d.Dismiss();
+            foreach (var p in popups) p.Dismiss();
         }
 
         internal static void FinishAll()
@@ -259,6 +268,7 @@ namespace Android.App
                     lock (s_Stack) s_Stack.Remove(a);
                     a.PerformDestroy();
                     a.IsDestroyed = true;
+                    DropWindows(a);
                 }
             });
         }
@@ -283,7 +293,6 @@ namespace Android.App
         public bool Exported { get; set; }
         public bool HardwareAccelerated { get; set; }
         public string Icon { get; set; }
-        public string TaskAffinity { get; set; }
         public bool ExcludeFromRecents { get; set; }
         public string ParentActivity { get; set; }
         public Android.Content.PM.LaunchMode LaunchMode { get; set; }

@@ -32,7 +32,6 @@ namespace Android.Content.PM
         public string PackageName;
         public string VersionName;
         public int VersionCode;
-        public long LongVersionCode => VersionCode;
     }
 }
 
@@ -43,7 +42,6 @@ namespace Android.Content.Res
     public partial class Configuration : Java.Lang.Object
     {
         public Orientation Orientation = Orientation.Portrait;
-        public Java.Util.Locale Locale = Java.Util.Locale.Default;
         public int ScreenWidthDp = 360, ScreenHeightDp = 640, DensityDpi = 480;
         public float FontScale = 1f;
     }
@@ -99,20 +97,20 @@ namespace Android.Content.Res
             string kind = slash > 0 ? name.Substring(name.IndexOf(':') + 1, slash - name.IndexOf(':') - 1) : defType ?? "id";
             string n = slash > 0 ? name.Substring(slash + 1) : name;
             kind = char.ToUpperInvariant(kind[0]) + kind.Substring(1);
-            // "android:" names are the framework's (Android.Resource: search_src_text is Id.SearchSrcText).
             if (name.StartsWith("android:") || defPackage == "android")
-                return typeof(Android.Resource).GetNestedType(kind)?.GetField(string.Concat(Array.ConvertAll(n.Split('_'), p => char.ToUpperInvariant(p[0]) + p.Substring(1))))?.GetValue(null) as int? ?? 0;
+            {
+                // A framework id: Android.Resource.<Kind>.<PascalCaseName>.
+                string field = string.Concat(Array.ConvertAll(n.Split('_'), w => w.Length == 0 ? w : char.ToUpperInvariant(w[0]) + w.Substring(1)));
+                return typeof(Android.Resource).GetNestedType(kind)?.GetField(field)?.GetValue(null) is int fid ? fid : 0;
+            }
             return Ids(kind).TryGetValue(n, out int id) ? id : 0;
         }
 
-        public string GetResourceEntryName(int id) => NameOf("Id", id) ?? NameOf("Drawable", id) ?? NameOf("Layout", id);
         public string GetString(int id) => NameOf("String", id) ?? "";
         public Color GetColor(int id) => id == Android.Resource.Color.White ? Color.White : id == Android.Resource.Color.Transparent ? Color.Transparent : Color.Black;
         public Color GetColor(int id, Theme theme) => GetColor(id);
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => new Android.Graphics.Drawables.BitmapDrawable(BitmapFactory.DecodeResource(this, id)) { ResourceId = id };
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);
-        public float GetDimension(int id) => 0f;
-        public int GetDimensionPixelSize(int id) => 0;
         public TypedArray ObtainAttributes(Android.Util.IAttributeSet set, int[] attrs) => new TypedArray(set, attrs);
 
         public partial class Theme : Java.Lang.Object { }
@@ -124,12 +122,7 @@ namespace Android.Content.Res
         internal TypedArray(Android.Util.IAttributeSet set, int[] attrs) { Length = attrs?.Length ?? 0; }
         public int Length { get; }
         public Color GetColor(int index, int defValue) => new Color(defValue);
-        public int GetInt(int index, int defValue) => defValue;
-        public float GetFloat(int index, float defValue) => defValue;
-        public bool GetBoolean(int index, bool defValue) => defValue;
         public string GetString(int index) => null;
-        public float GetDimension(int index, float defValue) => defValue;
-        public int GetDimensionPixelSize(int index, int defValue) => defValue;
         public int GetResourceId(int index, int defValue) => defValue;
         public Android.Graphics.Drawables.Drawable GetDrawable(int index) => null;
         public void Recycle() { }

@@ -19,10 +19,10 @@ using Android.Widget;
 
 namespace Android.Host
 {
-    public static class AndroidHost
+    public static partial class AndroidHost
     {
         const string BundleKey = "BUNDLE_PARAMETERS_KEY";
-        static int s_ToastsSeen, s_ErrorsSeen, s_BrowsedSeen;
+        static int s_ToastsSeen, s_ErrorsSeen;
 
         /// <summary>Prepares the data folder (ANDROID_DATA_DIR) and points HOME at its files folder; the app's Personal folder is files/Documents.</summary>
         public static string PrepareDataFolder()
@@ -40,6 +40,16 @@ namespace Android.Host
         {
             PrepareDataFolder();
             var looper = Looper.MainLooper;
+            if (Application.Current != null)
+            {
+                // A second start in one process (tests): the running app's screens end first.
+                ActivityManager.FinishAll();
+                RunUntilIdle();
+                lock (Dialog.Showing) Dialog.Showing.Clear();
+                lock (PopupWindow.Showing) PopupWindow.Showing.Clear();
+                lock (Application.s_Callbacks) Application.s_Callbacks.Clear();
+                Process.Killed = false;
+            }
             looper.Invoke(() =>
             {
                 var ctor = applicationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IntPtr), typeof(Android.Runtime.JniHandleOwnership) }, null);
@@ -283,10 +293,6 @@ namespace Android.Host
                 {
                     sb.AppendLine("== Popup");
                     if (p.ContentView != null) Print(sb, p.ContentView, 1);
-                }
-                lock (ActivityManager.Browsed)
-                {
-                    for (; s_BrowsedSeen < ActivityManager.Browsed.Count; s_BrowsedSeen++) sb.AppendLine("== Browser: " + ActivityManager.Browsed[s_BrowsedSeen]);
                 }
                 lock (Toast.Shown)
                 {
