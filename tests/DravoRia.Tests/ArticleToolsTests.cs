@@ -71,9 +71,10 @@ namespace DravoRia.Tests
             Assert.Equal(Url, link.ContentUrl.ToString());
 
             Share("TalneNexSharebutton");
-            var page = Android.Net.Uri.Parse(Assert.IsType<URLViewController>(AndroidHost.Current).Parameters["url"]);
+            var page = new Uri(Assert.IsType<URLViewController>(AndroidHost.Current).Parameters["url"]);
             Assert.StartsWith(com.GarriLio.DravoRia.Types.TalnenexSocialService.SHARE_URL, page.ToString());
-            Assert.Equal((Title, Url), (page.GetQueryParameter("title"), page.GetQueryParameter("url")));
+            var query = System.Web.HttpUtility.ParseQueryString(page.Query);
+            Assert.Equal((Title, Url), (query["title"], query["url"]));
         }
 
         // The portal's comments on an article, newest first, each with its replies in "list".
