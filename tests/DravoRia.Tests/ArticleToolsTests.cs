@@ -183,7 +183,7 @@ namespace DravoRia.Tests
             ScanOnHome("mailto:desk@portal.example");
             Assert.IsType<HomeViewController>(AndroidHost.Current);
             ScanOnHome(Url);
-            Assert.IsType<URLViewController>(AndroidHost.Current);
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.Current is URLViewController));
             Assert.Contains("The bridge over the old harbour opened", Html);
         }
     }
