@@ -92,12 +92,12 @@ namespace DravoRia.Tests
         {
             App.Open("RegisterViewController");
             AndroidHost.Link("hybrid:DoLogoutAction?");
-            App.Open("CommentViewController", Article("t2", "Winter festival draws record crowds"));
+            App.Open("CommentViewController", Article("a2", "Interview with the railway engineers"));
             AndroidHost.Tap("InputCommentButton");
             Assert.IsType<LoginViewController>(AndroidHost.Current);
 
             LogIn();
-            App.Open("MessageViewController", Article("t2", "Winter festival draws record crowds"));
+            App.Open("MessageViewController", Article("a2", "Interview with the railway engineers"));
             AndroidHost.Tap("commentButton");
             Assert.IsType<CommentViewController>(AndroidHost.Current);
             AndroidHost.Tap("InputCommentButton");
@@ -106,15 +106,15 @@ namespace DravoRia.Tests
             Publish("Worth the cold");
             Assert.IsType<CommentViewController>(AndroidHost.Current);
             Assert.Contains("Worth the cold", Html);
-            var parent = (JObject)PortalComments("t2").First(c => (string)c["cComments"] == "Worth the cold");
+            var parent = (JObject)PortalComments("a2").First(c => (string)c["cComments"] == "Worth the cold");
 
-            AndroidHost.Js("DidCommentAppearWithTitleCommentCommentIdTypePictureUrlContentUrlFromMenuCode", "t2", "Winter festival draws record crowds",
-                "Worth the cold", (string)parent["id"], "News", "", Base + "news/t2.shtml", "Culture Desk", LocalizingLanguage.MENU_ID_NEWS);
+            AndroidHost.Js("DidCommentAppearWithTitleCommentCommentIdTypePictureUrlContentUrlFromMenuCode", "a2", "Interview with the railway engineers",
+                "Worth the cold", (string)parent["id"], "News", "", Base + "news/a2.shtml", "Radio Desk", LocalizingLanguage.MENU_ID_NEWS);
             Assert.IsType<AppendCommentViewController>(AndroidHost.Current);
             Publish("Agreed");
             Assert.IsType<CommentViewController>(AndroidHost.Current);
             Assert.Contains("Agreed", Html);
-            Assert.Equal("Agreed", (string)PortalComments("t2").First(c => (string)c["id"] == (string)parent["id"])["list"][0]["cComments"]);
+            Assert.Equal("Agreed", (string)PortalComments("a2").First(c => (string)c["id"] == (string)parent["id"])["list"][0]["cComments"]);
         }
 
         static SearchViewController Search()
