@@ -31,7 +31,6 @@ namespace Android.App
         public bool IsDestroyed { get; internal set; }
         public virtual string Title { get; set; }
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
-        public IWindowManager WindowManager => Android.Views.WindowManager.Instance;
         /// <summary>The view tree set with SetContentView.</summary>
         public View ContentView => m_Content;
 
@@ -298,7 +297,6 @@ namespace Android.App
         public Android.Content.PM.LaunchMode LaunchMode { get; set; }
         public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
         public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
-        public Android.Views.SoftInput WindowSoftInputMode { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Assembly)]

@@ -11,8 +11,6 @@ namespace Android.Content
     {
         public const string LayoutInflaterService = "layout_inflater";
         public const string InputMethodService = "input_method";
-        public const string TelephonyService = "phone";
-        public const string WifiService = "wifi";
 
         protected Context() { }
         protected Context(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
@@ -43,7 +41,6 @@ namespace Android.Content
         public virtual Context ApplicationContext => Android.App.Application.Context;
         public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.Instance;
         public virtual Android.Content.Res.AssetManager Assets => Android.Content.Res.AssetManager.Instance;
-        public virtual Android.Content.PM.PackageManager PackageManager => Android.Content.PM.PackageManager.Instance;
         public virtual Android.Content.Res.Resources.Theme Theme => null;
         public string GetString(int resId) => Resources.GetString(resId);
 
@@ -53,8 +50,6 @@ namespace Android.Content
             {
                 case LayoutInflaterService: return Android.Views.LayoutInflater.From(this);
                 case InputMethodService: return Android.Views.InputMethods.InputMethodManager.Instance;
-                case TelephonyService: return Android.Telephony.TelephonyManager.Instance;
-                case WifiService: return Android.Net.Wifi.WifiManager.Instance;
                 default: return null;
             }
         }

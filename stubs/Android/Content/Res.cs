@@ -13,26 +13,7 @@ namespace Android.Content.PM
     public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, User = 2, Behind = 3, Sensor = 4, Nosensor = 5, FullSensor = 10 }
     [Flags]
     public enum ConfigChanges { Mcc = 1, Mnc = 2, Locale = 4, Touchscreen = 8, Keyboard = 16, KeyboardHidden = 32, Navigation = 64, Orientation = 128, ScreenLayout = 256, UiMode = 512, ScreenSize = 1024, SmallestScreenSize = 2048, Density = 4096, LayoutDirection = 8192, FontScale = 1073741824 }
-    [Flags]
-    public enum PackageInfoFlags { Activities = 1, MetaData = 128, Signatures = 64 }
 
-    public partial class PackageManager : Java.Lang.Object
-    {
-        internal static readonly PackageManager Instance = new PackageManager();
-        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
-        {
-            var asm = Android.App.Application.Current?.GetType().Assembly;
-            var v = asm?.GetName().Version ?? new Version(1, 0);
-            return new PackageInfo { PackageName = packageName, VersionName = v.ToString(3), VersionCode = v.Major * 10000 + v.Minor * 100 + Math.Max(0, v.Build) };
-        }
-    }
-
-    public partial class PackageInfo : Java.Lang.Object
-    {
-        public string PackageName;
-        public string VersionName;
-        public int VersionCode;
-    }
 }
 
 namespace Android.Content.Res
@@ -42,8 +23,6 @@ namespace Android.Content.Res
     public partial class Configuration : Java.Lang.Object
     {
         public Orientation Orientation = Orientation.Portrait;
-        public int ScreenWidthDp = 360, ScreenHeightDp = 640, DensityDpi = 480;
-        public float FontScale = 1f;
     }
 
     public partial class Resources : Java.Lang.Object
@@ -51,7 +30,6 @@ namespace Android.Content.Res
         internal static readonly Resources Instance = new Resources();
         public static Resources System => Instance;
         public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics();
-        public Configuration Configuration { get; } = new Configuration();
 
         /// <summary>The app's Resource class: "<namespace>.Resource" in the Application's assembly.</summary>
         internal static Type AppResource
@@ -119,27 +97,21 @@ namespace Android.Content.Res
     /// <summary>Styled attributes: the app's own attributes are not resolved, so each answers its default.</summary>
     public partial class TypedArray : Java.Lang.Object
     {
-        internal TypedArray(Android.Util.IAttributeSet set, int[] attrs) { Length = attrs?.Length ?? 0; }
-        public int Length { get; }
+        internal TypedArray(Android.Util.IAttributeSet set, int[] attrs) { }
         public Color GetColor(int index, int defValue) => new Color(defValue);
-        public string GetString(int index) => null;
-        public int GetResourceId(int index, int defValue) => defValue;
         public Android.Graphics.Drawables.Drawable GetDrawable(int index) => null;
         public void Recycle() { }
     }
 
+}
+
+namespace Android.Content.Res
+{
     /// <summary>The app's assets: files under <base>/Assets.</summary>
     public partial class AssetManager : Java.Lang.Object
     {
         internal static readonly AssetManager Instance = new AssetManager();
-        internal static string Root => Path.Combine(AppContext.BaseDirectory, "Assets");
-        public Stream Open(string fileName) => File.OpenRead(Path.Combine(Root, fileName));
-        public string[] List(string path)
-        {
-            string dir = Path.Combine(Root, path);
-            if (!Directory.Exists(dir)) return new string[0];
-            return Array.ConvertAll(Directory.GetFileSystemEntries(dir), Path.GetFileName);
-        }
+        public Stream Open(string fileName) => File.OpenRead(Path.Combine(AppContext.BaseDirectory, "Assets", fileName));
     }
 }
 

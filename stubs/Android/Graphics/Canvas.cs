@@ -26,7 +26,6 @@ namespace Android.Graphics
         void Do(Action<SKCanvas> draw) { if (m_Skia != null) { draw(m_Skia); m_Skia.Flush(); } }
 
         public void DrawColor(Color color) => Do(c => c.Clear(color.ToSkia()));
-        public void DrawColor(Color color, PorterDuff.Mode mode) => Do(c => c.DrawColor(color.ToSkia(), mode.ToSkia()));
         public void DrawARGB(int a, int r, int g, int b) => DrawColor(Color.Argb(a, r, g, b));
         public void DrawRect(float left, float top, float right, float bottom, Paint paint) => Do(c => c.DrawRect(new SKRect(left, top, right, bottom), paint.Skia));
         public void DrawRect(Rect r, Paint paint) => Do(c => c.DrawRect(r.ToSkia(), paint.Skia));
@@ -59,7 +58,6 @@ namespace Android.Graphics
         public int Alpha { get => Skia.Color.Alpha; set => Skia.Color = Skia.Color.WithAlpha((byte)value); }
         public float StrokeWidth { get => Skia.StrokeWidth; set => Skia.StrokeWidth = value; }
         public float TextSize { get => Font.Size; set => Font.Size = value; }
-        public Typeface Typeface { get; set; }
         Style m_Style = Style.Fill;
         public void SetStyle(Style style)
         {
@@ -67,7 +65,6 @@ namespace Android.Graphics
             Skia.Style = style == Style.Stroke ? SKPaintStyle.Stroke : style == Style.FillAndStroke ? SKPaintStyle.StrokeAndFill : SKPaintStyle.Fill;
         }
         public void SetARGB(int a, int r, int g, int b) => Color = Color.Argb(a, r, g, b);
-        public Xfermode SetXfermode(Xfermode mode) { Skia.BlendMode = (mode as PorterDuffXfermode)?.Mode.ToSkia() ?? SKBlendMode.SrcOver; return mode; }
         public float MeasureText(string text) => text == null ? 0 : Font.MeasureText(text);
 
         public sealed partial class Style : Java.Lang.Object
@@ -83,28 +80,6 @@ namespace Android.Graphics
         }
     }
 
-    public partial class Xfermode : Java.Lang.Object { }
-
-    public partial class PorterDuffXfermode : Xfermode
-    {
-        public PorterDuffXfermode(PorterDuff.Mode mode) { Mode = mode; }
-        public PorterDuff.Mode Mode { get; }
-    }
-
-    public partial class PorterDuff : Java.Lang.Object
-    {
-        public sealed partial class Mode : Java.Lang.Object
-        {
-            readonly SKBlendMode m_Skia;
-            Mode(SKBlendMode m) { m_Skia = m; }
-            internal SKBlendMode ToSkia() => m_Skia;
-            public static readonly Mode Clear = new Mode(SKBlendMode.Clear), Src = new Mode(SKBlendMode.Src), Dst = new Mode(SKBlendMode.Dst),
-                SrcOver = new Mode(SKBlendMode.SrcOver), DstOver = new Mode(SKBlendMode.DstOver), SrcIn = new Mode(SKBlendMode.SrcIn),
-                DstIn = new Mode(SKBlendMode.DstIn), SrcOut = new Mode(SKBlendMode.SrcOut), DstOut = new Mode(SKBlendMode.DstOut),
-                SrcAtop = new Mode(SKBlendMode.SrcATop), DstAtop = new Mode(SKBlendMode.DstATop), Xor = new Mode(SKBlendMode.Xor),
-                Multiply = new Mode(SKBlendMode.Multiply), Screen = new Mode(SKBlendMode.Screen);
-        }
-    }
 }
 
 namespace Android.Graphics.Drawables

@@ -9,10 +9,8 @@ namespace Java.Lang
     public partial class Object
     {
         public static implicit operator Object(int value) => new Integer(value);
-        public static implicit operator Object(bool value) => new Boolean(value);
         public static implicit operator Object(string value) => value == null ? null : new String(value);
         public static explicit operator int(Object value) => ((Integer)value).Value;
-        public static explicit operator bool(Object value) => ((Boolean)value).Value;
         public static explicit operator string(Object value) => value?.ToString();
     }
 
@@ -43,24 +41,7 @@ namespace Java.Lang
         public override int GetHashCode() => Value;
     }
 
-    public sealed partial class Boolean : Object
-    {
-        public Boolean(bool value) { Value = value; }
-        public bool Value { get; }
-        public bool BooleanValue() => Value;
-        public override string ToString() => Value ? "true" : "false";
-        public override bool Equals(object o) => o is Boolean b && b.Value == Value;
-        public override int GetHashCode() => Value ? 1 : 0;
-    }
-
     public partial interface IRunnable : Android.Runtime.IJavaObject { void Run(); }
-
-    public partial class Runnable : Object, IRunnable
-    {
-        readonly Action m_Action;
-        public Runnable(Action action) { m_Action = action; }
-        public void Run() => m_Action?.Invoke();
-    }
 
     public partial class Thread : Object
     {
@@ -89,11 +70,6 @@ namespace Java.Lang
         public IllegalArgumentException(string message) : base(message) { }
     }
 
-    public partial class IllegalStateException : RuntimeException
-    {
-        public IllegalStateException() { }
-        public IllegalStateException(string message) : base(message) { }
-    }
 }
 
 namespace Java.IO
@@ -275,13 +251,27 @@ namespace Java.Util.Concurrent
 
 namespace Java.Util.Concurrent.Atomic
 {
-    public partial class AtomicBoolean : Java.Lang.Object
+    public partial class AtomicBoolean : Java.Lang.Object { }
+}
+
+namespace Java.Lang
+{
+    public sealed partial class Class
     {
-        volatile bool m_Value;
-        public AtomicBoolean() { }
-        public AtomicBoolean(bool value) { m_Value = value; }
-        public bool Get() => m_Value;
-        public void Set(bool value) => m_Value = value;
+        public static Class FromType(Type type) => new Class(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
+    }
+
+    public partial class Throwable
+    {
+        public virtual string LocalizedMessage => Message;
     }
 }
 
+namespace Java.Interop
+{
+    public static partial class JavaObjectExtensions
+    {
+        /// <summary>With no Java side a peer is cast as a managed object.</summary>
+        public static TResult JavaCast<TResult>(this Android.Runtime.IJavaObject instance) where TResult : class, Android.Runtime.IJavaObject => instance as TResult;
+    }
+}

@@ -18,7 +18,6 @@ namespace Android.Support.V4.View
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         public int CurrentItem { get; private set; }
-        public int OffscreenPageLimit { get; set; } = 1;
 
         /// <summary>Setting the adapter instantiates its pages into the pager, as a laid-out pager does.</summary>
         public PagerAdapter Adapter
@@ -112,10 +111,4 @@ namespace Android.Support.V7.Widget
         public AppCompatTextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
     }
 
-    public partial class Toolbar : ViewGroup
-    {
-        public Toolbar(Context context) : base(context) { }
-        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public string Title { get; set; }
-    }
 }

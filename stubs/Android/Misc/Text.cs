@@ -32,18 +32,6 @@ namespace Android.Text
 
     public partial class TextPaint : Paint { }
 
-    public static partial class TextUtils
-    {
-        public static bool IsEmpty(string str) => string.IsNullOrEmpty(str);
-        public enum TruncateAt { Start = 0, Middle = 1, End = 2, Marquee = 3 }
-    }
-
-    public partial class AfterTextChangedEventArgs : EventArgs
-    {
-        public AfterTextChangedEventArgs(IEditable editable) { Editable = editable; }
-        public IEditable Editable { get; }
-    }
-
     public partial class TextChangedEventArgs : EventArgs
     {
         public TextChangedEventArgs(Java.Lang.ICharSequence text, int start, int before, int after) { Text = text?.ToString() ?? ""; Start = start; BeforeCount = before; AfterCount = after; }
@@ -53,13 +41,11 @@ namespace Android.Text
         public int AfterCount { get; }
     }
 
-    public partial interface IEditable : Java.Lang.ICharSequence { }
 }
 
 namespace Android.Text.Style
 {
-    public partial class CharacterStyle : Java.Lang.Object { }
-    public partial class StyleSpan : CharacterStyle
+    public partial class StyleSpan : Java.Lang.Object
     {
         public StyleSpan(TypefaceStyle style) { Style = style; }
         public TypefaceStyle Style { get; }
@@ -92,33 +78,21 @@ namespace Android.Net
 
 namespace Android.Net.Wifi
 {
-    public partial class WifiManager : Java.Lang.Object
-    {
-        internal static readonly WifiManager Instance = new WifiManager();
-    }
+    public partial class WifiManager : Java.Lang.Object { }
 }
 
 namespace Android.Telephony
 {
-    public partial class TelephonyManager : Java.Lang.Object
-    {
-        internal static readonly TelephonyManager Instance = new TelephonyManager();
-        public string DeviceId => "000000000000000";
-    }
+    public partial class TelephonyManager : Java.Lang.Object { }
 }
 
 namespace Android.Locations
 {
-    public partial class Location : Java.Lang.Object
-    {
-        public double Latitude { get; set; }
-        public double Longitude { get; set; }
-    }
+    public partial class Location : Java.Lang.Object { }
 }
 
 namespace Android.Media
 {
-    public enum Stream { Music = 3 }
     public partial class AudioManager : Java.Lang.Object { }
 }
 
@@ -156,6 +130,8 @@ namespace Org.Json
         public JSONException(string message) : base(message) { }
     }
 
+    public partial class JSONArray : Java.Lang.Object { }
+
     public partial class JSONObject : Java.Lang.Object
     {
         internal readonly JObject m_Json;
@@ -167,30 +143,12 @@ namespace Org.Json
         }
         internal JSONObject(JObject o) { m_Json = o; }
 
-        public bool Has(string name) => m_Json[name] != null;
         public bool IsNull(string name) => m_Json[name] == null || m_Json[name].Type == JTokenType.Null;
         public string OptString(string name) => OptString(name, "");
         public string OptString(string name, string fallback) => IsNull(name) ? fallback : m_Json[name].Type == JTokenType.Object || m_Json[name].Type == JTokenType.Array ? m_Json[name].ToString(Newtonsoft.Json.Formatting.None) : (string)m_Json[name];
         public JSONObject OptJSONObject(string name) => m_Json[name] is JObject o ? new JSONObject(o) : null;
-        public JSONArray OptJSONArray(string name) => m_Json[name] is JArray a ? new JSONArray(a) : null;
         public string GetString(string name) => IsNull(name) ? throw new JSONException("No value for " + name) : OptString(name);
-        public JSONObject GetJSONObject(string name) => OptJSONObject(name) ?? throw new JSONException("No value for " + name);
-        public JSONArray GetJSONArray(string name) => OptJSONArray(name) ?? throw new JSONException("No value for " + name);
-        public int Length() => m_Json.Count;
         public override string ToString() => m_Json.ToString(Newtonsoft.Json.Formatting.None);
     }
 
-    public partial class JSONArray : Java.Lang.Object
-    {
-        readonly JArray m_Json;
-        public JSONArray() { m_Json = new JArray(); }
-        public JSONArray(string json) { m_Json = JArray.Parse(json); }
-        internal JSONArray(JArray a) { m_Json = a; }
-        public int Length() => m_Json.Count;
-        public JSONObject OptJSONObject(int index) => index < m_Json.Count && m_Json[index] is JObject o ? new JSONObject(o) : null;
-        public string OptString(int index) => index < m_Json.Count ? m_Json[index].ToString() : "";
-        public JSONObject GetJSONObject(int index) => OptJSONObject(index) ?? throw new JSONException("No object at " + index);
-        public string GetString(int index) => index < m_Json.Count ? m_Json[index].ToString() : throw new JSONException("Index " + index + " out of range");
-        public override string ToString() => m_Json.ToString(Newtonsoft.Json.Formatting.None);
-    }
 }

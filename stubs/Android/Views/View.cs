@@ -14,11 +14,7 @@ namespace Android.Views
     [Flags] public enum StatusBarVisibility { Visible = 0, Hidden = 1 }
     [Flags] public enum WindowManagerFlags { Fullscreen = 1024, ForceNotFullscreen = 2048, KeepScreenOn = 128, TranslucentStatus = 67108864, TranslucentNavigation = 134217728, DrawsSystemBarBackgrounds = int.MinValue, Secure = 8192 }
     [Flags] public enum GravityFlags { NoGravity = 0, Left = 3, Top = 48, Right = 5, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17, Start = 8388611, End = 8388613, FillHorizontal = 7, FillVertical = 112 }
-    [Flags] public enum SoftInput { StateUnspecified = 0, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, AdjustResize = 16, AdjustPan = 32 }
     public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4, PointerDown = 5, PointerUp = 6, Mask = 255 }
-    public enum Keycode { Back = 4, Enter = 66, Search = 84 }
-    public enum KeyEventActions { Down = 0, Up = 1 }
-    public enum MeasureSpecMode { Unspecified = 0, AtMost = int.MinValue, Exactly = 1073741824 }
 
     public partial class ContextThemeWrapper : ContextWrapper
     {
@@ -199,8 +195,6 @@ namespace Android.Views
         public static partial class MeasureSpec
         {
             public static int GetSize(int measureSpec) => measureSpec & 0x3fffffff;
-            public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & unchecked((int)0xc0000000));
-            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int)mode;
         }
     }
 
@@ -303,13 +297,6 @@ namespace Android.Views
         public void Recycle() { }
     }
 
-    public partial class KeyEvent : Java.Lang.Object
-    {
-        public KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
-        public KeyEventActions Action { get; }
-        public Keycode KeyCode { get; }
-    }
-
     public partial class GestureDetector : Java.Lang.Object
     {
         readonly IOnGestureListener m_Listener;
@@ -379,33 +366,8 @@ namespace Android.Views
         public void SetLayout(int width, int height) { }
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) { }
         public void SetGravity(GravityFlags gravity) { }
-        public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
     }
 
-    public partial class WindowManagerLayoutParams : ViewGroup.LayoutParams
-    {
-        public WindowManagerLayoutParams() : base(MatchParent, MatchParent) { }
-        public float Alpha = 1f, DimAmount;
-        public GravityFlags Gravity;
-    }
-
-    public partial interface IWindowManager : Android.Runtime.IJavaObject
-    {
-        Display DefaultDisplay { get; }
-    }
-
-    public sealed partial class WindowManager : Java.Lang.Object, IWindowManager
-    {
-        internal static readonly WindowManager Instance = new WindowManager();
-        public Display DefaultDisplay { get; } = new Display();
-    }
-
-    public partial class Display : Java.Lang.Object
-    {
-        public int Width => DisplayMetrics.ScreenWidth;
-        public int Height => DisplayMetrics.ScreenHeight;
-        public void GetSize(Point outSize) { outSize.X = Width; outSize.Y = Height; }
-    }
 }
 
 namespace Android.Views.Animations
@@ -416,10 +378,6 @@ namespace Android.Views.Animations
         public bool FillAfter { get; set; }
     }
 
-    public static partial class AnimationUtils
-    {
-        public static Animation LoadAnimation(Context context, int id) => new Animation();
-    }
 }
 
 namespace Android.Views.InputMethods
@@ -431,9 +389,7 @@ namespace Android.Views.InputMethods
     public partial class InputMethodManager : Java.Lang.Object
     {
         internal static readonly InputMethodManager Instance = new InputMethodManager();
-        /// <summary>True while the soft keyboard is shown.</summary>
-        public bool IsActive { get; private set; }
-        public bool ShowSoftInput(View view, ShowFlags flags) { IsActive = true; return true; }
-        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { IsActive = false; return true; }
+        public bool ShowSoftInput(View view, ShowFlags flags) => true;
+        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) => true;
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for more of Android.Views of Mono.Android: text alignment, view configuration, View.Inflate.
+// Stand-in for more of Android.Views of Mono.Android: text alignment, view configuration, View.Inflate,
+// Activity.RequestWindowFeature.
 using System;
 using Android.Content;
 
@@ -24,30 +25,5 @@ namespace Android.App
     public partial class Activity
     {
         public bool RequestWindowFeature(Android.Views.WindowFeatures featureId) => Window.RequestFeature(featureId);
-    }
-}
-
-namespace Java.Lang
-{
-    public sealed partial class Class
-    {
-        public static Class FromType(Type type) => new Class(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
-    }
-}
-
-namespace Java.Lang
-{
-    public partial class Throwable
-    {
-        public virtual string LocalizedMessage => Message;
-    }
-}
-
-namespace Java.Interop
-{
-    public static partial class JavaObjectExtensions
-    {
-        /// <summary>With no Java side a peer is cast as a managed object.</summary>
-        public static TResult JavaCast<TResult>(this Android.Runtime.IJavaObject instance) where TResult : class, Android.Runtime.IJavaObject => instance as TResult;
     }
 }

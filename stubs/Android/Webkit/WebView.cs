@@ -109,10 +109,9 @@ namespace Android.Webkit
         public bool BlockNetworkLoads { get; set; }
         public MixedContentHandling MixedContentMode { get; set; }
         public CacheModes CacheMode { get; set; }
-        public PluginState PluginStateValue { get; private set; }
         public void SetSupportMultipleWindows(bool support) { }
         public void SetSupportZoom(bool support) { }
-        public void SetPluginState(PluginState state) => PluginStateValue = state;
+        public void SetPluginState(PluginState state) { }
         public void SetAppCacheEnabled(bool flag) { }
         public void SetAppCacheMaxSize(long size) { }
 

@@ -114,7 +114,6 @@ namespace Android.Widget
             {
                 string before = m_Text;
                 m_Text = value ?? "";
-                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(null));
                 TextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(m_Text), 0, before.Length, m_Text.Length));
             }
         }
@@ -128,7 +127,6 @@ namespace Android.Widget
         public float TextSize { get; set; } = 14 * DisplayMetrics.ScreenDensity;
         public Color CurrentTextColor { get; private set; } = Color.Black;
         public InputTypes InputType { get; set; }
-        public Typeface Typeface { get; set; }
         public TextPaint Paint => new TextPaint { TextSize = TextSize };
         public void SetTextColor(Color color) => CurrentTextColor = color;
         public void SetTextSize(ComplexUnitType unit, float size) => TextSize = TypedValue.ApplyDimension(unit, size, Resources.DisplayMetrics);
@@ -136,13 +134,12 @@ namespace Android.Widget
         public void SetCursorVisible(bool visible) { }
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
-        public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
         /// <summary>The keyboard's action key (Enter/Search/Done) on this field.</summary>
         public bool OnEditorAction(Android.Views.InputMethods.ImeAction action)
         {
-            var e = new EditorActionEventArgs(false, action, null);
+            var e = new EditorActionEventArgs(false, action);
             EditorAction?.Invoke(this, e);
             return e.Handled;
         }
@@ -151,10 +148,9 @@ namespace Android.Widget
 
         public partial class EditorActionEventArgs : EventArgs
         {
-            public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e) { Handled = handled; ActionId = actionId; Event = e; }
+            public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId) { Handled = handled; ActionId = actionId; }
             public bool Handled { get; set; }
             public Android.Views.InputMethods.ImeAction ActionId { get; }
-            public KeyEvent Event { get; }
         }
     }
 
