@@ -2,6 +2,7 @@
 // activity manager (ActivityManager below), and the manifest attributes the app declares.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Views;
@@ -193,7 +194,20 @@ namespace Android.App
             {
                 a.PerformCreate(null);
                 a.m_Created = true;
-                if (a.IsFinishing) { Remove(a, false); return; }
+                if (a.IsFinishing)
+                {
+                    // Finished in OnCreate: it is destroyed at once and the one below resumes.
+                    lock (s_Stack) s_Stack.Remove(a);
+                    a.PerformDestroy();
+                    a.IsDestroyed = true;
+                    if (top != null && !top.IsFinishing)
+                    {
+                        if (requestCode >= 0 && caller == top) top.PerformActivityResult(requestCode, a.m_ResultCode, a.m_ResultData);
+                        top.PerformResume();
+                        top.m_Resumed = true;
+                    }
+                    return;
+                }
                 a.PerformStart();
                 a.PerformResume();
                 a.m_Resumed = true;
@@ -219,17 +233,14 @@ namespace Android.App
             if (a.IsFinishing) return;
             a.IsFinishing = true;
             if (!a.m_Created) return;
-            Looper.MainLooper.Enqueue(() => Remove(a, true));
+            Looper.MainLooper.Enqueue(() => Remove(a));
         }
 
-        static void Remove(Activity a, bool lifecycle)
+        static void Remove(Activity a)
         {
             bool wasTop = Current == a;
-            if (lifecycle)
-            {
-                if (a.m_Resumed) { a.PerformPause(); a.m_Resumed = false; }
-                if (wasTop) a.PerformStop();
-            }
+            if (a.m_Resumed) { a.PerformPause(); a.m_Resumed = false; }
+            if (wasTop) a.PerformStop();
             lock (s_Stack) s_Stack.Remove(a);
             if (wasTop && Current is Activity below && !below.IsFinishing)
             {
@@ -241,7 +252,7 @@ namespace Android.App
             }
             else if (a.m_RequestCode >= 0 && a.m_Caller != null && !a.m_Caller.IsFinishing)
                 a.m_Caller.PerformActivityResult(a.m_RequestCode, a.m_ResultCode, a.m_ResultData);
-            if (lifecycle) a.PerformDestroy();
+            a.PerformDestroy();
             a.IsDestroyed = true;
             DropWindows(a);
         }
@@ -260,10 +271,11 @@ namespace Android.App
             foreach (var a in Stack) a.IsFinishing = true;
             Looper.MainLooper.Enqueue(() =>
             {
-                foreach (var a in Stack)
+                var top = Current;
+                foreach (var a in Stack.Reverse())
                 {
                     if (a.m_Resumed) { a.PerformPause(); a.m_Resumed = false; }
-                    a.PerformStop();
+                    if (a == top) a.PerformStop();
                     lock (s_Stack) s_Stack.Remove(a);
                     a.PerformDestroy();
                     a.IsDestroyed = true;
