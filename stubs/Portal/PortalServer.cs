@@ -1,6 +1,7 @@
 // Stand-in for the portal backend web server (http://portal.example:8080/portal/...): dubboaction.act,
 // fileUpload.act, the article pages and the pictures. It listens on 127.0.0.1 and answers proxy-form
-// requests too, so the app keeps its URLs and is pointed here with HTTP_PROXY=http://127.0.0.1:PORT.
+// requests too, so the app keeps its URLs and is pointed here with HTTP_PROXY=http://127.0.0.1:PORT; with
+// HTTPS_PROXY too, its https calls come through TlsTunnel (WeChatApi serves WeChat's sign-in web API).
 using System;
 using System.IO;
 using System.Linq;
@@ -27,7 +28,7 @@ namespace Portal
             int i = Array.IndexOf(args, "--port");
             string port = i >= 0 && i + 1 < args.Length ? args[i + 1] : Environment.GetEnvironmentVariable("PORTAL_PORT");
             Start(int.TryParse(port, out int p) ? p : 5080);
-            Console.WriteLine($"portal on http://127.0.0.1:{Port}; start the app with HTTP_PROXY=http://127.0.0.1:{Port}");
+            Console.WriteLine($"portal on http://127.0.0.1:{Port}; start the app with HTTP_PROXY=http://127.0.0.1:{Port} HTTPS_PROXY=http://127.0.0.1:{Port} SSL_CERT_FILE={TlsTunnel.AuthorityFile}");
             s_App.WaitForShutdown();
         }
 
@@ -40,13 +41,15 @@ namespace Portal
                     return Port;
                 var builder = WebApplication.CreateSlimBuilder();
                 builder.Logging.ClearProviders();
-                builder.WebHost.UseKestrel(o => o.Listen(IPAddress.Loopback, port));
+                builder.WebHost.UseKestrel(o => o.Listen(IPAddress.Loopback, port, l => l.Use(next => c => TlsTunnel.Open(c, next))));
                 var app = builder.Build();
                 app.MapPost("/portal/dubboaction.act", Dubbo);
                 app.MapPost("/portal/fileUpload.act", Upload);
                 app.MapGet("/portal/news/{id}.shtml", Article);
                 app.MapGet("/portal/images/{name}", c => File(c, Path.Combine(AppContext.BaseDirectory, "images", Path.GetFileName((string)c.Request.RouteValues["name"]))));
                 app.MapGet("/portal/upload/{name}", Uploaded);
+                WeChatApi.Map(app);
+                _ = TlsTunnel.Authority;
                 app.Start();
                 Port = new Uri(app.Urls.First()).Port;
                 s_App = app;

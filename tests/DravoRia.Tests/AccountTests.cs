@@ -16,7 +16,7 @@ namespace DravoRia.Tests
     /// J18-J27: the social logins, registering, recovering the password, logging out, and changing the
     /// nickname and the avatar. (The QQ and Twitter buttons are in AppPageTests.)
     /// </summary>
-    public class AccountTests
+    public partial class AccountTests
     {
         static Profile My => ProfileShelfManager.Instance.My;
 
