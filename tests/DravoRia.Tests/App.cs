@@ -1,9 +1,14 @@
+using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Android.Host;
+using com.GarriLio.DravoRia.Controllers;
+using Lanmevan.GarriLio.Foundation;
+using Xunit;
+using US = Com.GarriLio.Backstage.UserService.GarriLioUserService;
 
 namespace DravoRia.Tests
 {
@@ -50,6 +55,41 @@ namespace DravoRia.Tests
         {
             Start();
             AndroidHost.Start(activity, extras);
+        }
+
+        /// <summary>
+        /// A later start: the launcher, with the permissions notice already accepted, opens Home.
+        /// </summary>
+        public static HomeViewController Home()
+        {
+            Start();
+            PreferenceShelfManager.Instance.Add("permission", "1");
+            Open("LaunchScreenController");
+            return Assert.IsType<HomeViewController>(AndroidHost.Current);
+        }
+
+        /// <summary>
+        /// A new portal account, logged in through the app's hybrid DoLoginAction link; returns its account name.
+        /// </summary>
+        public static string LogIn()
+        {
+            Start();
+            string mail = Guid.NewGuid().ToString("N").Substring(0, 8) + "@mail.example";
+            US.RegisterEmail(mail, "secret1", "device", US.GetAppSourceAsString(), "os", "1.0");
+            Open("RegisterViewController");
+            AndroidHost.Link("hybrid:DoLoginAction?account_name=" + Uri.EscapeDataString(mail) + "&password=secret1");
+            Assert.True(ProfileShelfManager.Instance.My.IsLogin);
+            AndroidHost.Back();
+            return ProfileShelfManager.Instance.My.AccountName;
+        }
+
+        /// <summary>
+        /// Logs out through the app's hybrid DoLogoutAction link.
+        /// </summary>
+        public static void LogOut()
+        {
+            Open("RegisterViewController");
+            AndroidHost.Link("hybrid:DoLogoutAction?");
         }
     }
 }

@@ -33,26 +33,6 @@ namespace DravoRia.Tests
 
         static string Html => AndroidHost.CurrentWebView.Html;
 
-        static HomeViewController Home()
-        {
-            App.Start();
-            PreferenceShelfManager.Instance.Add("permission", "1");
-            App.Open("LaunchScreenController");
-            return Assert.IsType<HomeViewController>(AndroidHost.Current);
-        }
-
-        // A portal account, logged in through the app's hybrid DoLoginAction link.
-        static void LogIn()
-        {
-            App.Start();
-            string mail = Guid.NewGuid().ToString("N").Substring(0, 8) + "@mail.example";
-            US.RegisterEmail(mail, "secret1", "device", US.GetAppSourceAsString(), "os", "1.0");
-            App.Open("RegisterViewController");
-            AndroidHost.Link("hybrid:DoLoginAction?account_name=" + Uri.EscapeDataString(mail) + "&password=secret1");
-            Assert.True(ProfileShelfManager.Instance.My.IsLogin);
-            AndroidHost.Back();
-        }
-
         [Fact]
         public void EachShareTargetGetsTheArticlesTitleAndUrl()
         {
@@ -96,7 +76,7 @@ namespace DravoRia.Tests
             AndroidHost.Tap("InputCommentButton");
             Assert.IsType<LoginViewController>(AndroidHost.Current);
 
-            LogIn();
+            App.LogIn();
             App.Open("MessageViewController", Article("a2", "Interview with the railway engineers"));
             AndroidHost.Tap("commentButton");
             Assert.IsType<CommentViewController>(AndroidHost.Current);
@@ -119,7 +99,7 @@ namespace DravoRia.Tests
 
         static SearchViewController Search()
         {
-            Home();
+            App.Home();
             AndroidHost.Tap("mSearchButton");
             return Assert.IsType<SearchViewController>(AndroidHost.Current);
         }
@@ -166,7 +146,7 @@ namespace DravoRia.Tests
             Environment.SetEnvironmentVariable("DRAVORIA_SCAN_FILE", file);
             try
             {
-                Home();
+                App.Home();
                 AndroidHost.Tap("mQRCodeButton");
                 AndroidHost.WaitFor(() => AndroidHost.Current is URLViewController, 3000);
             }

@@ -22,14 +22,6 @@ namespace DravoRia.Tests
         const string Base = "http://portal.example:8080/portal/";
         const string Detail = "DidContentDetailAppearWithLanguageIdTitleContentUrlIsLikeImageUrlFromTime";
 
-        static HomeViewController Home()
-        {
-            App.Start();
-            PreferenceShelfManager.Instance.Add("permission", "1");
-            App.Open("LaunchScreenController");
-            return Assert.IsType<HomeViewController>(AndroidHost.Current);
-        }
-
         static string Html => AndroidHost.CurrentWebView.Html;
 
         static string LastScript => AndroidHost.CurrentWebView.EvaluatedScripts[^1];
@@ -48,32 +40,13 @@ namespace DravoRia.Tests
         // The comment count, hidden while it is 0; empty until the portal's answer has come.
         static string Comments => ((MessageViewController)AndroidHost.Current).FindViewById<TextView>(Resource.Id.commentNumberLabel).Text;
 
-        // A portal account, logged in through the app's hybrid DoLoginAction link; returns the user id.
-        static string LogIn()
-        {
-            App.Start();
-            string mail = Guid.NewGuid().ToString("N").Substring(0, 8) + "@mail.example";
-            US.RegisterEmail(mail, "secret1", "device", US.GetAppSourceAsString(), "os", "1.0");
-            App.Open("RegisterViewController");
-            AndroidHost.Link("hybrid:DoLoginAction?account_name=" + Uri.EscapeDataString(mail) + "&password=secret1");
-            Assert.True(ProfileShelfManager.Instance.My.IsLogin);
-            AndroidHost.Back();
-            return ProfileShelfManager.Instance.My.AccountName;
-        }
-
-        static void LogOut()
-        {
-            App.Open("RegisterViewController");
-            AndroidHost.Link("hybrid:DoLogoutAction?");
-        }
-
         static JToken Portal(string interfaceId, string user, string article) =>
             JToken.Parse(global::Portal.PortalStore.Answer(new System.Text.Json.Nodes.JsonObject { ["interfaceId"] = interfaceId, ["c_user_id"] = user, ["c_article_id"] = article, ["size"] = "100" }).ToJsonString())[interfaceId]["content"]["voList"];
 
         [Fact]
         public void ChannelsShowTheirPagesReloadHandsOverPortalNewsAndOfflineShowsNetworkFail()
         {
-            var home = Home();
+            var home = App.Home();
             string Page(string menu) => "loadTN('" + LocalizingLanguage.LANGUAGE_ID + "', '" + menu + "'";
             Assert.Contains(Page(LocalizingLanguage.MENU_ID_NEWS), Html);
             AndroidHost.Swipe("mViewPager");
@@ -114,7 +87,7 @@ namespace DravoRia.Tests
         [Fact]
         public void AudioPlaysAndStopsAndLeavingStopsIt()
         {
-            Home();
+            App.Home();
             AndroidHost.Tap("Learn");
             string url = Base + "media/l1.mp3";
             AndroidHost.Js("DidPlayAudioWithAudioUrl", "l1", url);
@@ -137,14 +110,14 @@ namespace DravoRia.Tests
         [Fact]
         public void ArticleShowsThePortalsPageAtTheFontSizeWithItsLikeFavouriteAndCommentsAndIsRecorded()
         {
-            string user = LogIn();
+            string user = App.LogIn();
             US.ChangeLike("device", "os", "1.0", LocalizingLanguage.LANGUAGE_ID, "app_mo", "t2", "Winter festival", user);
             US.CollectingNews("device", "os", "1.0", LocalizingLanguage.LANGUAGE_ID, "app_mo", LocalizingLanguage.MENU_ID_NEWS, user, "t2", "Winter festival", Base + "news/t2.shtml", "", "0", "Culture Desk");
             US.AppendArticleComments("device", "os", "1.0", LocalizingLanguage.LANGUAGE_ID, "app_mo", LocalizingLanguage.MENU_ID_NEWS, user, "Reader", "t2", "Winter festival", "Great night", Base + "news/t2.shtml", "Culture Desk", "0", "");
             PreferenceShelfManager.Instance.Add("font_size", "3");
             try
             {
-                Home();
+                App.Home();
                 OpenArticle("t2", "Winter festival draws record crowds");
                 Assert.Contains("More visitors than ever", Html);
                 Assert.Contains("style=\"font-size: 1.4rem;", Html);
@@ -163,7 +136,7 @@ namespace DravoRia.Tests
         [Fact]
         public void ImageScreenOpensOnTheChosenImageAndStepsThroughThem()
         {
-            Home();
+            App.Home();
             OpenArticle("p1", "Photos: the festival in pictures");
             AndroidHost.Js("DidAppearImageWithIndex", Base + "images/amber.png;" + Base + "images/blue.png;", "1");
             Assert.IsType<ImageViewController>(AndroidHost.Current);
@@ -180,8 +153,8 @@ namespace DravoRia.Tests
         [Fact]
         public void LikeAndFavouriteChangeThePortalAndTheIcons()
         {
-            string user = LogIn();
-            Home();
+            string user = App.LogIn();
+            App.Home();
             OpenArticle("n2", "Schools add a second foreign language");
             Assert.True(AndroidHost.WaitFor(() => Comments != ""));
             AndroidHost.Tap("likeButton");
@@ -203,8 +176,8 @@ namespace DravoRia.Tests
         public void LoggedOutLikeAndFavouriteOpenLogin()
         {
             App.Start();
-            LogOut();
-            Home();
+            App.LogOut();
+            App.Home();
             foreach (var button in new[] { "likeButton", "collectButton" })
             {
                 var message = OpenArticle("n1", "Railway line to the coast reopens");
