@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Jalvabex.Talnenex.Sdk.Auth {
 
 	/// <summary>
-	/// The token an authorization hands to IWbAuthListener.OnSuccess and AccessTokenKeeper keeps: the user id and the access token.
+	/// The token an authorization hands to IWbAuthListener.OnSuccess and AccessTokenKeeper keeps; the app reads its user id.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/jalvabex/talnenex/sdk/auth/Oauth2AccessToken", DoNotGenerateAcw=true)]
 	public class Oauth2AccessToken : global::Java.Lang.Object {
@@ -29,14 +29,6 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth {
 		}
 
 		protected Oauth2AccessToken (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
-		public virtual unsafe string Token {
-			[Register ("getToken", "()Ljava/lang/String;", "")]
-			get {
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("getToken.()Ljava/lang/String;", this, null);
-				return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-			}
-		}
 
 		public virtual unsafe string Uid {
 			[Register ("getUid", "()Ljava/lang/String;", "")]
