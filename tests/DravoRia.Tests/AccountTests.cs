@@ -14,7 +14,7 @@ namespace DravoRia.Tests
 {
     /// <summary>
     /// J18-J27: the social logins, registering, recovering the password, logging out, and changing the
-    /// nickname and the avatar. (The QQ and Twitter buttons are in AppPageTests.)
+    /// nickname and the avatar.
     /// </summary>
     public partial class AccountTests
     {
@@ -55,6 +55,8 @@ namespace DravoRia.Tests
             SetIdentity("Twitter", null);
             Assert.IsType<PersonCenterViewController>(AndroidHost.Current);
             Assert.True(My.IsLogin);
+            Assert.Equal("Name " + id, My.NickName);
+            Assert.NotEqual(id, My.AccountName);
             return id;
         }
 
@@ -78,8 +80,42 @@ namespace DravoRia.Tests
             Assert.Equal(source, (string)PortalStore.Account(id)["source"]);
             Assert.IsType<PersonCenterViewController>(AndroidHost.Current);
             Assert.True(My.IsLogin);
+            Assert.Equal(source, My.Kind.ToString());
             Assert.Contains(My.AccountName, new[] { id, (string)PortalStore.Account(id)["id"] });
             Assert.Equal(My.NickName, ((TextView)AndroidHost.FindView("person_center_head_protrait_text_button")).Text);
+        }
+
+        [Fact]
+        public void CancelledTwitterSignInStaysOnTheLoginScreenLoggedOut()
+        {
+            App.Start();
+            ProfileShelfManager.Instance.SetLogout();
+            Xamarin.Auth.Authenticator.TestIdentity = null;
+            App.Open("LoginViewController");
+            AndroidHost.Tap("LoginViewController__TwitterImageButton");
+            Assert.IsType<LoginViewController>(AndroidHost.Current);
+            Assert.False(My.IsLogin);
+        }
+
+        [Fact]
+        public void QQButtonLogsTheAccountInAtThePortal()
+        {
+            App.Start();
+            ProfileShelfManager.Instance.SetLogout();
+            string name = "qq" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Com.Tencent.Tauth.TencentClass.TestIdentity = ("open" + name, name, "http://portal.example:8080/portal/images/blue.png");
+            try
+            {
+                App.Open("LoginViewController");
+                AndroidHost.Tap("LoginViewController__QQTitleButton");
+                Assert.True(AndroidHost.WaitFor(() => My.IsLogin));
+            }
+            finally
+            {
+                Com.Tencent.Tauth.TencentClass.TestIdentity = null;
+            }
+            Assert.Equal(name, My.NickName);
+            Assert.Equal(15, My.Kind);
         }
 
         [Fact]

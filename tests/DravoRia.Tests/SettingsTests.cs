@@ -30,9 +30,7 @@ namespace DravoRia.Tests
         /// <summary>Home, then its settings button: the personal centre.</summary>
         static void OpenPersonCenter()
         {
-            App.Start();
-            PreferenceShelfManager.Instance.Add("permission", "1");
-            App.Open("LaunchScreenController");
+            App.Home();
             AndroidHost.Tap("mLeftBarButtonItem");
             Assert.IsType<PersonCenterViewController>(AndroidHost.Current);
         }

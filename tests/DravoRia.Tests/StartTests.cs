@@ -32,14 +32,5 @@ namespace DravoRia.Tests
             AndroidHost.Back();
             Assert.True(home.IsFinishing);
         }
-
-        [Fact]
-        public void LaterStartGoesStraightHome()
-        {
-            App.Start();
-            PreferenceShelfManager.Instance.Add("permission", "1");
-            App.Open("LaunchScreenController");
-            Assert.IsType<HomeViewController>(AndroidHost.Current);
-        }
     }
 }
