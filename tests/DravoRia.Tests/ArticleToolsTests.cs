@@ -70,8 +70,7 @@ namespace DravoRia.Tests
         [Fact]
         public void CommentsAreListedPostedAndRepliedToAndAnEmptyOneIsRefused()
         {
-            App.Open("RegisterViewController");
-            AndroidHost.Link("hybrid:DoLogoutAction?");
+            App.LogOut();
             App.Open("CommentViewController", Article("a2", "Interview with the railway engineers"));
             AndroidHost.Tap("InputCommentButton");
             Assert.IsType<LoginViewController>(AndroidHost.Current);
