@@ -64,11 +64,6 @@ namespace Android.App
         public virtual void SetContentView(int layoutResID) => SetContentView(LayoutInflater.Inflate(layoutResID, null));
         public virtual void SetContentView(View view) { m_Content = view; view?.AttachTo(this); }
         public virtual void SetContentView(View view, ViewGroup.LayoutParams @params) { view.LayoutParameters = @params; SetContentView(view); }
-        public void AddContentView(View view, ViewGroup.LayoutParams @params)
-        {
-            view.LayoutParameters = @params;
-            if (m_Content is ViewGroup g) g.AddView(view); else SetContentView(view);
-        }
         public T FindViewById<T>(int id) where T : View => m_Content?.FindViewById<T>(id);
         public View FindViewById(int id) => m_Content?.FindViewById(id);
 
@@ -304,8 +299,6 @@ namespace Android.App
         public bool Exported { get; set; }
         public bool HardwareAccelerated { get; set; }
         public string Icon { get; set; }
-        public bool ExcludeFromRecents { get; set; }
-        public string ParentActivity { get; set; }
         public Android.Content.PM.LaunchMode LaunchMode { get; set; }
         public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
         public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
@@ -318,8 +311,6 @@ namespace Android.App
         public string Label { get; set; }
         public string Icon { get; set; }
         public string Theme { get; set; }
-        public bool AllowBackup { get; set; }
-        public bool LargeHeap { get; set; }
         public bool HardwareAccelerated { get; set; }
         public string Name { get; set; }
     }
@@ -330,13 +321,7 @@ namespace Android.App
         public IntentFilterAttribute(string[] actions) { Actions = actions; }
         public string[] Actions { get; }
         public string[] Categories { get; set; }
-        public string DataScheme { get; set; }
-        public string DataHost { get; set; }
-        public string DataPath { get; set; }
-        public string DataPathPrefix { get; set; }
-        public string DataMimeType { get; set; }
         public string Label { get; set; }
-        public int Priority { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

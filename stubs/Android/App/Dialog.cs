@@ -101,12 +101,9 @@ namespace Android.App
             public Builder SetView(View view) { m_Dialog.View = view; return this; }
             public Builder SetView(int layoutResId) => SetView(LayoutInflater.From(Context).Inflate(layoutResId, null));
             public Builder SetCancelable(bool cancelable) { m_Dialog.SetCancelable(cancelable); return this; }
-            public Builder SetIcon(int iconId) => this;
             public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { m_Dialog.m_Items = items; m_Dialog.m_ItemHandler = handler; return this; }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { m_Dialog.m_Buttons[DialogButtonType.Positive] = (text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { m_Dialog.m_Buttons[DialogButtonType.Negative] = (text, handler); return this; }
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { m_Dialog.m_Buttons[DialogButtonType.Neutral] = (text, handler); return this; }
-            public Builder SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => this;
             public AlertDialog Create() => m_Dialog;
             public AlertDialog Show() { m_Dialog.Show(); return m_Dialog; }
         }

@@ -1,5 +1,5 @@
-// Stand-in for Android.Content of Mono.Android: Context and its folders under the data folder, Intent,
-// broadcasts and SharedPreferences (kept as a JSON file under <data>/shared_prefs).
+// Stand-in for Android.Content of Mono.Android: Context and its folders under the data folder, Intent and
+// broadcasts.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -57,7 +57,6 @@ namespace Android.Content
         public virtual void StartActivity(Intent intent) => Android.App.ActivityManager.Start(intent, null, -1);
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
 
-        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
 
         // Broadcasts: receivers registered on any context get each matching broadcast on the UI thread.
         static readonly List<(BroadcastReceiver receiver, IntentFilter filter, Context owner)> s_Receivers = new List<(BroadcastReceiver, IntentFilter, Context)>();
@@ -90,8 +89,6 @@ namespace Android.Content
         public Context BaseContext { get; private set; }
     }
 
-    public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768, MultiProcess = 4 }
-
     [Flags]
     public enum ActivityFlags
     {
@@ -102,7 +99,6 @@ namespace Android.Content
 
     public partial class Intent : Java.Lang.Object
     {
-        public const string ActionView = "android.intent.action.VIEW";
         public const string ActionMain = "android.intent.action.MAIN";
 
         Bundle m_Extras;
@@ -124,7 +120,6 @@ namespace Android.Content
         Bundle X => m_Extras ??= new Bundle();
 
         public Intent SetAction(string action) { Action = action; return this; }
-        public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
 
@@ -146,7 +141,6 @@ namespace Android.Content
         public IntentFilter() { }
         public IntentFilter(string action) { Actions.Add(action); }
         public void AddAction(string action) => Actions.Add(action);
-        public bool HasAction(string action) => Actions.Contains(action);
     }
 
     public abstract partial class BroadcastReceiver : Java.Lang.Object
@@ -165,96 +159,5 @@ namespace Android.Content
     {
         public DialogClickEventArgs(int which) { Which = which; }
         public int Which { get; }
-    }
-
-    public partial interface ISharedPreferences : Android.Runtime.IJavaObject
-    {
-        IDictionary<string, object> All { get; }
-        bool Contains(string key);
-        string GetString(string key, string defValue);
-        int GetInt(string key, int defValue);
-        long GetLong(string key, long defValue);
-        bool GetBoolean(string key, bool defValue);
-        float GetFloat(string key, float defValue);
-        ISharedPreferencesEditor Edit();
-    }
-
-    public partial interface ISharedPreferencesEditor : Android.Runtime.IJavaObject
-    {
-        ISharedPreferencesEditor PutString(string key, string value);
-        ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor PutFloat(string key, float value);
-        ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
-        bool Commit();
-        void Apply();
-    }
-
-    /// <summary>SharedPreferences kept in memory and written to <data>/shared_prefs/NAME.json on commit.</summary>
-    sealed partial class SharedPreferences : Java.Lang.Object, ISharedPreferences
-    {
-        static readonly Dictionary<string, SharedPreferences> s_Open = new Dictionary<string, SharedPreferences>();
-        readonly string m_File;
-        readonly Dictionary<string, object> m_Values;
-
-        SharedPreferences(string file)
-        {
-            m_File = file;
-            m_Values = File.Exists(file)
-                ? Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(file)) ?? new Dictionary<string, object>()
-                : new Dictionary<string, object>();
-        }
-
-        internal static SharedPreferences Open(string name)
-        {
-            string file = Path.Combine(Context.DataDir, "shared_prefs", name + ".json");
-            lock (s_Open)
-            {
-                if (!s_Open.TryGetValue(file, out var p)) s_Open[file] = p = new SharedPreferences(file);
-                return p;
-            }
-        }
-
-        T Get<T>(string key, T defValue)
-        {
-            lock (m_Values) return m_Values.TryGetValue(key, out var v) && v != null ? (T)Convert.ChangeType(v, typeof(T), System.Globalization.CultureInfo.InvariantCulture) : defValue;
-        }
-
-        public IDictionary<string, object> All { get { lock (m_Values) return new Dictionary<string, object>(m_Values); } }
-        public bool Contains(string key) { lock (m_Values) return m_Values.ContainsKey(key); }
-        public string GetString(string key, string defValue) => Get(key, defValue);
-        public int GetInt(string key, int defValue) => Get(key, defValue);
-        public long GetLong(string key, long defValue) => Get(key, defValue);
-        public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
-        public float GetFloat(string key, float defValue) => Get(key, defValue);
-        public ISharedPreferencesEditor Edit() => new Editor(this);
-
-        sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
-        {
-            readonly SharedPreferences m_Owner;
-            readonly Dictionary<string, object> m_Changes = new Dictionary<string, object>();
-            bool m_Clear;
-            public Editor(SharedPreferences owner) { m_Owner = owner; }
-            ISharedPreferencesEditor Put(string key, object value) { m_Changes[key] = value; return this; }
-            public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
-            public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-            public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
-            public ISharedPreferencesEditor Remove(string key) => Put(key, null);
-            public ISharedPreferencesEditor Clear() { m_Clear = true; return this; }
-            public void Apply() => Commit();
-            public bool Commit()
-            {
-                var values = m_Owner.m_Values;
-                lock (values)
-                {
-                    if (m_Clear) values.Clear();
-                    foreach (var kv in m_Changes)
-                        if (kv.Value == null) values.Remove(kv.Key); else values[kv.Key] = kv.Value;
-                    Directory.CreateDirectory(Path.GetDirectoryName(m_Owner.m_File));
-                    File.WriteAllText(m_Owner.m_File, Newtonsoft.Json.JsonConvert.SerializeObject(values));
-                }
-                return true;
-            }
-        }
     }
 }

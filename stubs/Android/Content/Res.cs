@@ -121,6 +121,5 @@ namespace Android
     {
         public static partial class Color { public const int Black = 17170444, White = 17170443, Transparent = 17170445; }
         public static partial class Id { public const int Content = 16908290, SearchPlate = 16909315, SearchSrcText = 16909316; }
-        public static partial class Style { public const int ThemeDeviceDefaultLightDialog = 16974130; }
     }
 }

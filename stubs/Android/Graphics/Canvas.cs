@@ -26,7 +26,6 @@ namespace Android.Graphics
         void Do(Action<SKCanvas> draw) { if (m_Skia != null) { draw(m_Skia); m_Skia.Flush(); } }
 
         public void DrawColor(Color color) => Do(c => c.Clear(color.ToSkia()));
-        public void DrawARGB(int a, int r, int g, int b) => DrawColor(Color.Argb(a, r, g, b));
         public void DrawRect(float left, float top, float right, float bottom, Paint paint) => Do(c => c.DrawRect(new SKRect(left, top, right, bottom), paint.Skia));
         public void DrawRect(Rect r, Paint paint) => Do(c => c.DrawRect(r.ToSkia(), paint.Skia));
         public void DrawRect(RectF r, Paint paint) => Do(c => c.DrawRect(r.ToSkia(), paint.Skia));
@@ -64,7 +63,6 @@ namespace Android.Graphics
             m_Style = style;
             Skia.Style = style == Style.Stroke ? SKPaintStyle.Stroke : style == Style.FillAndStroke ? SKPaintStyle.StrokeAndFill : SKPaintStyle.Fill;
         }
-        public void SetARGB(int a, int r, int g, int b) => Color = Color.Argb(a, r, g, b);
         public float MeasureText(string text) => text == null ? 0 : Font.MeasureText(text);
 
         public sealed partial class Style : Java.Lang.Object
@@ -92,7 +90,6 @@ namespace Android.Graphics.Drawables
         public virtual int IntrinsicWidth => -1;
         public virtual int IntrinsicHeight => -1;
         public int Alpha { get; set; } = 255;
-        public void SetBounds(int left, int top, int right, int bottom) => Bounds.Set(left, top, right, bottom);
         public virtual void Draw(Canvas canvas) { }
     }
 

@@ -35,7 +35,6 @@ namespace Java.Lang
     {
         public Integer(int value) { Value = value; }
         public int Value { get; }
-        public int IntValue() => Value;
         public override string ToString() => Value.ToString();
         public override bool Equals(object o) => o is Integer i && i.Value == Value;
         public override int GetHashCode() => Value;
@@ -85,18 +84,15 @@ namespace Java.IO
         public string Name => System.IO.Path.GetFileName(Path);
         public string Parent => System.IO.Path.GetDirectoryName(AbsolutePath);
         public bool Exists() => System.IO.File.Exists(Path) || Directory.Exists(Path);
-        public bool IsDirectory => Directory.Exists(Path);
         public bool IsFile => System.IO.File.Exists(Path);
         public long Length() => System.IO.File.Exists(Path) ? new FileInfo(Path).Length : 0;
         public bool Mkdirs() { if (Directory.Exists(Path)) return false; Directory.CreateDirectory(Path); return true; }
-        public bool Mkdir() => Mkdirs();
         public bool Delete()
         {
             if (System.IO.File.Exists(Path)) { System.IO.File.Delete(Path); return true; }
             if (Directory.Exists(Path) && Directory.GetFileSystemEntries(Path).Length == 0) { Directory.Delete(Path); return true; }
             return false;
         }
-        public File[] ListFiles() => Directory.Exists(Path) ? Array.ConvertAll(Directory.GetFileSystemEntries(Path), p => new File(p)) : null;
         public string[] List() => Directory.Exists(Path) ? Array.ConvertAll(Directory.GetFileSystemEntries(Path), System.IO.Path.GetFileName) : null;
         public override string ToString() => Path;
     }
@@ -141,11 +137,6 @@ namespace Java.Net
         internal URLConnection(Uri uri) { m_Uri = uri; }
         protected URLConnection(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        public int ConnectTimeout { get; set; }
-        public int ReadTimeout { get; set; }
-        public bool DoInput { get; set; } = true;
-        public bool DoOutput { get; set; }
-        public bool UseCaches { get; set; }
         public string RequestMethod { get; set; } = "GET";
 
         public void Connect()
@@ -172,7 +163,6 @@ namespace Java.Net
         }
 
         public string ContentType { get { Connect(); return m_Response?.Content.Headers.ContentType?.ToString(); } }
-        public void Disconnect() { m_Response?.Dispose(); m_Response = null; }
     }
 
     public partial class HttpURLConnection : URLConnection
@@ -206,11 +196,7 @@ namespace Java.Nio
         ByteBuffer(int capacity) { m_Data = new byte[capacity]; m_Limit = capacity; }
         public static ByteBuffer Allocate(int capacity) => new ByteBuffer(capacity);
         public static ByteBuffer Wrap(byte[] array) { var b = new ByteBuffer(array.Length); Array.Copy(array, b.m_Data, array.Length); return b; }
-        public int Capacity() => m_Data.Length;
         public int Position() => m_Position;
-        public int Remaining() => m_Limit - m_Position;
-        public ByteBuffer Rewind() { m_Position = 0; return this; }
-        public ByteBuffer Flip() { m_Limit = m_Position; m_Position = 0; return this; }
         internal override void Put(byte[] src)
         {
             if (src.Length > m_Limit - m_Position) throw new BufferOverflowException();

@@ -31,7 +31,6 @@ namespace Java.Interop
 
         public IntPtr Handle { get; }
         public JniObjectReferenceType Type { get; }
-        public bool IsValid { get { return Handle != IntPtr.Zero; } }
     }
 
     public struct JniArgumentValue

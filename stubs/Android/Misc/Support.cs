@@ -61,7 +61,6 @@ namespace Android.Support.V4.View
         public void SetCurrentItem(int item) => SetCurrentItem(item, true);
         public void AddOnPageChangeListener(IOnPageChangeListener listener) => m_Listeners.Add(listener);
         public void RemoveOnPageChangeListener(IOnPageChangeListener listener) => m_Listeners.Remove(listener);
-        public void ClearOnPageChangeListeners() => m_Listeners.Clear();
 
         public partial interface IOnPageChangeListener : Android.Runtime.IJavaObject
         {
@@ -79,9 +78,6 @@ namespace Android.Support.V4.View
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) => throw new NotSupportedException("Required method DestroyItem was not overridden");
         public virtual void FinishUpdate(ViewGroup container) { }
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
-        public string GetPageTitle(int position) => GetPageTitleFormatted(position)?.ToString();
-        public virtual int GetItemPosition(Java.Lang.Object @object) => -1;
-        public void NotifyDataSetChanged() { }
     }
 }
 

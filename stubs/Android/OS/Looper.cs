@@ -27,7 +27,6 @@ namespace Android.OS
             get { lock (typeof(Looper)) return s_Main ??= new Looper(); }
         }
 
-        public static Looper MyLooper() => s_Main != null && s_Main.IsCurrentThread ? s_Main : null;
         public Java.Lang.Thread Thread => Java.Lang.Thread.CurrentThread();
         public bool IsCurrentThread => System.Threading.Thread.CurrentThread == m_Thread;
 
@@ -44,11 +43,6 @@ namespace Android.OS
                 m_LastActivity = Now;
                 Monitor.PulseAll(m_Lock);
             }
-        }
-
-        internal void Remove(Action work)
-        {
-            lock (m_Lock) m_Queue.RemoveAll(e => e.work == work);
         }
 
         /// <summary>Runs work on the UI thread and waits for it (inline when already on it).</summary>
@@ -133,6 +127,5 @@ namespace Android.OS
         public bool Post(Java.Lang.IRunnable r) { m_Looper.Enqueue(r.Run); return true; }
         public bool PostDelayed(Action action, long delayMillis) { m_Looper.Enqueue(action, delayMillis); return true; }
         public bool PostDelayed(Java.Lang.IRunnable r, long delayMillis) { m_Looper.Enqueue(r.Run, delayMillis); return true; }
-        public void RemoveCallbacks(Action action) => m_Looper.Remove(action);
     }
 }

@@ -170,7 +170,6 @@ namespace Android.Util
         public int HeightPixels = ScreenHeight;
         public float Density = ScreenDensity;
         public float ScaledDensity = ScreenDensity;
-        public int DensityDpi = 480;
         public float Xdpi = 480f, Ydpi = 480f;
     }
 

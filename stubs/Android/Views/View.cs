@@ -42,18 +42,8 @@ namespace Android.Views
         public virtual ViewStates Visibility { get => m_Visibility; set => m_Visibility = value; }
         public virtual bool Enabled { get; set; } = true;
         public bool Focusable { get; set; }
-        public bool FocusableInTouchMode { get; set; }
-        public bool Clickable { get; set; }
-        public bool Selected { get; set; }
-        public bool Activated { get; set; }
         public bool HasFocus { get; private set; }
-        public bool IsShown => m_Visibility == ViewStates.Visible && (Parent == null || Parent.IsShown);
         public float Alpha { get; set; } = 1f;
-        public float ScaleX { get; set; } = 1f;
-        public float ScaleY { get; set; } = 1f;
-        public float TranslationX { get; set; }
-        public float TranslationY { get; set; }
-        public float Elevation { get; set; }
         public string ContentDescription { get; set; }
         public string TooltipText { get; set; }
         public StatusBarVisibility SystemUiVisibility { get; set; }
@@ -86,19 +76,16 @@ namespace Android.Views
         public event EventHandler Click;
         public event EventHandler<TouchEventArgs> Touch;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
-        IOnClickListener m_ClickListener;
         IOnTouchListener m_TouchListener;
-        public void SetOnClickListener(IOnClickListener l) => m_ClickListener = l;
         public void SetOnTouchListener(IOnTouchListener l) => m_TouchListener = l;
         /// <summary>True when the view has a click handler.</summary>
-        public bool HasOnClickListeners => Click != null || m_ClickListener != null;
+        public bool HasOnClickListeners => Click != null;
 
         public virtual bool PerformClick()
         {
             if (!Enabled) return false;
             bool handled = HasOnClickListeners;
             Click?.Invoke(this, EventArgs.Empty);
-            m_ClickListener?.OnClick(this);
             return handled;
         }
 
@@ -122,13 +109,6 @@ namespace Android.Views
             return true;
         }
 
-        public void ClearFocus()
-        {
-            if (!HasFocus) return;
-            HasFocus = false;
-            FocusChange?.Invoke(this, new FocusChangeEventArgs(true, false));
-        }
-
         public virtual View FindViewById(int id) => id == Id ? this : null;
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
 
@@ -137,7 +117,6 @@ namespace Android.Views
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) => Background = d;
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public virtual void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
-        public void Invalidate() { }
         /// <summary>A layout pass follows: the view's global layout listeners run on the UI thread.</summary>
         public void RequestLayout()
         {
@@ -151,12 +130,10 @@ namespace Android.Views
         public bool PostDelayed(Action action, long delayMillis) { Android.OS.Looper.MainLooper.Enqueue(action, delayMillis); return true; }
         public bool PostDelayed(Java.Lang.IRunnable action, long delayMillis) => PostDelayed(action.Run, delayMillis);
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { }
-        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) { }
         protected virtual void OnDraw(Canvas canvas) { }
         public virtual void Draw(Canvas canvas) => OnDraw(canvas);
         protected virtual void OnAttachedToWindow() { }
         protected virtual void OnDetachedFromWindow() { }
-        protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
 
         internal virtual void AttachTo(Android.App.Activity activity)
         {
@@ -175,7 +152,6 @@ namespace Android.Views
         public static int GenerateViewId() => System.Threading.Interlocked.Increment(ref s_NextId);
         static int s_NextId = 0x00100000;
 
-        public partial interface IOnClickListener : Android.Runtime.IJavaObject { void OnClick(View v); }
         public partial interface IOnTouchListener : Android.Runtime.IJavaObject { bool OnTouch(View v, MotionEvent e); }
 
         public partial class TouchEventArgs : EventArgs
@@ -207,8 +183,6 @@ namespace Android.Views
         public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected ViewGroup(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        public int ChildCount => m_Children.Count;
-        public View GetChildAt(int index) => index >= 0 && index < m_Children.Count ? m_Children[index] : null;
         public IReadOnlyList<View> Children => m_Children;
 
         public virtual void AddView(View child) => AddView(child, -1);
@@ -264,7 +238,6 @@ namespace Android.Views
             public MarginLayoutParams(int width, int height) : base(width, height) { }
             public MarginLayoutParams(LayoutParams source) : base(source) { }
             public int LeftMargin, TopMargin, RightMargin, BottomMargin;
-            public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
         }
     }
 
@@ -273,7 +246,6 @@ namespace Android.Views
         readonly List<IOnGlobalLayoutListener> m_Layout = new List<IOnGlobalLayoutListener>();
         public event EventHandler GlobalLayout;
         public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener l) => m_Layout.Add(l);
-        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener l) => m_Layout.Remove(l);
         public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener l) => m_Layout.Remove(l);
         /// <summary>Layout happens once the view is shown: the listeners run then.</summary>
         internal void DispatchOnGlobalLayout()
@@ -375,7 +347,6 @@ namespace Android.Views.Animations
     public partial class Animation : Java.Lang.Object
     {
         public long Duration { get; set; }
-        public bool FillAfter { get; set; }
     }
 
 }

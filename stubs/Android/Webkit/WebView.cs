@@ -131,8 +131,6 @@ namespace Android.Webkit
         public virtual WebResourceResponse ShouldInterceptRequest(WebView view, string url) => null;
         public virtual void OnPageStarted(WebView view, string url, Bitmap favicon) { }
         public virtual void OnPageFinished(WebView view, string url) { }
-        public virtual void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error) { }
-        public virtual void OnReceivedSslError(WebView view, SslErrorHandler handler, Android.Net.Http.SslError error) { }
     }
 
     public partial class WebChromeClient : Java.Lang.Object
@@ -154,12 +152,6 @@ namespace Android.Webkit
         IDictionary<string, string> RequestHeaders { get; }
     }
 
-    public partial class WebResourceError : Java.Lang.Object
-    {
-        public int ErrorCode { get; set; }
-        public string Description { get; set; }
-    }
-
     public partial class WebResourceResponse : Java.Lang.Object
     {
         public WebResourceResponse(string mimeType, string encoding, System.IO.Stream data) { MimeType = mimeType; Encoding = encoding; Data = data; }
@@ -173,7 +165,6 @@ namespace Android.Webkit
     public partial class SslErrorHandler : Java.Lang.Object
     {
         protected SslErrorHandler(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
-        public virtual void Proceed() { }
         public virtual void Cancel() { }
     }
 
@@ -188,6 +179,5 @@ namespace Android.Net.Http
     {
         protected SslError(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
         public string Url { get; protected set; }
-        public int PrimaryError { get; protected set; }
     }
 }

@@ -69,7 +69,6 @@ namespace Android.Widget
             public readonly Dictionary<LayoutRules, int> Rules = new Dictionary<LayoutRules, int>();
             public void AddRule(LayoutRules verb) => Rules[verb] = -1;
             public void AddRule(LayoutRules verb, int subject) => Rules[verb] = subject;
-            public void RemoveRule(LayoutRules verb) => Rules.Remove(verb);
         }
     }
 
@@ -97,7 +96,6 @@ namespace Android.Widget
         public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public int Progress { get; set; }
         public int Max { get; set; } = 100;
-        public bool Indeterminate { get; set; }
     }
 
     public partial class TextView : View
@@ -117,7 +115,6 @@ namespace Android.Widget
                 TextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(m_Text), 0, before.Length, m_Text.Length));
             }
         }
-        public Java.Lang.ICharSequence TextFormatted { get => new Java.Lang.String(m_Text); set => Text = value?.ToString(); }
         public void SetText(string text, BufferType type) => Text = text;
         public void SetText(int resid) => Text = Resources.GetString(resid);
         public void SetText(Java.Lang.ICharSequence text, BufferType type) => Text = text?.ToString();
@@ -160,7 +157,6 @@ namespace Android.Widget
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { Focusable = true; }
         public int SelectionStart { get; private set; }
         public void SetSelection(int index) => SelectionStart = index;
-        public void SelectAll() => SelectionStart = 0;
     }
 
     public partial class AutoCompleteTextView : EditText
@@ -186,7 +182,6 @@ namespace Android.Widget
         public int ImageResourceId { get; private set; }
         public Bitmap ImageBitmap { get; private set; }
         public Android.Graphics.Drawables.Drawable Drawable { get; private set; }
-        public ScaleType GetScaleType() => m_ScaleType;
         ScaleType m_ScaleType = ScaleType.FitCenter;
         public Matrix ImageMatrix { get; set; } = new Matrix();
 
@@ -194,7 +189,6 @@ namespace Android.Widget
         public virtual void SetImageBitmap(Bitmap bm) { ImageBitmap = bm; ImageResourceId = 0; Drawable = bm == null ? null : new Android.Graphics.Drawables.BitmapDrawable(bm); RequestLayout(); }
         public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResourceId = drawable?.ResourceId ?? 0; ImageBitmap = (drawable as Android.Graphics.Drawables.BitmapDrawable)?.Bitmap; RequestLayout(); }
         public void SetScaleType(ScaleType scaleType) => m_ScaleType = scaleType;
-        public void SetImageMatrix(Matrix matrix) => ImageMatrix = matrix;
 
         public sealed partial class ScaleType : Java.Lang.Object
         {
@@ -233,10 +227,8 @@ namespace Android.Widget
         }
 
         public string Query => m_Text.Text;
-        public string QueryHint { get; set; }
         public bool SubmitButtonEnabled { get; set; }
         public bool Iconified { get; set; }
-        public void SetIconifiedByDefault(bool iconified) => Iconified = iconified;
         public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
         public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
 
