@@ -111,11 +111,7 @@ namespace Android.Host
         }
 
         /// <summary>A shown view by its Resource.Id name.</summary>
-        public static View FindView(string idName) => OnUi(() =>
-        {
-            int id = Resources.Ids("Id").TryGetValue(idName, out int i) ? i : 0;
-            return Roots().SelectMany(Shown).FirstOrDefault(v => v.IdName == idName || (id != 0 && v.Id == id));
-        });
+        public static View FindView(string idName) => OnUi(() => FindViewNow(idName));
 
         /// <summary>The WebView shown in the current screen.</summary>
         public static WebView CurrentWebView => OnUi(() => Roots().SelectMany(Shown).OfType<WebView>().FirstOrDefault());
@@ -213,7 +209,7 @@ namespace Android.Host
         /// <summary>The page follows a link: the WebView's client decides (ShouldOverrideUrlLoading), else it is loaded.</summary>
         public static void Link(string url)
         {
-            Do(() => (Roots().SelectMany(Shown).OfType<WebView>().FirstOrDefault() ?? throw new InvalidOperationException("No WebView on screen")).FollowLink(url));
+            Do(() => (CurrentWebView ?? throw new InvalidOperationException("No WebView on screen")).FollowLink(url));
         }
 
         /// <summary>The Back key: closes an open dialog or popup, else goes to the current activity.</summary>
