@@ -20,7 +20,6 @@ namespace Com.Tencent.MM.Opensdk.Constants
 {
     public static class ConstantsAPI
     {
-        public const int CommandUnknown = 0;
         public const int CommandSendauth = 1;
         public const int CommandSendmessageToWx = 2;
         public const int CommandGetMessageFromWx = 3;
@@ -97,18 +96,6 @@ namespace Com.Tencent.MM.Opensdk.Modelmsg
         public string Description { get; set; }
         public byte[] ThumbData { get; set; }
         public IMediaObject MediaObject { get; set; }
-
-        /// <summary>
-        /// Keeps the picture as JPEG bytes in ThumbData.
-        /// </summary>
-        public void SetThumbImage(Android.Graphics.Bitmap bitmap)
-        {
-            using (var stream = new MemoryStream())
-            {
-                bitmap.Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 85, stream);
-                ThumbData = stream.ToArray();
-            }
-        }
     }
 
     public class WXWebpageObject : Java.Lang.Object, WXMediaMessage.IMediaObject

@@ -1,5 +1,5 @@
-// Stand-in for the Umeng analytics SDK (Com.Umeng.Analytics.MobclickAgent): the configuration and the page
-// sessions it is told of are kept in memory instead of being sent.
+// Stand-in for the Umeng analytics SDK (Com.Umeng.Analytics.MobclickAgent): the page sessions it is told of are
+// kept in memory instead of being sent; its configuration is taken and not used.
 using System.Collections.Generic;
 using Android.Content;
 
@@ -13,27 +13,21 @@ namespace Com.Umeng.Analytics
         {
             public UMAnalyticsConfig(Context context, string appKey, string channelId, EScenarioType scenarioType)
             {
-                AppKey = appKey;
-                ChannelId = channelId;
-                ScenarioType = scenarioType;
             }
-
-            public string AppKey { get; }
-            public string ChannelId { get; }
-            public EScenarioType ScenarioType { get; }
         }
-
-        public static UMAnalyticsConfig Config { get; private set; }
-        public static bool ActivityDurationTrack { get; private set; }
 
         /// <summary>
         /// Every "resume" and "pause" reported so far, with the class name of the context that reported it.
         /// </summary>
         public static readonly List<(string Kind, string Page)> Sessions = new List<(string, string)>();
 
-        public static void StartWithConfigure(UMAnalyticsConfig config) => Config = config;
+        public static void StartWithConfigure(UMAnalyticsConfig config)
+        {
+        }
 
-        public static void OpenActivityDurationTrack(bool open) => ActivityDurationTrack = open;
+        public static void OpenActivityDurationTrack(bool open)
+        {
+        }
 
         public static void OnResume(Context context) => Record("resume", context);
 

@@ -8,16 +8,8 @@ namespace Microsoft.AppCenter
 {
     public static class AppCenter
     {
-        /// <summary>
-        /// The app secret and the services given to the last Start; null before Start.
-        /// </summary>
-        public static string AppSecret { get; private set; }
-        public static Type[] Services { get; private set; } = new Type[0];
-
         public static void Start(string appSecret, params Type[] services)
         {
-            AppSecret = appSecret;
-            Services = services ?? new Type[0];
         }
     }
 }

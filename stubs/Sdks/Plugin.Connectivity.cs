@@ -17,7 +17,6 @@ namespace Plugin.Connectivity.Abstractions
     {
         bool IsConnected { get; }
         IEnumerable<ConnectionType> ConnectionTypes { get; }
-        event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
     }
 }
 
@@ -26,27 +25,18 @@ namespace Plugin.Connectivity
     public static class CrossConnectivity
     {
         static readonly ConnectivityImplementation s_Current = new ConnectivityImplementation();
-        static ConnectionType? s_Network = Environment.GetEnvironmentVariable("DRAVORIA_NETWORK")?.ToLowerInvariant() switch
+
+        public static IConnectivity Current => s_Current;
+
+        /// <summary>
+        /// The connection the device has; null when it is offline.
+        /// </summary>
+        public static ConnectionType? Network { get; set; } = Environment.GetEnvironmentVariable("DRAVORIA_NETWORK")?.ToLowerInvariant() switch
         {
             "none" or "offline" => null,
             "cellular" => ConnectionType.Cellular,
             _ => ConnectionType.WiFi,
         };
-
-        public static IConnectivity Current => s_Current;
-
-        /// <summary>
-        /// The connection the device has; null when it is offline. Setting it raises ConnectivityChanged.
-        /// </summary>
-        public static ConnectionType? Network
-        {
-            get => s_Network;
-            set
-            {
-                s_Network = value;
-                s_Current.Raise(value != null);
-            }
-        }
     }
 
     public class ConnectivityImplementation : IConnectivity
@@ -61,9 +51,5 @@ namespace Plugin.Connectivity
                 return network == null ? new ConnectionType[0] : new[] { network.Value };
             }
         }
-
-        public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
-
-        internal void Raise(bool connected) => ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs { IsConnected = connected });
     }
 }

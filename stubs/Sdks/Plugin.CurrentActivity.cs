@@ -19,8 +19,8 @@ namespace Plugin.CurrentActivity
     {
         public Activity Activity { get; set; }
 
-        public Application Application { get; private set; }
-
-        public void Init(Application application) => Application = application;
+        public void Init(Application application)
+        {
+        }
     }
 }

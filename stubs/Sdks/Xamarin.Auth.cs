@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Auth (Account, OAuth1Authenticator, OAuth2Authenticator): GetUI gives the intent of the
+// Stand-in for Xamarin.Auth (Account, OAuth1Authenticator): GetUI gives the intent of the
 // sign-in screen (WebAuthenticatorActivity); that screen signs in as Authenticator.TestIdentity and raises
 // Completed with the account, or, while that is null, the user is taken to have cancelled (Completed with no
 // account). No web page is opened.
@@ -13,7 +13,6 @@ namespace Xamarin.Auth
     public class Account
     {
         public Account() : this(null, null) { }
-        public Account(string username) : this(username, null) { }
 
         public Account(string username, IDictionary<string, string> properties)
         {
@@ -77,20 +76,6 @@ namespace Xamarin.Auth
             ["oauth_token_secret"] = Guid.NewGuid().ToString("N"),
             ["user_id"] = userId,
             ["screen_name"] = userName,
-        });
-    }
-
-    public class OAuth2Authenticator : Authenticator
-    {
-        public OAuth2Authenticator(string clientId, string scope, Uri authorizeUrl, Uri redirectUrl)
-        {
-        }
-
-        protected override Account SignIn(string userId, string userName) => new Account(userName, new Dictionary<string, string>
-        {
-            ["access_token"] = Guid.NewGuid().ToString("N"),
-            ["token_type"] = "bearer",
-            ["user_id"] = userId,
         });
     }
 

@@ -42,10 +42,9 @@ namespace Xamarin.Facebook
     {
         internal static readonly Dictionary<string, AccessToken> Issued = new Dictionary<string, AccessToken>();
 
-        internal AccessToken(string userId, JObject user)
+        internal AccessToken(JObject user)
         {
             Token = Guid.NewGuid().ToString("N");
-            UserId = userId;
             User = user;
             Expires = DateTime.UtcNow.AddDays(60);
             lock (Issued)
@@ -59,7 +58,6 @@ namespace Xamarin.Facebook
 
         public static AccessToken CurrentAccessToken { get; set; }
         public string Token { get; }
-        public string UserId { get; }
         public DateTime Expires { get; }
         public bool IsExpired => DateTime.UtcNow >= Expires;
     }
@@ -161,7 +159,7 @@ namespace Xamarin.Facebook
                     user["email"] = identity.Email;
                 if (identity.PictureUrl != null)
                     user["picture"] = new JObject { ["data"] = new JObject { ["url"] = identity.PictureUrl } };
-                data.PutExtra(ExtraToken, new AccessToken(identity.Id, user).Token);
+                data.PutExtra(ExtraToken, new AccessToken(user).Token);
                 result = Result.Ok;
             }
             SetResult(result, data);
