@@ -36,7 +36,8 @@ namespace Portal
         static readonly Lazy<JsonObject> s_Data = new Lazy<JsonObject>(() => (JsonObject)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "portal-data.json"))));
         static int s_NextId = 10000;
 
-        static string Base => S(s_Data.Value, "base");
+        // The portal's own address, as 003 names it in its URLs.
+        const string Base = "http://portal.example:8080/portal/";
 
         // The last captcha code sent to an e-mail address or phone number (null when none is pending).
         public static string Captcha(string name)
