@@ -22,7 +22,6 @@ namespace Android.App
         public bool Cancelable { get; private set; } = true;
         public View View { get; protected set; }
         public virtual string Title { get; protected set; }
-        public event EventHandler DismissEvent;
 
         public void SetTitle(string title) => Title = title;
         public void SetCancelable(bool flag) => Cancelable = flag;
@@ -43,7 +42,6 @@ namespace Android.App
             if (!IsShowing) return;
             IsShowing = false;
             lock (Showing) Showing.Remove(this);
-            DismissEvent?.Invoke(this, EventArgs.Empty);
         }
 
         public void Cancel()
@@ -108,9 +106,4 @@ namespace Android.App
             public AlertDialog Show() { m_Dialog.Show(); return m_Dialog; }
         }
     }
-}
-
-namespace Android.Content
-{
-    public partial interface IDialogInterfaceOnCancelListener : Android.Runtime.IJavaObject { void OnCancel(IDialogInterface dialog); }
 }

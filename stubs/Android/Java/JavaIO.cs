@@ -86,7 +86,6 @@ namespace Java.IO
         public bool Exists() => System.IO.File.Exists(Path) || Directory.Exists(Path);
         public bool IsFile => System.IO.File.Exists(Path);
         public long Length() => System.IO.File.Exists(Path) ? new FileInfo(Path).Length : 0;
-        public bool Mkdirs() { if (Directory.Exists(Path)) return false; Directory.CreateDirectory(Path); return true; }
         public bool Delete()
         {
             if (System.IO.File.Exists(Path)) { System.IO.File.Delete(Path); return true; }

@@ -17,7 +17,6 @@ namespace Android.Webkit
     {
         readonly Dictionary<string, Java.Lang.Object> m_Interfaces = new Dictionary<string, Java.Lang.Object>();
         readonly List<string> m_Scripts = new List<string>();
-        readonly Stack<string> m_History = new Stack<string>();
 
         public WebView(Context context) : base(context) { }
         public WebView(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -32,7 +31,6 @@ namespace Android.Webkit
         /// <summary>The HTML loaded with LoadData or LoadDataWithBaseURL (null after LoadUrl).</summary>
         public string Html { get; private set; }
         public string Title { get; private set; }
-        public int Progress { get; private set; } = 100;
         public IReadOnlyDictionary<string, Java.Lang.Object> JavascriptInterfaces => m_Interfaces;
         public IReadOnlyList<string> EvaluatedScripts { get { lock (m_Scripts) return m_Scripts.ToArray(); } }
 
@@ -54,7 +52,6 @@ namespace Android.Webkit
 
         void Loaded(string url, string baseUrl, string html)
         {
-            if (Url != null) m_History.Push(Url);
             Url = url;
             BaseUrl = baseUrl;
             Html = html;
@@ -84,7 +81,7 @@ namespace Android.Webkit
             LoadUrl(url);
         }
 
-        public void Reload() { if (Url != null) { var h = Html; var b = BaseUrl; var u = Url; m_History.Clear(); Loaded(u, b, h); m_History.Clear(); } }
+        public void Reload() { if (Url != null) Loaded(Url, BaseUrl, Html); }
         public void ClearCache(bool includeDiskFiles) { }
         public void OnPause() { }
         public void OnResume() { }

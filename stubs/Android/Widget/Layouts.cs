@@ -94,8 +94,6 @@ namespace Android.Widget
     {
         public ProgressBar(Context context) : base(context) { }
         public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public int Progress { get; set; }
-        public int Max { get; set; } = 100;
     }
 
     public partial class TextView : View
@@ -228,7 +226,6 @@ namespace Android.Widget
 
         public string Query => m_Text.Text;
         public bool SubmitButtonEnabled { get; set; }
-        public bool Iconified { get; set; }
         public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
         public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
 
@@ -293,7 +290,6 @@ namespace Android.Widget
         public bool OutsideTouchable { get; set; }
         public int AnimationStyle { get; set; }
         public bool IsShowing { get; private set; }
-        public event EventHandler DismissEvent;
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable background) { }
         public void Update() { }
         public void ShowAtLocation(View parent, GravityFlags gravity, int x, int y) => Show(parent);
@@ -311,7 +307,6 @@ namespace Android.Widget
             if (!IsShowing) return;
             IsShowing = false;
             lock (Showing) Showing.Remove(this);
-            DismissEvent?.Invoke(this, EventArgs.Empty);
         }
     }
 }
