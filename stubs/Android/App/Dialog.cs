@@ -67,8 +67,6 @@ namespace Android.App
         public IEnumerable<string> ButtonTexts { get { foreach (var b in m_Buttons.Values) yield return b.text; } }
         public void SetMessage(string message) => Message = message;
         public void SetView(View view) => View = view;
-        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => m_Buttons[(DialogButtonType)whichButton] = (text, handler);
-        public void SetButton(DialogButtonType whichButton, string text, EventHandler<DialogClickEventArgs> handler) => m_Buttons[whichButton] = (text, handler);
 
         /// <summary>Presses the button or list item with this text: its handler runs and the dialog closes.</summary>
         public bool Press(string text)

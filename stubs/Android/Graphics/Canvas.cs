@@ -34,8 +34,6 @@ namespace Android.Graphics
         public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) => Do(c => c.DrawBitmap(bitmap.Skia, src?.ToSkia() ?? SKRect.Create(bitmap.Width, bitmap.Height), dst.ToSkia(), paint?.Skia));
         public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) => Do(c => c.DrawBitmap(bitmap.Skia, src?.ToSkia() ?? SKRect.Create(bitmap.Width, bitmap.Height), dst.ToSkia(), paint?.Skia));
         public void DrawBitmap(Bitmap bitmap, Matrix matrix, Paint paint) => Do(c => { c.Save(); c.Concat(matrix.ToSkia()); c.DrawBitmap(bitmap.Skia, 0, 0, paint?.Skia); c.Restore(); });
-        public int Save() => m_Skia?.Save() ?? 0;
-        public void Restore() => m_Skia?.Restore();
         public void Scale(float sx, float sy) => m_Skia?.Scale(sx, sy);
     }
 

@@ -1,7 +1,7 @@
 // Stand-in for Android.Runtime of Mono.Android as a binding calls it: Register and GeneratedEnum,
-// XAPeerMembers, JNIEnv, JNINativeWrapper, JValue, JavaList<T> and JavaDictionary<K,V>. There is no
-// Java side: a peer or a managed value (string, array, list) is kept under a handle of its own, so the
-// handle gives it back; calls into Java return null, 0 or false.
+// XAPeerMembers, JNIEnv, JNINativeWrapper, JValue, JavaList<T> and JavaDictionary<K,V>. A peer or a
+// managed value (string, array, list) is kept under a handle of its own, so the handle gives it back;
+// calls into Java run what JavaSide defines, else return null, 0 or false.
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -28,7 +28,7 @@ namespace Android.Webkit
         /// <summary>The URL loaded (LoadUrl), or the history URL or base URL of loaded HTML.</summary>
         public string Url { get; private set; }
         public string BaseUrl { get; private set; }
-        /// <summary>The HTML loaded with LoadData or LoadDataWithBaseURL (null after LoadUrl).</summary>
+        /// <summary>The HTML loaded with LoadDataWithBaseURL (null after LoadUrl).</summary>
         public string Html { get; private set; }
         public string Title { get; private set; }
         public IReadOnlyDictionary<string, Java.Lang.Object> JavascriptInterfaces => m_Interfaces;
@@ -46,7 +46,6 @@ namespace Android.Webkit
             Loaded(url, null, null);
         }
 
-        public void LoadData(string data, string mimeType, string encoding) => Loaded("data:" + mimeType, null, data);
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
             => Loaded(historyUrl ?? baseUrl ?? "about:blank", baseUrl, data);
 
