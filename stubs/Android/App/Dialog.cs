@@ -22,7 +22,6 @@ namespace Android.App
         public bool Cancelable { get; private set; } = true;
         public View View { get; protected set; }
         public virtual string Title { get; protected set; }
-        public event EventHandler DismissEvent;
 
         public void SetTitle(string title) => Title = title;
         public void SetCancelable(bool flag) => Cancelable = flag;
@@ -43,7 +42,6 @@ namespace Android.App
             if (!IsShowing) return;
             IsShowing = false;
             lock (Showing) Showing.Remove(this);
-            DismissEvent?.Invoke(this, EventArgs.Empty);
         }
 
         public void Cancel()
@@ -69,8 +67,6 @@ namespace Android.App
         public IEnumerable<string> ButtonTexts { get { foreach (var b in m_Buttons.Values) yield return b.text; } }
         public void SetMessage(string message) => Message = message;
         public void SetView(View view) => View = view;
-        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => m_Buttons[(DialogButtonType)whichButton] = (text, handler);
-        public void SetButton(DialogButtonType whichButton, string text, EventHandler<DialogClickEventArgs> handler) => m_Buttons[whichButton] = (text, handler);
 
         /// <summary>Presses the button or list item with this text: its handler runs and the dialog closes.</summary>
         public bool Press(string text)
@@ -101,19 +97,11 @@ namespace Android.App
             public Builder SetView(View view) { m_Dialog.View = view; return this; }
             public Builder SetView(int layoutResId) => SetView(LayoutInflater.From(Context).Inflate(layoutResId, null));
             public Builder SetCancelable(bool cancelable) { m_Dialog.SetCancelable(cancelable); return this; }
-            public Builder SetIcon(int iconId) => this;
             public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { m_Dialog.m_Items = items; m_Dialog.m_ItemHandler = handler; return this; }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { m_Dialog.m_Buttons[DialogButtonType.Positive] = (text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { m_Dialog.m_Buttons[DialogButtonType.Negative] = (text, handler); return this; }
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { m_Dialog.m_Buttons[DialogButtonType.Neutral] = (text, handler); return this; }
-            public Builder SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => this;
             public AlertDialog Create() => m_Dialog;
             public AlertDialog Show() { m_Dialog.Show(); return m_Dialog; }
         }
     }
-}
-
-namespace Android.Content
-{
-    public partial interface IDialogInterfaceOnCancelListener : Android.Runtime.IJavaObject { void OnCancel(IDialogInterface dialog); }
 }

@@ -17,7 +17,6 @@ namespace Android.Webkit
     {
         readonly Dictionary<string, Java.Lang.Object> m_Interfaces = new Dictionary<string, Java.Lang.Object>();
         readonly List<string> m_Scripts = new List<string>();
-        readonly Stack<string> m_History = new Stack<string>();
 
         public WebView(Context context) : base(context) { }
         public WebView(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -29,10 +28,9 @@ namespace Android.Webkit
         /// <summary>The URL loaded (LoadUrl), or the history URL or base URL of loaded HTML.</summary>
         public string Url { get; private set; }
         public string BaseUrl { get; private set; }
-        /// <summary>The HTML loaded with LoadData or LoadDataWithBaseURL (null after LoadUrl).</summary>
+        /// <summary>The HTML loaded with LoadDataWithBaseURL (null after LoadUrl).</summary>
         public string Html { get; private set; }
         public string Title { get; private set; }
-        public int Progress { get; private set; } = 100;
         public IReadOnlyDictionary<string, Java.Lang.Object> JavascriptInterfaces => m_Interfaces;
         public IReadOnlyList<string> EvaluatedScripts { get { lock (m_Scripts) return m_Scripts.ToArray(); } }
 
@@ -48,13 +46,11 @@ namespace Android.Webkit
             Loaded(url, null, null);
         }
 
-        public void LoadData(string data, string mimeType, string encoding) => Loaded("data:" + mimeType, null, data);
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
             => Loaded(historyUrl ?? baseUrl ?? "about:blank", baseUrl, data);
 
         void Loaded(string url, string baseUrl, string html)
         {
-            if (Url != null) m_History.Push(Url);
             Url = url;
             BaseUrl = baseUrl;
             Html = html;
@@ -84,7 +80,7 @@ namespace Android.Webkit
             LoadUrl(url);
         }
 
-        public void Reload() { if (Url != null) { var h = Html; var b = BaseUrl; var u = Url; m_History.Clear(); Loaded(u, b, h); m_History.Clear(); } }
+        public void Reload() { if (Url != null) Loaded(Url, BaseUrl, Html); }
         public void ClearCache(bool includeDiskFiles) { }
         public void OnPause() { }
         public void OnResume() { }
@@ -131,8 +127,6 @@ namespace Android.Webkit
         public virtual WebResourceResponse ShouldInterceptRequest(WebView view, string url) => null;
         public virtual void OnPageStarted(WebView view, string url, Bitmap favicon) { }
         public virtual void OnPageFinished(WebView view, string url) { }
-        public virtual void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error) { }
-        public virtual void OnReceivedSslError(WebView view, SslErrorHandler handler, Android.Net.Http.SslError error) { }
     }
 
     public partial class WebChromeClient : Java.Lang.Object
@@ -154,12 +148,6 @@ namespace Android.Webkit
         IDictionary<string, string> RequestHeaders { get; }
     }
 
-    public partial class WebResourceError : Java.Lang.Object
-    {
-        public int ErrorCode { get; set; }
-        public string Description { get; set; }
-    }
-
     public partial class WebResourceResponse : Java.Lang.Object
     {
         public WebResourceResponse(string mimeType, string encoding, System.IO.Stream data) { MimeType = mimeType; Encoding = encoding; Data = data; }
@@ -173,7 +161,6 @@ namespace Android.Webkit
     public partial class SslErrorHandler : Java.Lang.Object
     {
         protected SslErrorHandler(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
-        public virtual void Proceed() { }
         public virtual void Cancel() { }
     }
 
@@ -188,6 +175,5 @@ namespace Android.Net.Http
     {
         protected SslError(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer) { }
         public string Url { get; protected set; }
-        public int PrimaryError { get; protected set; }
     }
 }
