@@ -573,7 +573,7 @@ WriteLiteral(@"', {
 		//**************************************打开上方推荐位新闻列表详情页**********************************
 
 		function OnContentClick(id, contentUrl, title, isLike) {
-			CSharpObjectBridge.DidContentDetailAppearWithTitleLike(id, contentUrl, title, isLike);
+			CSharpObjectBridge.DidContentDetailAppearWithLanguageIdTitleContentUrlIsLikeImageUrlFromTime($("".data_menu_code"").val(), $("".data_content_section"").val(), $("".data_language_code"").val(), id, title, contentUrl, isLike, '', '', '');
 		}
 		mui(document).on(""tap"", "".__news_silder a"", function () {
 
