@@ -27,8 +27,7 @@ namespace Lanmevan.GarriLio.Foundation
             AccountName = AccountName ?? string.Empty;
             NickName = NickName ?? string.Empty;
             Token = Token ?? string.Empty;
-            if (string.IsNullOrEmpty(HeadPortraitFileName))
-                HeadPortraitFileName = ProfileShelfManager.DEFAULT_HEAD_PORTRAIT_NAME;
+            HeadPortraitFileName = HeadPortraitFileName ?? string.Empty;
         }
     }
 

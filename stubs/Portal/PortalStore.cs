@@ -225,7 +225,7 @@ namespace Portal
                 case "comment_03":
                     return Ok(new JsonObject { ["isPraise"] = Liked(user, article), ["total"] = s_Comments.Count(c => S(c, "c_article_id") == article).ToString() });
                 case "comment_05":
-                    return Ok(s_Comments.Where(c => S(c, "c_user_id") == user && user != "" && Same(S(c, "c_menu_id"), S(q, "c_menu_id")) && Same(S(c, "c_language_id"), S(q, "c_language_id")))
+                    return Ok(s_Comments.Where(c => S(c, "c_user_id") == user && user != "" && Same(S(c, "c_language_id"), S(q, "c_language_id")))
                         .Reverse().Select(c => (JsonNode)Comment(c, false)).ToArray());
                 case "praise_01":
                     if (user == "" || article == "")

@@ -73,6 +73,12 @@ namespace DravoRia.Tests
             Assert.NotNull(AndroidHost.FindView("person_center_close_button_button"));
             var avatar = AndroidHost.FindView("person_center_head_protrait_image_button");
             Assert.True(AndroidHost.WaitFor(() => ((Android.Graphics.Drawables.BitmapDrawable)avatar.Background).Bitmap.Width == 90), "the 160x90 picture, cropped square");
+
+            // After a restart (the profile read and initialized again) an account with no avatar shows the page's default one.
+            ProfileShelfManager.Instance.My.HeadPortraitFileName = "";
+            ProfileShelfManager.Instance.My.InitializeUserAccount();
+            OpenPersonCenter();
+            WaitForPage("images/avatar_icon@3x.png");
         }
 
         [Fact]
@@ -113,15 +119,16 @@ namespace DravoRia.Tests
         public void MyCommentsListAndOpenTheArticle()
         {
             LogIn();
-            GarriLioUserService.AppendArticleComments("test", "", "", LocalizingLanguage.LANGUAGE_ID, LocalizingLanguage.CHANNEL_ID, LocalizingLanguage.MENU_ID_AUDIO, Me, "Reader",
-                "a1", "Morning bulletin", "Heard it on the way to work", PortalUrl + "news/a1.shtml", "Radio Desk", "3", "");
+            // Under another menu than the one the shelf asks for: My comments lists all of the user's comments.
+            GarriLioUserService.AppendArticleComments("test", "", "", LocalizingLanguage.LANGUAGE_ID, LocalizingLanguage.CHANNEL_ID, LocalizingLanguage.MENU_ID_NEWS, Me, "Reader",
+                "n1", "Railway line to the coast reopens", "Heard it on the way to work", PortalUrl + "news/n1.shtml", "Transport Desk", "1", "");
             AndroidHost.Tap("person_center_my_comment_button");
             Assert.IsType<CommentShelfViewController>(AndroidHost.Current);
             WaitForPage("Heard it on the way to work");
 
-            AndroidHost.Js("DidAppearContentWithUrlMenuLanguageFromPublishTime", "a1", "Morning bulletin", PortalUrl + "news/a1.shtml", LocalizingLanguage.MENU_ID_AUDIO, LocalizingLanguage.LANGUAGE_ID, "Radio Desk", "");
+            AndroidHost.Js("DidAppearContentWithUrlMenuLanguageFromPublishTime", "n1", "Railway line to the coast reopens", PortalUrl + "news/n1.shtml", LocalizingLanguage.MENU_ID_NEWS, LocalizingLanguage.LANGUAGE_ID, "Transport Desk", "");
             Assert.IsType<MessageViewController>(AndroidHost.Current);
-            WaitForPage("<audio");
+            WaitForPage("Trains run again on the coast line");
         }
 
         [Fact]
