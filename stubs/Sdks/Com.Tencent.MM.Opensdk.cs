@@ -1,9 +1,10 @@
 // Stand-in for the WeChat open SDK binding (Com.Tencent.MM.Opensdk: IWXAPI, WXAPIFactory, SendAuth,
 // SendMessageToWX, BaseReq/BaseResp, ConstantsAPI). WeChat is taken to be installed. SendReq keeps each request in
 // WXAPIFactory.Sent and, as WeChat does, answers by starting the app's wxapi.WXEntryActivity with the response,
-// which HandleIntent hands to the activity's OnResp. A SendAuth request signs in as WXAPIFactory.TestIdentity;
-// while that is null the user is taken to have cancelled (errCode -2). The authorization code it gives is the
-// base64url form of {"openid","nickname","headimgurl"} of that identity, for the stand-in of WeChat's web API.
+// which HandleIntent hands to the activity's OnResp. A SendAuth request signs in as WXAPIFactory.TestIdentity (at
+// start the user that DRAVORIA_SIGNIN names, with no picture, see AndroidHost.SignIn); while that is null the user
+// is taken to have cancelled (errCode -2). The authorization code it gives is the base64url form of
+// {"openid","nickname","headimgurl"} of that identity, for the stand-in of WeChat's web API.
 // A SendMessageToWX request (a share) succeeds.
 using System;
 using System.Collections.Generic;
@@ -128,7 +129,8 @@ namespace Com.Tencent.MM.Opensdk.Openapi
         /// <summary>
         /// The WeChat user that a SendAuth request signs in as; null: the user cancels the login.
         /// </summary>
-        public static (string OpenId, string Nickname, string HeadImgUrl)? TestIdentity { get; set; }
+        public static (string OpenId, string Nickname, string HeadImgUrl)? TestIdentity { get; set; } =
+            Android.Host.AndroidHost.SignIn is (string id, string name) ? (id, name, "") : null;
 
         /// <summary>
         /// Every request sent to WeChat so far, in the order it came.

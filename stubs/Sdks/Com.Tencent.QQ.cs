@@ -1,7 +1,8 @@
 // Stand-in for the Tencent QQ open SDK binding (Com.Tencent.Tauth.TencentClass, IUiListener, UiError,
 // Com.Tencent.Connect.UserInfo, QQToken). Login opens the SDK's AssistActivity for a result, as the SDK does; the
 // result comes back through the owner's OnActivityResult to TencentClass.OnActivityResultData, which answers the
-// listener. Login signs in as TencentClass.TestIdentity; while that is null the user is taken to have cancelled.
+// listener. Login signs in as TencentClass.TestIdentity (at start the user that DRAVORIA_SIGNIN names, with no
+// picture, see Android.Host.AndroidHost.SignIn); while that is null the user is taken to have cancelled.
 // UserInfo answers the profile of the user the token was issued to. Shares are kept in TencentClass.Shared.
 using System;
 using System.Collections.Generic;
@@ -59,7 +60,8 @@ namespace Com.Tencent.Tauth
         /// <summary>
         /// The QQ user that login signs in as; null: the user cancels the login.
         /// </summary>
-        public static (string OpenId, string Nickname, string FigureUrl)? TestIdentity { get; set; }
+        public static (string OpenId, string Nickname, string FigureUrl)? TestIdentity { get; set; } =
+            Android.Host.AndroidHost.SignIn is (string id, string name) ? (id, name, "") : null;
 
         /// <summary>
         /// Every share so far: "QQ" or "QZone", and the parameters given (title, summary, targetUrl, imageUrl, ...).

@@ -1,5 +1,6 @@
 // Stand-in for Xamarin.Auth (Account, OAuth1Authenticator): GetUI gives the intent of the
-// sign-in screen (WebAuthenticatorActivity); that screen signs in as Authenticator.TestIdentity and raises
+// sign-in screen (WebAuthenticatorActivity); that screen signs in as Authenticator.TestIdentity (at start the user
+// that DRAVORIA_SIGNIN names, see AndroidHost.SignIn) and raises
 // Completed with the account, or, while that is null, the user is taken to have cancelled (Completed with no
 // account). No web page is opened.
 using System;
@@ -36,7 +37,7 @@ namespace Xamarin.Auth
         /// <summary>
         /// The user that sign-in signs in as (the service's user id and user name); null: the user cancels.
         /// </summary>
-        public static (string UserId, string UserName)? TestIdentity { get; set; }
+        public static (string UserId, string UserName)? TestIdentity { get; set; } = Android.Host.AndroidHost.SignIn;
 
         internal static readonly Dictionary<string, Authenticator> Pending = new Dictionary<string, Authenticator>();
 

@@ -1,7 +1,8 @@
 // Stand-in for the Facebook Android SDK binding (Xamarin.Facebook): login (LoginManager, AccessToken, callback
 // manager), the Graph /me request, and the share dialog. Login and share open FacebookActivity for a result, as the
 // SDK does, and the result comes back through the owner's OnActivityResult to CallbackManager.OnActivityResult.
-// Login signs in as LoginManager.TestIdentity; while that is null the user is taken to have cancelled. The Graph
+// Login signs in as LoginManager.TestIdentity (at start the user that DRAVORIA_SIGNIN names, e-mail ID@example.org,
+// see AndroidHost.SignIn); while that is null the user is taken to have cancelled. The Graph
 // /me request answers the requested fields of the identity the token was issued to. Every content shown by a
 // ShareDialog is kept in ShareDialog.Shown, and the share reports success.
 using System;
@@ -206,7 +207,8 @@ namespace Xamarin.Facebook.Login
         /// <summary>
         /// The Facebook user that login signs in as; null: the user cancels the login.
         /// </summary>
-        public static (string Id, string Name, string Email, string PictureUrl)? TestIdentity { get; set; }
+        public static (string Id, string Name, string Email, string PictureUrl)? TestIdentity { get; set; } =
+            Android.Host.AndroidHost.SignIn is (string id, string name) ? (id, name, id + "@example.org", null) : null;
 
         public static LoginManager Instance { get; } = new LoginManager();
 

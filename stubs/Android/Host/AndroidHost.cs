@@ -65,6 +65,13 @@ namespace Android.Host
 
         public static Activity Current => ActivityManager.Current;
 
+        /// <summary>
+        /// The user that the sign-in stand-ins sign in as, from DRAVORIA_SIGNIN="ID:NAME" (the name defaults to the id)
+        /// read at start; null when it is unset: sign-in is cancelled.
+        /// </summary>
+        public static (string Id, string Name)? SignIn { get; } = Environment.GetEnvironmentVariable("DRAVORIA_SIGNIN") is { Length: > 0 } s
+            ? (s.Split(':', 2)[0], s.Split(':', 2)[^1]) : null;
+
         /// <summary>Runs until the UI thread has nothing to do and nothing new was posted for a quiet period.</summary>
         public static bool RunUntilIdle(int timeoutMs = 15000) => Looper.MainLooper.RunUntilIdle(timeoutMs);
 
