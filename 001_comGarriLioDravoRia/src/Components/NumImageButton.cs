@@ -35,6 +35,10 @@ namespace com.GarriLio.DravoRia.Components
 
         private void initArray(IAttributeSet attrs)
         {
+            if (attrs == null)
+            {
+                return;
+            }
             var array = Resources.ObtainAttributes(attrs, Resource.Styleable.NumImageButton);
             mTextColor = array.GetColor(Resource.Styleable.NumImageButton_num_text_color,
                     (int)Color.White);
@@ -130,6 +134,7 @@ namespace com.GarriLio.DravoRia.Components
         private class OnGlobalLayoutListener : Java.Lang.Object, ViewTreeObserver.IOnGlobalLayoutListener
         {
             private NumImageButton m_Owner;
+            private int m_LastWidth = -1;
 
             public OnGlobalLayoutListener(NumImageButton owner)
             {
@@ -138,6 +143,11 @@ namespace com.GarriLio.DravoRia.Components
 
             public void OnGlobalLayout()
             {
+                if (m_Owner.mWidth == m_LastWidth)
+                {
+                    return;
+                }
+                m_LastWidth = m_Owner.mWidth;
                 m_Owner.build();
             }
         }
