@@ -174,32 +174,43 @@ namespace com.GarriLio.DravoRia.Controllers
             }
             else
             {
-                bool result = false;
-                // This call runs on the UI thread, and the screen waits for it to finish.
-                var m = GarriLioUserService.AppendArticleComments(GarriLioService.GetDeviceUniqueId(), CrossDeviceInfo.Current.Platform.ToString() + ' ' + CrossDeviceInfo.Current.Version,
-                    CrossDeviceInfo.Current.Version, Parameters[PARAMETER_LANGUAGE_CODE], Localizations.LocalizingLanguage.CHANNEL_ID, Parameters[PARAMETER_MENU_CODE],
-                    ProfileShelfManager.Instance.My.AccountName, ProfileShelfManager.Instance.My.NickName, Parameters[PARAMETER_ID], Parameters[PARAMETER_TITLE], this.mInputField.Text,
-                    Parameters[PARAMETER_CONTENT_URL], Parameters[PARAMETER_FROM], Parameters[PARAMETER_CONTENT_SECTION], Parameters[PARAMETER_IMAGE_URL], Parameters[PARAMETER_COMMENT_ID] ?? string.Empty);
-                // Success only when the response path comment_02.status.ret equals "1"; a missing
-                // node or a null response counts as failure.
-                result = Convert.ToString(m?["comment_02"]?["status"]?["ret"]) == "1";
-
-                if (result)
+                var commentText = this.mInputField.Text;
+                // This call runs on a background thread; the result is handled on the UI thread.
+                System.Threading.Tasks.Task.Run(() =>
                 {
-                    // The host is notified before closing, so it can reload the comment list.
-                    HostDelegate?.DidViewUpdate();
-                    // The draft is cleared so OnStart does not restore an already published
-                    // comment.
-                    m_CommentContent = string.Empty;
-                    mInputField.Text = string.Empty;
+                    bool result = false;
+                    try
+                    {
+                        var m = GarriLioUserService.AppendArticleComments(GarriLioService.GetDeviceUniqueId(), CrossDeviceInfo.Current.Platform.ToString() + ' ' + CrossDeviceInfo.Current.Version,
+                            CrossDeviceInfo.Current.Version, Parameters[PARAMETER_LANGUAGE_CODE], Localizations.LocalizingLanguage.CHANNEL_ID, Parameters[PARAMETER_MENU_CODE],
+                            ProfileShelfManager.Instance.My.AccountName, ProfileShelfManager.Instance.My.NickName, Parameters[PARAMETER_ID], Parameters[PARAMETER_TITLE], commentText,
+                            Parameters[PARAMETER_CONTENT_URL], Parameters[PARAMETER_FROM], Parameters[PARAMETER_CONTENT_SECTION], Parameters[PARAMETER_IMAGE_URL], Parameters[PARAMETER_COMMENT_ID] ?? string.Empty);
+                        // Success only when the response path comment_02.status.ret equals "1"; a missing
+                        // node or a null response counts as failure.
+                        result = Convert.ToString(m?["comment_02"]?["status"]?["ret"]) == "1";
+                    }
+                    catch (Exception)
+                    {
+                        result = false;
+                    }
 
                     Xamarin.Essentials.MainThread.BeginInvokeOnMainThread(() =>
                     {
-                        Types.ToastExtension.ShowToast(Localizations.LocalizingLanguage.CAPTION_COMMENT_PUBLISH);
+                        if (result)
+                        {
+                            // The host is notified before closing, so it can reload the comment list.
+                            HostDelegate?.DidViewUpdate();
+                            // The draft is cleared so OnStart does not restore an already published
+                            // comment.
+                            m_CommentContent = string.Empty;
+                            mInputField.Text = string.Empty;
+
+                            Types.ToastExtension.ShowToast(Localizations.LocalizingLanguage.CAPTION_COMMENT_PUBLISH);
+                            Finish();
+                            OverridePendingTransition(Resource.Animation.anim_push_bottom_in, Resource.Animation.anim_push_bottom_out);
+                        }
                     });
-                    Finish();
-                    OverridePendingTransition(Resource.Animation.anim_push_bottom_in, Resource.Animation.anim_push_bottom_out);
-                }
+                });
             }
         }
 
