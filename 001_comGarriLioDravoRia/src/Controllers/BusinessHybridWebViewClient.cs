@@ -107,7 +107,7 @@ namespace com.GarriLio.DravoRia.Controllers
             // The text before '?' is the handler name and the text after it is the query string.
             // The query string is parsed into the parameters passed to the handler.
             string[] ss = url.Substring(@"hybrid:".Length).Split('?');
-            var action = new BusinessHybridAction(ss[0], HttpUtility.ParseQueryString(ss[1]));
+            var action = new BusinessHybridAction(ss[0], HttpUtility.ParseQueryString(ss.Length > 1 ? ss[1] : string.Empty));
             return PerformHybridAction(view, action);
         }
 
@@ -148,7 +148,7 @@ namespace com.GarriLio.DravoRia.Controllers
             if (surl.StartsWith(@"hybrid:"))
             {
                 string[] ss = surl.Substring(@"hybrid:".Length).Split('?');
-                var action = new BusinessHybridAction(ss[0], HttpUtility.ParseQueryString(ss[1]));
+                var action = new BusinessHybridAction(ss[0], HttpUtility.ParseQueryString(ss.Length > 1 ? ss[1] : string.Empty));
                 PerformHybridAction(view, action);
                 return null;
             }
@@ -343,8 +343,8 @@ namespace com.GarriLio.DravoRia.Controllers
                     else
                     {
                         RuntimeEnvironmentExtension.Alert(string.Empty, "Please input cell phone number or email.");
-                        // Returning inside try still runs finally. An empty page is therefore
-                        // loaded behind the alert.
+                        // Returning inside try still runs finally, which leaves the form in place
+                        // when nothing was built.
                         return;
                     }
                     if (!bVerified)
@@ -364,9 +364,9 @@ namespace com.GarriLio.DravoRia.Controllers
                 }
                 finally
                 {
-                    // The load in finally runs on every path, including alerts and errors, and
-                    // uses whatever content was built.
-                    LoadDataWithBaseURL(webView, @"file:///android_asset/baseurls/", FPageContent);
+                    // The load in finally runs only when content was built, so alerts and errors
+                    // leave the current page in place.
+                    if (!string.IsNullOrEmpty(FPageContent)) LoadDataWithBaseURL(webView, @"file:///android_asset/baseurls/", FPageContent);
                 }
             });
             return true;
@@ -412,8 +412,8 @@ namespace com.GarriLio.DravoRia.Controllers
                             oModel.AccountType = 0;
                         }
                     }
-                    // An unknown account shows an alert. The finally block then loads the
-                    // still-empty page content.
+                    // An unknown account shows an alert. The finally block then leaves the form
+                    // in place.
                     if (!bVerified)
                     {
                         RuntimeEnvironmentExtension.Alert(string.Empty, @"The account name is not exists.");
@@ -431,7 +431,7 @@ namespace com.GarriLio.DravoRia.Controllers
                 }
                 finally
                 {
-                    LoadDataWithBaseURL(webView, @"file:///android_asset/baseurls/", FPageContent);
+                    if (!string.IsNullOrEmpty(FPageContent)) LoadDataWithBaseURL(webView, @"file:///android_asset/baseurls/", FPageContent);
                 }
             });
             return true;
@@ -524,8 +524,10 @@ namespace com.GarriLio.DravoRia.Controllers
         /// <returns></returns>
         private bool DidRegisterAccountAction(Android.Webkit.WebView webView, NameValueCollection parameters)
         {
-            // Unlike the page loaders, this handler calls the account service on the calling
-            // thread, which is the WebView thread.
+            // Like the page loaders, this handler calls the account service on a background
+            // task.
+            System.Threading.Tasks.Task.Factory.StartNew(() =>
+            {
             try
             {
                 string spassword = parameters["password"];
@@ -570,6 +572,8 @@ namespace com.GarriLio.DravoRia.Controllers
             {
                 m_Log?.Error(MethodBase.GetCurrentMethod().Name, oError);
             }
+            return true;
+            });
             return true;
         }
         /// <summary>
