@@ -147,7 +147,7 @@ namespace com.GarriLio.DravoRia.Controllers
             mWebView.Settings.SetAppCacheMaxSize(1024 * 1024 * 8);
 
             mWebView.AddJavascriptInterface(new CollectShelfCSharpObjectBridgeExporter(this, this), "CSharpObjectBridge");
-            this.DidViewUpdate();
+            System.Threading.Tasks.Task.Run(() => this.DidViewUpdate());
         }
         public void DidViewUpdate()
         {
