@@ -40,15 +40,15 @@ namespace com.GarriLio.DravoRia.Controllers
 					MainThread.BeginInvokeOnMainThread(() =>
 					{
 						var _parameters = new System.Collections.Specialized.NameValueCollection();
-						_parameters.Add(AppendCommentViewController.PARAMETER_CONTENT_SECTION, type.ToString());
-						_parameters.Add(AppendCommentViewController.PARAMETER_CONTENT_URL, contentUrl.ToString());
-						_parameters.Add(AppendCommentViewController.PARAMETER_FROM, from.ToString());
-						_parameters.Add(AppendCommentViewController.PARAMETER_ID, articleId.ToString());
-						_parameters.Add(AppendCommentViewController.PARAMETER_IMAGE_URL, pictureUrl.ToString());
+						_parameters.Add(AppendCommentViewController.PARAMETER_CONTENT_SECTION, type?.ToString());
+						_parameters.Add(AppendCommentViewController.PARAMETER_CONTENT_URL, contentUrl?.ToString());
+						_parameters.Add(AppendCommentViewController.PARAMETER_FROM, from?.ToString());
+						_parameters.Add(AppendCommentViewController.PARAMETER_ID, articleId?.ToString());
+						_parameters.Add(AppendCommentViewController.PARAMETER_IMAGE_URL, pictureUrl?.ToString());
 						_parameters.Add(AppendCommentViewController.PARAMETER_LANGUAGE_CODE, LocalizingLanguage.LANGUAGE_ID);
-						_parameters.Add(AppendCommentViewController.PARAMETER_MENU_CODE, menuCode.ToString());
-						_parameters.Add(AppendCommentViewController.PARAMETER_TITLE, title.ToString());
-						_parameters.Add(AppendCommentViewController.PARAMETER_COMMENT_ID, commentId.ToString());
+						_parameters.Add(AppendCommentViewController.PARAMETER_MENU_CODE, menuCode?.ToString());
+						_parameters.Add(AppendCommentViewController.PARAMETER_TITLE, title?.ToString());
+						_parameters.Add(AppendCommentViewController.PARAMETER_COMMENT_ID, commentId?.ToString());
 						var FIntent = new Intent(FOwner, typeof(AppendCommentViewController));
 						FIntent.PutExtra(AppendCommentViewController.BUNDLE_PARAMETERS_KEY, _parameters.ToBundle());
 						FOwner.StartActivity(FIntent);
