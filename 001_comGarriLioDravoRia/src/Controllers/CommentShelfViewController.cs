@@ -190,7 +190,7 @@ namespace com.GarriLio.DravoRia.Controllers
                                 itemCommentInfo.AvatarUrl = vv[0];
                             }
                         }
-                        if (item["appComment"].HasValues)
+                        if (item["appComment"]?.HasValues == true)
                         {
                             if (!string.IsNullOrEmpty(Convert.ToString(item["appComment"]?["cComments"])))
                             {
