@@ -208,21 +208,34 @@ namespace com.GarriLio.DravoRia.Controllers
                 PhotoSize = Plugin.Media.Abstractions.PhotoSize.Medium
             }).ContinueWith(task =>
             {
-                // Result rethrows if picking failed. The file is null when the user cancels.
-                var file = task.Result;
-                if (file == null)
+                try
                 {
-                    ToastExtension.ShowToast(LocalizingLanguage.CAPTION_PHOTO_UNAVAILABLE);
-                    return;
-                }
+                    // Result rethrows if picking failed. The file is null when the user cancels.
+                    var file = task.Result;
+                    if (file == null)
+                    {
+                        ToastExtension.ShowToast(LocalizingLanguage.CAPTION_PHOTO_UNAVAILABLE);
+                        return;
+                    }
 
-                Lanmevan.GarriLio.Foundation.ProfileShelfManager.Instance.My.HeadPortraitFileName
-                    = GarriLioUserService.UploadHeadPortrait(Lanmevan.GarriLio.Foundation.ProfileShelfManager.Instance.My.AccountName, Lanmevan.GarriLio.Foundation.ProfileShelfManager.Instance.My.NickName, file.Path);
-                Lanmevan.GarriLio.Foundation.ProfileShelfManager.Instance.Save();
-                IDidViewUpdateDelegate FHostDelegate;
-                if (base.m_HostDelegate.TryGetTarget(out FHostDelegate))
+                    string url = GarriLioUserService.UploadHeadPortrait(Lanmevan.GarriLio.Foundation.ProfileShelfManager.Instance.My.AccountName, Lanmevan.GarriLio.Foundation.ProfileShelfManager.Instance.My.NickName, file.Path);
+                    if (string.IsNullOrEmpty(url))
+                    {
+                        ToastExtension.ShowToast(LocalizingLanguage.CAPTION_UPLOAD_AVATAR_FAILED);
+                        return;
+                    }
+
+                    Lanmevan.GarriLio.Foundation.ProfileShelfManager.Instance.My.HeadPortraitFileName = url;
+                    Lanmevan.GarriLio.Foundation.ProfileShelfManager.Instance.Save();
+                    IDidViewUpdateDelegate FHostDelegate;
+                    if (base.m_HostDelegate.TryGetTarget(out FHostDelegate))
+                    {
+                        FHostDelegate.DidViewUpdate();
+                    }
+                }
+                catch (Exception ex)
                 {
-                    FHostDelegate.DidViewUpdate();
+                    this.m_Log?.Error(MethodInfo.GetCurrentMethod().Name, ex);
                 }
             });
         }
