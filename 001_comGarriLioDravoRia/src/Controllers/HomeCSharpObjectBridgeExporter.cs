@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Android.App;
@@ -37,6 +38,8 @@ namespace com.GarriLio.DravoRia.Controllers
         internal static bool CurrentSliderBoundUpdateSpin = false;
         protected static object m_ReloadNewsHandler = new object();
         internal static Rect m_CurrentSliderBound = null;
+        private static bool m_StatusChangedSubscribed = false;
+        private static WeakReference<Activity> m_StatusChangedHost = null;
         public HomeCSharpObjectBridgeExporter(Activity host, IDidViewUpdateDelegate hostDelegate) : base(host, hostDelegate)
         {
         }
@@ -103,10 +106,10 @@ namespace com.GarriLio.DravoRia.Controllers
                 // Failed parses are ignored and leave the value at 0, so a bad coordinate becomes
                 // 0 rather than an error. Fractions are truncated by the int casts, e.g. "12.9"
                 // gives 12.
-                float.TryParse(x, out float vx);
-                float.TryParse(y, out float vy);
-                float.TryParse(right, out float vright);
-                float.TryParse(bottom, out float vbottom);
+                float.TryParse(x, NumberStyles.Float, CultureInfo.InvariantCulture, out float vx);
+                float.TryParse(y, NumberStyles.Float, CultureInfo.InvariantCulture, out float vy);
+                float.TryParse(right, NumberStyles.Float, CultureInfo.InvariantCulture, out float vright);
+                float.TryParse(bottom, NumberStyles.Float, CultureInfo.InvariantCulture, out float vbottom);
                 CurrentSliderBound = new Rect() { Left = (int)vx, Top = (int)vy, Right = (int)vright, Bottom = (int)vbottom };
             }
             catch (Exception ex)
@@ -211,9 +214,9 @@ namespace com.GarriLio.DravoRia.Controllers
             {
                 return;
             }
-            // The URL is lowercased before use, so the same URL toggles regardless of the case the
-            // page sent.
-            var FAudioUrl = audioUrl.ToString().ToLower();
+            // The URL is used as sent; the comparison below ignores case, so the same URL toggles
+            // regardless of the case the page sent.
+            var FAudioUrl = audioUrl.ToString();
             if (m_Host.TryGetTarget(out Activity FOwner) && m_HostDelegate.TryGetTarget(out IDidViewUpdateDelegate IDidViewUpdateDelegate))
             {
                 RuntimeEnvironmentExtension.RunOnUIThread(
@@ -231,17 +234,24 @@ namespace com.GarriLio.DravoRia.Controllers
                         {
                             current.Play(FAudioUrl);
                         }
-                        // A new handler is attached on every call and none is removed, so each
-                        // later status change refreshes the page once per earlier call.
-                        current.StatusChanged += delegate (object sender, StatusChangedEventArgs e)
+                        // One handler is attached once; it refreshes the latest owner, held weakly.
+                        m_StatusChangedHost = new WeakReference<Activity>(FOwner);
+                        if (!m_StatusChangedSubscribed)
                         {
-                            RuntimeEnvironmentExtension.RunOnUIThread(
-                                () =>
+                            m_StatusChangedSubscribed = true;
+                            current.StatusChanged += delegate (object sender, StatusChangedEventArgs e)
+                            {
+                                if (m_StatusChangedHost != null && m_StatusChangedHost.TryGetTarget(out Activity owner))
                                 {
-                                    ((HomeViewController)FOwner).DidWebViewContentUpdate(((HomeViewController)FOwner).m_HomeFragmentIndicator);
+                                    RuntimeEnvironmentExtension.RunOnUIThread(
+                                        () =>
+                                        {
+                                            ((HomeViewController)owner).DidWebViewContentUpdate(((HomeViewController)owner).m_HomeFragmentIndicator);
+                                        }
+                                        );
                                 }
-                                );
-                        };
+                            };
+                        }
                         ((HomeViewController)FOwner).DidWebViewContentUpdate(((HomeViewController)FOwner).m_HomeFragmentIndicator);
                     }
                     );
