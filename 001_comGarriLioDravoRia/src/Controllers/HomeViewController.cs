@@ -445,10 +445,11 @@ namespace com.GarriLio.DravoRia.Controllers
                     m_Log?.Error(MethodInfo.GetCurrentMethod().Name, ex);
                     return;
                 }
-                finally
+
+                RuntimeEnvironmentExtension.RunOnUIThread(() =>
                 {
                     BusinessHybridWebViewClient.LoadDataWithBaseURL(context, webView, "file:///android_asset/baseurls/", fPage, "text/html", "UTF-8", null);
-                }
+                });
             });
         }
 
