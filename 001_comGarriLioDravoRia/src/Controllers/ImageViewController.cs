@@ -126,7 +126,7 @@ namespace com.GarriLio.DravoRia.Controllers
         }
 
         /// <summary>
-        /// Runs on the thread pool; only IOException is caught, and in that case it returns null.
+        /// Runs on the thread pool; only I/O exceptions are caught, and in that case it returns null.
         /// </summary>
         private System.Threading.Tasks.Task<Bitmap> GetImageBitmapAsync(String url)
         {
@@ -151,18 +151,27 @@ namespace com.GarriLio.DravoRia.Controllers
                 {
                     m_Log?.Error(System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
                 }
+                catch (Java.IO.IOException ex)
+                {
+                    m_Log?.Error(System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
+                }
                 return reval;
             });
         }
 
-        public void DidViewUpdate()
+        public async void DidViewUpdate()
         {
             // This bound check keeps an index from the intent that lies out of range from
             // throwing.
             if (m_ImageUrls.Length > m_CurrentIndex && m_CurrentIndex >= 0)
             {
-                // This blocks the UI thread until the download completes.
-                var bitmap = GetImageBitmapAsync(m_ImageUrls[m_CurrentIndex]).GetAwaiter().GetResult();
+                // The download runs off the UI thread; a result for an index no longer shown is dropped.
+                var index = m_CurrentIndex;
+                var bitmap = await GetImageBitmapAsync(m_ImageUrls[index]);
+                if (index != m_CurrentIndex)
+                {
+                    return;
+                }
                 // FitCenter first scales the new bitmap to fit; switching to Matrix then leaves it
                 // under the zoom view's own transform.
                 mImageView.SetScaleType(ImageView.ScaleType.FitCenter);
