@@ -285,6 +285,7 @@ namespace com.GarriLio.DravoRia.Controllers
 			var FAppType = CrossDeviceInfo.Current.Platform.ToString() + " " + CrossDeviceInfo.Current.Version;
 			var FAppVersion = CrossDeviceInfo.Current.Version;
 			//点赞
+			Task.Run(() => {
 			var FRequest = GarriLioUserService.ChangeLike(GarriLioService.GetDeviceUniqueId(), FAppType, FAppVersion, FLanguageCode, LocalizingLanguage.CHANNEL_ID, FMessageId, FMessageTitle, ProfileShelfManager.Instance.My.AccountName);
 			FRequestObject = Convert.ToString(FRequest?["praise_01"]?["status"]?["ret"]) == "1";
 			if (FRequestObject)
@@ -298,8 +299,11 @@ namespace com.GarriLio.DravoRia.Controllers
 						drawableId = Resource.Drawable.rating_good;
 					}
 				}
-				mLikeButton.SetImageResource(drawableId);
+				RuntimeEnvironmentExtension.RunOnUIThread(() => {
+					mLikeButton.SetImageResource(drawableId);
+				});
 			}
+			});
 
 		}
 
@@ -566,6 +570,7 @@ namespace com.GarriLio.DravoRia.Controllers
 			var FFrom = Parameters[PARAMETER_FROM];
 		    
 			bool FRequestObject = false;
+			Task.Run(() => {
 			if (m_IsCollected)
 			{
 				//取消收藏
@@ -573,7 +578,7 @@ namespace com.GarriLio.DravoRia.Controllers
 				FRequestObject = Convert.ToString(FRequest?["collection_02"]?["status"]?["ret"]) == "1";
 				if (FRequestObject)
 				{
-					mCollectButton.SetImageResource(Resource.Drawable.collect);
+					RuntimeEnvironmentExtension.RunOnUIThread(() => mCollectButton.SetImageResource(Resource.Drawable.collect));
 					m_IsCollected = false;
 				}
 			}
@@ -587,10 +592,11 @@ namespace com.GarriLio.DravoRia.Controllers
 				FRequestObject = Convert.ToString(FRequest?["collection_01"]?["status"]?["ret"]) == "1";
 				if (FRequestObject)
 				{
-					mCollectButton.SetImageResource(Resource.Drawable.sharat);
+					RuntimeEnvironmentExtension.RunOnUIThread(() => mCollectButton.SetImageResource(Resource.Drawable.sharat));
 					m_IsCollected = true;
 				}
 			}
+			});
 		}
 
         public bool DidLoadMessageContentView(WebView webView, NameValueCollection parameters)
@@ -614,8 +620,8 @@ namespace com.GarriLio.DravoRia.Controllers
 						DisplayParameter = RuntimeEnvironmentExtension.GetDisplayParameter(),
 						My = ProfileShelfManager.Instance.My
 					};
-					FModel.From = parameters[PARAMETER_PUBLISH_TIME] ?? string.Empty;
-					FModel.Time = parameters[PARAMETER_FROM] ?? string.Empty;
+					FModel.From = parameters[PARAMETER_FROM] ?? string.Empty;
+					FModel.Time = parameters[PARAMETER_PUBLISH_TIME] ?? string.Empty;
 					FModel.ContentUrl = parameters[PARAMETER_CONTENT_URL];
 					if (string.IsNullOrEmpty(FModel.ContentUrl))
 					{
