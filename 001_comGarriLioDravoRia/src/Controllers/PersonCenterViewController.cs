@@ -560,7 +560,7 @@ namespace com.GarriLio.DravoRia.Controllers
 			FBuilder.SetPositiveButton(LocalizingLanguage.OK, (sender, e) => 
 				{
                     string FNickName = FNickNameField.Text;
-                try
+                Task.Run(() => { try
                 {
                     // A nickname must be 2 to 30 characters. Empty or out-of-range input shows a
                     // toast and sends nothing to the server.
@@ -613,6 +613,7 @@ namespace com.GarriLio.DravoRia.Controllers
                 {
                     m_Log?.Error(System.Reflection.MethodInfo.GetCurrentMethod().Name, ex);
                 }
+                });
             });
 			FBuilder.SetNegativeButton(LocalizingLanguage.CANCEL, (sender, e) => 
 			{
@@ -1047,7 +1048,7 @@ namespace com.GarriLio.DravoRia.Controllers
 		{
 			long size = 0;
 			size += ClearCacheFolder(new DirectoryInfo(context.CacheDir.AbsolutePath));
-			size += ClearCacheFolder(new DirectoryInfo(context.ExternalCacheDir.AbsolutePath));
+			size += ClearCacheFolder(context.ExternalCacheDir != null ? new DirectoryInfo(context.ExternalCacheDir.AbsolutePath) : null);
 			size += ClearCacheFolder(new DirectoryInfo(context.CodeCacheDir.AbsolutePath));
 			return size;
 		}
@@ -1100,7 +1101,7 @@ namespace com.GarriLio.DravoRia.Controllers
 		{
 			long size = 0;
 			size += GetCacheByteSize(new DirectoryInfo(context.CacheDir.AbsolutePath));
-			size += GetCacheByteSize(new DirectoryInfo(context.ExternalCacheDir.AbsolutePath));
+			size += GetCacheByteSize(context.ExternalCacheDir != null ? new DirectoryInfo(context.ExternalCacheDir.AbsolutePath) : null);
 			size += GetCacheByteSize(new DirectoryInfo(context.CodeCacheDir.AbsolutePath));
 			return size;
 		}
