@@ -205,6 +205,8 @@ namespace com.GarriLio.DravoRia.Controllers
             String FText = this.mSearchBar.Query;
             String FPage = String.Empty;
 
+            System.Threading.Tasks.Task.Run(() =>
+            {
             try
             {
                 SearchModel FModel = new SearchModel()
@@ -280,6 +282,7 @@ namespace com.GarriLio.DravoRia.Controllers
                 BusinessHybridWebViewClient.LoadDataWithBaseURL(this, this.mWebView, "file:///android_asset/baseurls/", FPage,
                     "text/html", "UTF-8", null);
             }
+            });
         }
         public IDidViewUpdateDelegate HostDelegate { get; set; }
     }
