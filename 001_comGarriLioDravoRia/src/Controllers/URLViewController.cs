@@ -127,8 +127,11 @@ namespace com.GarriLio.DravoRia.Controllers
             else
             {
                 var usedLink = link;
-                var content = WebHelper.GetHtmlString(usedLink);
-                BusinessHybridWebViewClient.LoadDataWithBaseURL(this, this.mWebView, usedLink, content, "text/html", "UTF-8", null);
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    var content = WebHelper.GetHtmlString(usedLink);
+                    BusinessHybridWebViewClient.LoadDataWithBaseURL(this, this.mWebView, usedLink, content, "text/html", "UTF-8", null);
+                });
             }
         }
 
