@@ -39,7 +39,6 @@ namespace com.GarriLio.DravoRia.Types
                 {
                     var accessToken = loginResult.AccessToken;
                     GetLoginInfo(accessToken);
-                    this.AuthCompleted?.Invoke(this, new AuthenticatorCompletedEventArgs(new Account()));
                 },
                 HandleCancel = () =>
                 {
@@ -112,12 +111,13 @@ namespace com.GarriLio.DravoRia.Types
 
                         GarriLioUserService.LoginAsync(GarriLioService.GetDeviceUniqueId(), ProfileShelfManager.Instance.My.AccountName, string.Empty, ProfileShelfManager.Instance.My.AccountName, GarriLioUserService.OpenIdSource.Facebook, GarriLioUserService.AppSource.GarriLio_Spanish, Plugin.DeviceInfo.CrossDeviceInfo.Current.Version, "GarriLio.Spanish 1.0");
                     }
+                    this.AuthCompleted?.Invoke(this, new AuthenticatorCompletedEventArgs(new Account()));
                 }
             });
             var parameters = new Bundle();
             parameters.PutString("fields", "id,name,email,picture");
             request.Parameters = parameters;
-            request.ExecuteAsync().GetAsync().GetAwaiter().GetResult();
+            request.ExecuteAsync();
         }
 
         private class FacebookCallback<TResult> : Java.Lang.Object, IFacebookCallback
