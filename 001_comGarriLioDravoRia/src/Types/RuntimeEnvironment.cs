@@ -92,7 +92,7 @@ namespace com.GarriLio.DravoRia.Types
                 case ".css": return "text/css";
                 case ".png": return "image/png";
                 case ".jpg":
-                case ".jpeg": return "image.jpg";
+                case ".jpeg": return "image/jpeg";
                 case "json": return "application/json";
                 default: return "text/" + extensionName.Substring(1);
             }
