@@ -75,11 +75,11 @@ namespace com.GarriLio.DravoRia.Types
         }
         public void OnError(UiError err)
         {
-            this.m_OwnerService.OnAuthCompleted(new AuthCompletedEventArgs() { Result = null, Error = err, IsCancel = false });
+            this.m_OwnerService.OnGetUserInfoCompleted(new GetUserInfoCompletedEventArgs() { Result = null, Error = err, IsCancel = false });
         }
         public void OnCancel()
         {
-            this.m_OwnerService.OnAuthCompleted(new AuthCompletedEventArgs() { Result = null, Error = null, IsCancel = true });
+            this.m_OwnerService.OnGetUserInfoCompleted(new GetUserInfoCompletedEventArgs() { Result = null, Error = null, IsCancel = true });
         }
     }
     public class ShareUIListener : Java.Lang.Object, IUiListener
