@@ -212,16 +212,16 @@ WriteLiteral(" onclick=\"OnRegisterAccountClick()\">\r\n\t\t</div>\r\n\t</div>\r
 "und-color:#0066CC!important\")\r\n\t\t\t}\r\n\t\t\telse {\r\n\t\t\t\t$(\"#OK\").css(\"cssText\", " +
 "\"background-color:#E0E0E0!important\")\r\n\t\t\t}\r\n\t\t}\r\n\r\n\t\tfunction OnRegisterAcco" +
 "untClick() {\r\n\t\t\tvar password1 = $(\"#password1\").val()\r\n\t\t\tvar password2 = $(\"#pa" +
-"ssword2\").val()\r\n\t\t\tif (password1 != password2) {\r\n\t\t\t\tmui.toast(\'");
+"ssword2\").val()\r\n\t\t\tif (password1 == \"\") return;\r\n\t\t\tif (password1 != password2) {\r\n\t\t\t\tmui.toast(\'");
 #line 178 "..\..\Reference\Resources\Views\CreatePasswordView.cshtml"
                  Write(LocalizingLanguage.PASSWORD_NOT_CONSISTENT);
 
 #line default
 #line hidden
 WriteLiteral("\');\r\n\t\t\t\treturn;\r\n\t\t\t}\r\n\t\t\tlocation.href = \'hybrid:DidRegisterAccountActio" +
-"n?password=\' + password1 + \'&account_name=");
+"n?password=\' + encodeURIComponent(password1) + \'&account_name=");
 #line 181 "..\..\Reference\Resources\Views\CreatePasswordView.cshtml"
-                                                                                             Write(Model.AccountName);
+                                                                                             WriteLiteral(Uri.EscapeDataString(Model.AccountName ?? ""));
 
 #line default
 #line hidden
