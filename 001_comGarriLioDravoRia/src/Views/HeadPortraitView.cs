@@ -206,7 +206,8 @@ namespace com.GarriLio.DravoRia.Views
 					var a = eval(data)
 					var ret = a.UserInfo_016.status.ret
 					var img = a.UserInfo_016.content.voList[0].cAvatar
-					$("".headImg"").css(""background-image"", imgPath)
+					$("".headImg"").css(""background-image"", 'url(""' + img + '"")')
+					$("".headImg img"").attr(""src"", img)
 				},
 				error: function (xhr, type, errorThrown) {
 				}
