@@ -153,8 +153,8 @@ namespace com.GarriLio.DravoRia.Views
 
             Write(Model.AccountType);
 
-            WriteLiteral("\';\r\n            location.href = \"hybrid:DidResetPasswordAction?password=\" + pas" +
-"sword1 + \"&account_name=\" + FAccountName + \"&account_type=\" + FAccountType;\r\n        }\r\n\r\n\t</scr" +
+            WriteLiteral("\';\r\n            location.href = \"hybrid:DidResetPasswordAction?password=\" + encodeURIComponent(pas" +
+"sword1) + \"&account_name=\" + encodeURIComponent(FAccountName) + \"&account_type=\" + FAccountType;\r\n        }\r\n\r\n\t</scr" +
 "ipt>\r\n</body>\r\n\r\n</html>");
         }
     }
