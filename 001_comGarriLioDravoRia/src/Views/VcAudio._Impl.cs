@@ -108,7 +108,7 @@ WriteLiteral(@"<!DOCTYPE html>
 		<!--mui-content-->
 		<!--大图推荐-->
 		<div class=""page1-lunbo"" style=""display:none;"">
-			<div id=""slider "" class=""mui-slider "">
+			<div id=""slider"" class=""mui-slider "">
 				<div class=""mui-slider-group tuijian_img"" id=""__news_silder_group"">
 					<!-- 第一张 -->
 					<div class=""mui-slider-item first_news_slider __news_silder"">
@@ -498,9 +498,14 @@ WriteLiteral(@""" != ""True"")) {
 		}
 
 		var m_IsRefreshNewsOnly = false;
+		var m_IsLoading = false;
 		//---
 		function loadTN(language, menuid, userid) {
 
+			if (m_IsLoading) {
+				return;
+			}
+			m_IsLoading = true;
 			$(""#__loading_panel"").css(""display"", ""block"");
 
 			var FData = {
@@ -540,11 +545,13 @@ WriteLiteral(@"', {
 				success: function (data) {
 					//服务器返回响应，根据响应结果，分析是否登录成功；
 					var jsonObj = eval(data);
+					m_IsLoading = false;
 					DidLoadNewsCallback(jsonObj);
 					$(""#__loading_panel"").css(""display"", ""none"");
 				},
 				error: function (xhr, type, errorThrown) {
 					//异常处理；
+					m_IsLoading = false;
 					$(""#__loading_panel"").css(""display"", ""none"");
 					mui.toast('No more', {
 						duration: 'short',
