@@ -141,7 +141,7 @@ namespace DravoRia.Tests
             Assert.Contains("hybrid:DidVerifyEmailForRegister?account_name=", AndroidHost.CurrentWebView.Html);
 
             AndroidHost.Link("hybrid:DidVerifyEmailForRegister?account_name=" + mail);
-            Assert.Contains("hybrid:DidRequestCaptchaCodeAction?account_name=" + mail + "&account_type=1", AndroidHost.CurrentWebView.Html);
+            Assert.Contains("hybrid:DidRequestCaptchaCodeAction?account_name=" + Uri.EscapeDataString(mail) + "&account_type=1", AndroidHost.CurrentWebView.Html);
             AndroidHost.Link("hybrid:DidRequestCaptchaCodeAction?account_name=" + mail + "&account_type=1");
             string code = PortalStore.Captcha(mail);
             Assert.NotNull(code);

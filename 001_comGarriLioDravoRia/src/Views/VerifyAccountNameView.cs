@@ -104,7 +104,7 @@ namespace com.GarriLio.DravoRia.Views{
         "\t\t\t$(\"#next\").attr(\"disable\");\r\n\t\t\t$(\"#getNumber\").attr(\"disable\");\r\n\t\t\tlocation.href =" +
         " \"hybrid:DidRequestCaptchaCodeAction?account_name=");
 
-                                                                                             Write(Model.AccountName);
+                                                                                             WriteLiteral(Uri.EscapeDataString(Model.AccountName ?? ""));
 
                 WriteLiteral("&account_type=");
 
@@ -118,7 +118,7 @@ namespace com.GarriLio.DravoRia.Views{
         "Code = $(\"#verifyvtNumber\").val()\r\n\t\t\tlocation.href = \'hybrid:DidVerifyCaptchaCodeAction?co" +
         "de=\' + FCaptchaCode + \"&account_name=");
 
-                                                                                                                                                              Write(Model.AccountName);
+                                                                                                                                                              WriteLiteral(Uri.EscapeDataString(Model.AccountName ?? ""));
 
                 WriteLiteral("&account_type=");
 
