@@ -89,7 +89,7 @@ namespace com.GarriLio.DravoRia.Views
             WriteLiteral(" src=\"images/top-black.png\"");
             WriteLiteral(">\r\n\r\n\t<script");
             WriteLiteral(" type=\"text/javascript\"");
-            WriteLiteral(">\r\n\r\n\t\t//---\r\n\t\tfunction DidStopMediaCallback() {\r\n\t\t\tvar FMedia = $(\'vi" +
+            WriteLiteral(">\r\n\r\n\t\tfunction EscapeHtml(s) {\r\n\t\t\treturn String(s).replace(/&/g, \'&amp;\').replace(/</g, \'&lt;\').replace(/>/g, \'&gt;\').replace(/\"/g, \'&quot;\').replace(/\'/g, \'&#39;\');\r\n\t\t}\r\n\r\n\t\t//---\r\n\t\tfunction DidStopMediaCallback() {\r\n\t\t\tvar FMedia = $(\'vi" +
 "deo\');\r\n\t\t\t$.each(FMedia, function (index, value) {\r\n\t\t\t\tvalue.pause();\r\n\t\t\t});\r\n\t\t}" +
 "\r\n\r\n\t\t(function (window) {\r\n\t\t\tvar _element = document.getElementById(\'refreshContainer" +
 "\'),\r\n\t\t\t\t_refreshText = $(\'#refreshText\'),\r\n\r\n\t\t\t\tm_StartPositionY = 0,\r\n\t\t\t\tm_St" +
@@ -157,10 +157,10 @@ namespace com.GarriLio.DravoRia.Views
 "trie.newsHttp;\r\n\t\t\t\t\t\t\tvar FTitle = FReturnEntrie.newsTitle;\r\n\t\t\t\t\t\t\tvar FRadioUrl = F" +
 "ReturnEntrie.radioHttp;\r\n\t\t\t\t\t\t\t//判断是否有图，没有就只显示文字\r\n\t\t\t\t\t\t\tFData = \'<li class=\"" +
 "kongxi\"></li><li class=\"mui-table-view-cell news\">\'\r\n\t\t\t\t\t\t\t\t+ \'<div class=\"viedio-containe" +
-"r\" style=\"height:100%\">\'\r\n\t\t\t\t\t\t\t\t+ \'<video id=\"\' + FId + \'\" class=\"play-video\" src=\"\' + " +
-"FRadioUrl + \'\" width=\"100%\" height=\"\' + FImageHeight + \'\" style=\"object-fit: fill;\" webkit-plays" +
-"inline=\"true\" playsinline=\"true\"  controlslist=\"nodownload\" controls poster=\"\' + FImageUrl + \'\" onp" +
-"laying=\"OnPlaying(\\\'\' + FId + \'\\\')\">\'\r\n\t\t\t\t\t\t\t\t+ \'</video>\'\r\n\t\t\t\t\t\t\t\t+ \'<a>\'\r\n\t\t\t" +
+"r\" style=\"height:100%\">\'\r\n\t\t\t\t\t\t\t\t+ \'<video id=\"\' + EscapeHtml(FId) + \'\" class=\"play-video\" src=\"\' + " +
+"EscapeHtml(FRadioUrl) + \'\" width=\"100%\" height=\"\' + FImageHeight + \'\" style=\"object-fit: fill;\" webkit-plays" +
+"inline=\"true\" playsinline=\"true\"  controlslist=\"nodownload\" controls poster=\"\' + EscapeHtml(FImageUrl) + \'\" onp" +
+"laying=\"OnPlaying(this.id)\">\'\r\n\t\t\t\t\t\t\t\t+ \'</video>\'\r\n\t\t\t\t\t\t\t\t+ \'<a>\'\r\n\t\t\t" +
 "\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_menu_code\" value=\"");
             Write(Model.GarriLioMenuCode);
             WriteLiteral("\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_content_section\" value=" +
@@ -168,14 +168,14 @@ namespace com.GarriLio.DravoRia.Views
             Write(Model.ContentSection);
             WriteLiteral("\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_language_code\" value=\"");
             Write(Model.GarriLioLanguageCode);
-            WriteLiteral("\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_id\" value=\"\' + FId + " +
-"\'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_title\" value=\"\' + FTitle + \'\" /" +
-">\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_content_url\" value=\"\' + FContentUrl + " +
-"\'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_like\" value=\"\' + FReturnEntrie.isP" +
-"raise + \'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_image_url\" value=\"\' + FImag" +
-"eUrl + \'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_time\" value=\"\' + FReturnEntri" +
-"e.newsTime + \'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_from\" value=\"\' + FReturn" +
-"Entrie.newsFrom + \'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<p class=\"__title\">\' + FTitle + \'</p>\'\r\n\t\t\t\t\t\t" +
+            WriteLiteral("\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_id\" value=\"\' + EscapeHtml(FId) + " +
+"\'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_title\" value=\"\' + EscapeHtml(FTitle) + \'\" /" +
+">\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_content_url\" value=\"\' + EscapeHtml(FContentUrl) + " +
+"\'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_like\" value=\"\' + EscapeHtml(FReturnEntrie.isP" +
+"raise) + \'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_image_url\" value=\"\' + EscapeHtml(FImag" +
+"eUrl) + \'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_time\" value=\"\' + EscapeHtml(FReturnEntri" +
+"e.newsTime) + \'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<input type=\"hidden\" class=\"data_from\" value=\"\' + EscapeHtml(FReturn" +
+"Entrie.newsFrom) + \'\" />\'\r\n\t\t\t\t\t\t\t\t+ \'<p class=\"__title\">\' + EscapeHtml(FTitle) + \'</p>\'\r\n\t\t\t\t\t\t" +
 "\t\t+ \'</a>\'\r\n\t\t\t\t\t\t\t\t+ \'</div>\'\r\n\t\t\t\t\t\t\t\t+ \'</li>\';\r\n\r\n\t\t\t\t\t\t\tFIdBundle = " +
 "FIdBundle + FId + \';\';\r\n\t\t\t\t\t\t\t$(\"#myvideo\").append(FData);\r\n\r\n\t\t\t\t\t\t\t//if (FRetur" +
 "nEntrie.picNum == \"0\") {\r\n\t\t\t\t\t\t\t//    $(\"#\" + newsID_list).find(\".mui-card-right\").css" +
