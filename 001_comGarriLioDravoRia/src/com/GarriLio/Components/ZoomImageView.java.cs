@@ -128,14 +128,14 @@ namespace com.GarriLio.Components
                 // These branches compute the fit-to-screen scale. A picture wider only is scaled
                 // to the view width, one taller only to the view height, and one larger or smaller
                 // on both axes by the smaller ratio. Example: a 2000x1000 picture in a 1000x1600
-                // view gives min(0.5, 1.6) = 0.5. If a side equals the view size exactly, no
-                // branch matches and the scale stays 1.
-                if (dw > w && dh < h)
+                // view gives min(0.5, 1.6) = 0.5. If a side equals the view size exactly and the
+                // other is not larger, no branch matches and the scale stays 1.
+                if (dw > w && dh <= h)
                 {
                     scale = ( w * 1.0f ) / (dw * 1.0f);
                 }
 
-                if (dh > h && dw < w)
+                if (dh > h && dw <= w)
                 {
                     scale = ( h * 1.0f) / (dh * 1.0f);
                 }
