@@ -86,9 +86,9 @@ namespace Lanmevan.GarriLio.Foundation
                 }
                 configuration = JsonConvert.DeserializeObject<Profile>(p);
 
-                // If the file holds the JSON literal null, deserialization gives null and My
-                // becomes null.
-                My = configuration;
+                // If the file holds the JSON literal null or is empty, deserialization gives null
+                // and a blank profile is used instead.
+                My = configuration ?? new Profile();
 
                 return true;
             }
