@@ -86,9 +86,9 @@ namespace Com.Jalvabex.Talnenex.Sdk.Auth
 				{
 					JniArgumentValue* args = stackalloc JniArgumentValue[1];
 					args[0] = new JniArgumentValue(nativeName);
-					// The Java signature returns Enum, not AuthType, so callers must cast the
-					// result themselves.
-					var result = _members.StaticMethods.InvokeObjectMethod("valueOf.(Ljava/lang/String;)Ljava/lang/Enum;", args);
+					// The Java signature returns AuthType, but this method is typed as Enum, so
+					// callers must cast the result themselves.
+					var result = _members.StaticMethods.InvokeObjectMethod("valueOf.(Ljava/lang/String;)Lcom/jalvabex/talnenex/sdk/auth/BaseSsoHandler$AuthType;", args);
 					return Java.Lang.Object.GetObject<Java.Lang.Enum>(result.Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				finally
