@@ -104,7 +104,7 @@ namespace com.GarriLio.DravoRia.Views{
                         "\t\t\t\t$(\"#next\").css(\"cssText\", \"background-color:#E0E0E0!important\")\r\n\t\t\t}\r\n\t\t});\r\n\r\n" +
                         "\t\tdocument.getElementById('next').addEventListener('tap', function () {\r\n" +
                         "\t\t\tvar accountName = $(\"#phoneNumber\").val();\r\n" +
-                        "\t\t\tlocation.href = 'hybrid:DidRecoveryAccountAction?account_name=' + accountName;\r\n" +
+                        "\t\t\tlocation.href = 'hybrid:DidRecoveryAccountAction?account_name=' + encodeURIComponent(accountName);\r\n" +
                         "\t\t});\r\n\t</script>\r\n</body>\r\n</html>");
         
         #line 95 "X:\Publics\com.GarriLio.DravoRia\com.GarriLio.DravoRia\Views\ForgetPasswordView.cshtml"

@@ -168,7 +168,7 @@ WriteLiteral(" (\" + wait + \")\" );\r\n\t\t\t    wait--;\r\n\t\t\t    setTimeou
 
             
             #line 278 "..\..\Views\RecoveryAccountNameView.cshtml"
-                                                                                                Write(Model.AccountName);
+                                                                                                WriteLiteral(Uri.EscapeDataString(Model.AccountName ?? ""));
 
             
             #line default
@@ -192,7 +192,7 @@ WriteLiteral("\";\r\n        }\r\n\r\n        function OnInput(event) {\r\n     
 
             
             #line 291 "..\..\Views\RecoveryAccountNameView.cshtml"
-                                                                                                         Write(Model.AccountName);
+                                                                                                         WriteLiteral(Uri.EscapeDataString(Model.AccountName ?? ""));
 
             
             #line default

@@ -113,7 +113,7 @@ WriteLiteral(">\r\n\r\n\t\tmui.init();\r\n\r\n\t\tfunction OnInput(event) {\r\n\
 "0066CC!important\");\r\n\t\t\t}\r\n\t\t\telse {\r\n\t\t\t\t$(\"#next\").css(\"cssText\", \"background-col" +
 "or:#E0E0E0!important\");\r\n\t\t\t}\r\n\t\t}\r\n\r\n\t\tfunction OnVerifyEmailClick() {\r\n\r\n\t\t\tvar em" +
 "ail = $(\"#phoneNumber\").val();\r\n\t\t\tif (email == \"\") {\r\n\t\t\t\treturn;\r\n\t\t\t}\r\n\t\t\tloc" +
-"ation.href = \'hybrid:DidVerifyEmailForRegister?account_name=\' + email;\r\n\t\t};\r\n\t</script>" +
+"ation.href = \'hybrid:DidVerifyEmailForRegister?account_name=\' + encodeURIComponent(email);\r\n\t\t};\r\n\t</script>" +
 "\r\n</body>\r\n\r\n</html>");
 
         }
