@@ -943,7 +943,7 @@ namespace com.GarriLio.DravoRia.Controllers
                         case MediaPlayerStatus.Buffering:
                             if (!string.IsNullOrEmpty(CrossMediaManager.Current.MediaQueue.Current.Url))
                             {
-                                currentAudioUrl = CrossMediaManager.Current.MediaQueue.Current.Url.ToLowerInvariant();
+                                currentAudioUrl = CrossMediaManager.Current.MediaQueue.Current.Url;
                             }
                             break;
                         default:
