@@ -139,6 +139,9 @@ namespace DravoRia.Tests
             string mail = "r" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org";
             App.Open("RegisterViewController");
             Assert.Contains("hybrid:DidVerifyEmailForRegister?account_name=", AndroidHost.CurrentWebView.Html);
+            string tagged = "r+" + mail;
+            AndroidHost.Link("hybrid:DidVerifyEmailForRegister?account_name=" + Uri.EscapeDataString(tagged));
+            Assert.Contains("account_name=" + Uri.EscapeDataString(tagged) + "&account_type=1", AndroidHost.CurrentWebView.Html);
 
             AndroidHost.Link("hybrid:DidVerifyEmailForRegister?account_name=" + mail);
             Assert.Contains("hybrid:DidRequestCaptchaCodeAction?account_name=" + Uri.EscapeDataString(mail) + "&account_type=1", AndroidHost.CurrentWebView.Html);
@@ -169,6 +172,7 @@ namespace DravoRia.Tests
             lock (Android.App.Dialog.Showing)
                 Assert.Contains(Android.App.Dialog.Showing, d => d is Android.App.AlertDialog a && a.Message == mail + " is exists.");
             AndroidHost.Tap("Confirm");
+            Assert.Contains("hybrid:DidVerifyEmailForRegister?account_name=", AndroidHost.CurrentWebView.Html);
 
             string phone = "1" + new Random().Next(10000000, 99999999) + "00";
             AndroidHost.Link("hybrid:DidVerifyEmailForRegister?account_name=" + phone);
@@ -188,6 +192,9 @@ namespace DravoRia.Tests
             Assert.Contains("placeholder=\"" + LocalizingLanguage.INPUT_EMAIL + "\"", AndroidHost.CurrentWebView.Html);
             Assert.Contains("hybrid:DidRecoveryAccountAction?account_name=", AndroidHost.CurrentWebView.Html);
 
+            AndroidHost.Link("hybrid:DidRecoveryAccountAction?account_name=unknown" + mail);
+            AndroidHost.Tap("Confirm");
+            Assert.Contains("hybrid:DidRecoveryAccountAction?account_name=", AndroidHost.CurrentWebView.Html);
             AndroidHost.Link("hybrid:DidRecoveryAccountAction?account_name=" + mail);
             Assert.Contains("hybrid:DidRecoveryCaptchaCodeAction?code=", AndroidHost.CurrentWebView.Html);
             AndroidHost.Link("hybrid:DidRequestCaptchaCodeAction?account_name=" + mail + "&account_type=1");
