@@ -38,7 +38,6 @@ namespace com.GarriLio.DravoRia.Controllers
         internal static bool CurrentSliderBoundUpdateSpin = false;
         protected static object m_ReloadNewsHandler = new object();
         internal static Rect m_CurrentSliderBound = null;
-        private static bool m_StatusChangedSubscribed = false;
         private static WeakReference<Activity> m_StatusChangedHost = null;
         public HomeCSharpObjectBridgeExporter(Activity host, IDidViewUpdateDelegate hostDelegate) : base(host, hostDelegate)
         {
@@ -235,13 +234,11 @@ namespace com.GarriLio.DravoRia.Controllers
                             current.Play(FAudioUrl);
                         }
                         // One handler is attached once; it refreshes the latest owner, held weakly.
-                        m_StatusChangedHost = new WeakReference<Activity>(FOwner);
-                        if (!m_StatusChangedSubscribed)
+                        if (m_StatusChangedHost == null)
                         {
-                            m_StatusChangedSubscribed = true;
                             current.StatusChanged += delegate (object sender, StatusChangedEventArgs e)
                             {
-                                if (m_StatusChangedHost != null && m_StatusChangedHost.TryGetTarget(out Activity owner))
+                                if (m_StatusChangedHost.TryGetTarget(out Activity owner))
                                 {
                                     RuntimeEnvironmentExtension.RunOnUIThread(
                                         () =>
@@ -252,6 +249,7 @@ namespace com.GarriLio.DravoRia.Controllers
                                 }
                             };
                         }
+                        m_StatusChangedHost = new WeakReference<Activity>(FOwner);
                         ((HomeViewController)FOwner).DidWebViewContentUpdate(((HomeViewController)FOwner).m_HomeFragmentIndicator);
                     }
                     );
