@@ -233,6 +233,12 @@ namespace DravoRia.Tests
             Assert.Equal("Jo", My.NickName);
             Assert.Equal("Jo", (string)PortalStore.Account(My.AccountName)["cNickname"]);
             Assert.Equal("Jo", ((TextView)AndroidHost.FindView("person_center_head_protrait_text_button")).Text);
+
+            // A name over two lines stays one string in the page's script.
+            AndroidHost.Tap("person_center_head_protrait_text_button");
+            AndroidHost.Type("dialog", "Jo\nAnn");
+            AndroidHost.Tap(LocalizingLanguage.OK);
+            Assert.True(AndroidHost.WaitFor(() => AndroidHost.CurrentWebView.Html.Contains("var m_NickName = 'Jo\\nAnn';")));
         }
 
         [Fact]

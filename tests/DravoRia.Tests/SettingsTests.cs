@@ -65,6 +65,7 @@ namespace DravoRia.Tests
             OpenPersonCenter();
             LogOut();
             Assert.Equal(LocalizingLanguage.NONLOGIN_STATUS, Text("person_center_head_protrait_text_button"));
+            Assert.Contains(".text( \"" + LocalizingLanguage.NONLOGIN_STATUS + "\" );", Html);
             Assert.Null(AndroidHost.FindView("person_center_close_button_button"));
             Assert.Matches(@"^\d+\.\d\d MB$", Text("person_center_clear_cache_number_button"));
 

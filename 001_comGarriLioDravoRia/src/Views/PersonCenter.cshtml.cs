@@ -280,13 +280,13 @@ namespace com.GarriLio.DravoRia.Views
 #line hidden
             WriteLiteral("\r\n\t\tvar m_NickName = \'");
 #line 228 "../../Pages/Views/PersonCenter.cshtml"
-                 WriteLiteral((my_NickName ?? string.Empty).Replace("\\", "\\\\").Replace("'", "\\'"));
+                 WriteLiteral(System.Web.HttpUtility.JavaScriptStringEncode(my_NickName ?? string.Empty));
 
 #line default
 #line hidden
             WriteLiteral("\';\r\n\t\tif (m_NickName == null ) {\r\n\t\t\t//昵称为空就暂时不显示\r\n\t\t\t$( \"#username\" ).text( ");
 #line 230 "../../Pages/Views/PersonCenter.cshtml"
-                                Write(LocalizingLanguage.NONLOGIN_STATUS);
+                                WriteLiteral(System.Web.HttpUtility.JavaScriptStringEncode(LocalizingLanguage.NONLOGIN_STATUS, true));
 
 #line default
 #line hidden
