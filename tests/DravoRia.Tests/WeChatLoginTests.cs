@@ -2,6 +2,7 @@ using System;
 using Android.Host;
 using Android.Widget;
 using com.GarriLio.DravoRia.Controllers;
+using com.GarriLio.DravoRia.Types;
 using Com.Tencent.MM.Opensdk.Openapi;
 using Portal;
 using Xunit;
@@ -29,6 +30,18 @@ namespace DravoRia.Tests
             Assert.Contains(My.AccountName, new[] { id, (string)PortalStore.Account(id)["id"] });
             Assert.Equal("微信 " + id.Substring(0, 6), My.NickName);
             Assert.Equal(My.NickName, ((TextView)AndroidHost.FindView("person_center_head_protrait_text_button")).Text);
+        }
+
+        [Fact]
+        public void WeChatLoginWithACodeWeChatRefusesLogsNobodyIn()
+        {
+            OpenLogin();
+            WXAPIFactory.TestIdentity = (null, "微信", null);
+            AndroidHost.Tap("LoginViewController__WechatTitleButton");
+            WXAPIFactory.TestIdentity = null;
+            Assert.True(AndroidHost.WaitFor(() => LastToast()?.EndsWith(", retry again.") == true));
+            Assert.Null(WeChatSocialService.Instance.Person);
+            Assert.False(My.IsLogin);
         }
     }
 }

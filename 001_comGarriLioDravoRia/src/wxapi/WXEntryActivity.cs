@@ -126,28 +126,31 @@ namespace com.GarriLio.DravoRia.wxapi
 				if (response.errCode == 0)
 				{
 					/**登录成功获取账户信息*/
-					try
+					System.Threading.Tasks.Task.Run(() =>
 					{
-						using (Net.WebClient webClient = new Net.WebClient())
+						try
 						{
-							String url = string.Format("https://api.weixin.qq.com/sns/oauth2/access_token?appid={0}&secret={1}&code={2}&grant_type=authorization_code", "YOUR_WECHAT_APP_ID", "YOUR_WECHAT_APP_SECRET", (((SendAuth.Resp)response).Code));
-							var result = webClient.DownloadString(url);
-							JObject jObject = (JObject)JsonConvert.DeserializeObject(result);
-							url = string.Format("https://api.weixin.qq.com/sns/userinfo?access_token={0}&openid={1}", jObject["access_token"], jObject["openid"]);
-							result = webClient.DownloadString(url);
-							JObject userInfo = (JObject)JsonConvert.DeserializeObject(result);
-							WeChatSocialService.Instance.Person = userInfo;
-							if (WeChatSocialService.Instance.Person == null)
+							using (Net.WebClient webClient = new Net.WebClient())
 							{
-								Toast.MakeText(this, "Failed to sign in WeChat with " + response.errCode + ", retry again.", ToastLength.Long).Show();
+								String url = string.Format("https://api.weixin.qq.com/sns/oauth2/access_token?appid={0}&secret={1}&code={2}&grant_type=authorization_code", "YOUR_WECHAT_APP_ID", "YOUR_WECHAT_APP_SECRET", (((SendAuth.Resp)response).Code));
+								var result = webClient.DownloadString(url);
+								JObject jObject = (JObject)JsonConvert.DeserializeObject(result);
+								url = string.Format("https://api.weixin.qq.com/sns/userinfo?access_token={0}&openid={1}", jObject["access_token"], jObject["openid"]);
+								result = webClient.DownloadString(url);
+								JObject userInfo = (JObject)JsonConvert.DeserializeObject(result);
+								WeChatSocialService.Instance.Person = userInfo["errcode"] == null ? userInfo : null;
+								if (WeChatSocialService.Instance.Person == null)
+								{
+									RunOnUiThread(() => Toast.MakeText(this, "Failed to sign in WeChat with " + response.errCode + ", retry again.", ToastLength.Long).Show());
+								}
 							}
 						}
-					}
-					catch (System.Exception ex)
-					{
-						Toast.MakeText(this, "Failed to get user information from WeChat!", ToastLength.Long).Show();
-                        Lanmevan.GarriLio.Backstage.ServiceFactory.BackstageServiceFactory.GetBackstageService<Lanmevan.GarriLio.Backstage.ServiceFactory.ILoggingBackstageService>()?.Error(System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
-                    }
+						catch (System.Exception ex)
+						{
+							RunOnUiThread(() => Toast.MakeText(this, "Failed to get user information from WeChat!", ToastLength.Long).Show());
+	                        Lanmevan.GarriLio.Backstage.ServiceFactory.BackstageServiceFactory.GetBackstageService<Lanmevan.GarriLio.Backstage.ServiceFactory.ILoggingBackstageService>()?.Error(System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
+	                    }
+					});
 					
                 }
                 else
