@@ -27,9 +27,13 @@ namespace com.GarriLio.DravoRia
     {
 	    public class CrashHandler : Java.Lang.Object, Thread.IUncaughtExceptionHandler
 		{
+			// The system's handler, which ends the app once the error is logged.
+			private readonly Thread.IUncaughtExceptionHandler m_DefaultHandler = Thread.DefaultUncaughtExceptionHandler;
+
 			public void UncaughtException(Thread thread, Throwable err)
 			{
 				BackstageServiceFactory.GetBackstageService<ILoggingBackstageService>()?.Error(MethodBase.GetCurrentMethod().Name, err);
+				m_DefaultHandler?.UncaughtException(thread, err);
 			}
 		}
 
@@ -50,7 +54,7 @@ namespace com.GarriLio.DravoRia
 
 			// Init Try-Catch handle
 			Java.Lang.Thread.DefaultUncaughtExceptionHandler = new CrashHandler();
-			Java.Lang.Thread.CurrentThread().UncaughtExceptionHandler = new CrashHandler();
+			Java.Lang.Thread.CurrentThread().UncaughtExceptionHandler = Java.Lang.Thread.DefaultUncaughtExceptionHandler;
         }
 
 		/// <summary>
@@ -108,7 +112,7 @@ namespace com.GarriLio.DravoRia
 		private void OnUnhandledExceptionHandler(object sender, RaiseThrowableEventArgs e)
         {
 			BackstageServiceFactory.GetBackstageService<ILoggingBackstageService>()?.Error(MethodBase.GetCurrentMethod().Name, e.Exception);
-			e.Handled = true;
+			e.Handled = false;
 		}
 
 
